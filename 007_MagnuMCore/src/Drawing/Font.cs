@@ -1,0 +1,12 @@
+namespace MagnuM.Core.Drawing
+{
+    /// <summary>
+    /// Empty drawing type with only a parameterless constructor.
+    /// </summary>
+    public class Font
+    {
+        public Font()
+        {
+        }
+    }
+}
