@@ -1,14 +1,59 @@
 // Stand-in for the Android platform: android.content.Context. The app's files live in the stand-in
-// device's data folder for the app (StandIn.Device.DataDir).
+// device's data folder for the app (StandIn.Device.DataDir); its resources come from its assembly.
+using System;
 using System.IO;
+using System.Reflection;
+using Android.App;
+using StandIn;
 
 namespace Android.Content
 {
     public class Context : Java.Lang.Object
     {
+        /// <summary>The assembly whose resources this context reads.</summary>
+        internal virtual Assembly AppAssembly
+        {
+            get { return Device.App ?? GetType().Assembly; }
+        }
+
+        internal AppResources AppResources
+        {
+            get { return AppResources.Of(AppAssembly); }
+        }
+
+        public Context ApplicationContext
+        {
+            get { return Application.Context; }
+        }
+
+        public string PackageName
+        {
+            get { return Device.PackageName; }
+        }
+
+        public Res.Resources Resources
+        {
+            get { return new Res.Resources(AppResources); }
+        }
+
+        public string GetString(int resId)
+        {
+            return AppResources.GetString(resId);
+        }
+
         public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode)
         {
-            return SharedPreferences.Open(Path.Combine(StandIn.Device.DataDir, "shared_prefs", name + ".xml"));
+            return SharedPreferences.Open(Path.Combine(Device.DataDir, "shared_prefs", name + ".xml"));
+        }
+
+        public virtual void StartActivity(Intent intent)
+        {
+            Device.Launch(intent, this as Activity, -1);
+        }
+
+        public void StartActivity(Type type)
+        {
+            StartActivity(new Intent(this, type));
         }
     }
 }

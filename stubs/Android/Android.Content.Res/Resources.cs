@@ -1,0 +1,28 @@
+// Stand-in for the Android platform: android.content.res.Resources, read from the app's embedded
+// resource files through its generated Resource ids.
+using System;
+
+namespace Android.Content.Res
+{
+    public class Resources : Java.Lang.Object
+    {
+        readonly StandIn.AppResources app;
+
+        internal Resources(StandIn.AppResources app)
+        {
+            this.app = app;
+        }
+
+        public string GetString(int id)
+        {
+            return app.GetString(id);
+        }
+
+        public class NotFoundException : Exception
+        {
+            public NotFoundException(string message) : base(message)
+            {
+            }
+        }
+    }
+}

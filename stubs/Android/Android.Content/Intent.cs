@@ -1,0 +1,90 @@
+// Stand-in for the Android platform: android.content.Intent, naming the activity to start or the
+// action to ask of another app, with its extras.
+using System;
+using Android.OS;
+
+namespace Android.Content
+{
+    public class Intent : Java.Lang.Object
+    {
+        public const string ActionView = "android.intent.action.VIEW";
+
+        Bundle extras;
+
+        public Intent()
+        {
+        }
+
+        public Intent(Context packageContext, Type type)
+        {
+            ActivityType = type;
+        }
+
+        public Intent(string action)
+        {
+            Action = action;
+        }
+
+        public Intent(string action, Android.Net.Uri uri)
+        {
+            Action = action;
+            Data = uri;
+        }
+
+        /// <summary>The activity this intent starts, or null when it asks for an action.</summary>
+        internal Type ActivityType { get; private set; }
+
+        public string Action { get; set; }
+
+        public Android.Net.Uri Data { get; set; }
+
+        public Bundle Extras
+        {
+            get { return extras; }
+        }
+
+        public Intent SetClass(Context packageContext, Type type)
+        {
+            ActivityType = type;
+            return this;
+        }
+
+        Bundle Put()
+        {
+            return extras ?? (extras = new Bundle());
+        }
+
+        public Intent PutExtra(string name, string value)
+        {
+            Put().PutString(name, value);
+            return this;
+        }
+
+        public Intent PutExtra(string name, int value)
+        {
+            Put().PutInt(name, value);
+            return this;
+        }
+
+        public Intent PutExtra(string name, bool value)
+        {
+            Put().PutBoolean(name, value);
+            return this;
+        }
+
+        public string GetStringExtra(string name)
+        {
+            return extras == null ? null : extras.GetString(name);
+        }
+
+        public int GetIntExtra(string name, int defaultValue)
+        {
+            return extras == null ? defaultValue : extras.GetInt(name, defaultValue);
+        }
+
+        public bool GetBooleanExtra(string name, bool defaultValue)
+        {
+            return extras == null ? defaultValue : extras.GetBoolean(name, defaultValue);
+        }
+    }
+}

@@ -1,0 +1,23 @@
+// Stand-in for the Android platform: android.net.Uri, kept as the text it was parsed from.
+namespace Android.Net
+{
+    public class Uri : Java.Lang.Object
+    {
+        readonly string text;
+
+        Uri(string text)
+        {
+            this.text = text;
+        }
+
+        public static Uri Parse(string uriString)
+        {
+            return new Uri(uriString);
+        }
+
+        public override string ToString()
+        {
+            return text;
+        }
+    }
+}

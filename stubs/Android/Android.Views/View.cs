@@ -1,0 +1,143 @@
+// Stand-in for the Android platform: android.view.View. A view knows its id, visibility, enabled
+// state and click listeners; the stand-in device taps it and describes it on the screen.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Android.Content;
+using Android.Util;
+using StandIn;
+
+namespace Android.Views
+{
+    public enum ViewStates
+    {
+        Visible = 0,
+        Invisible = 4,
+        Gone = 8,
+    }
+
+    public class View : Java.Lang.Object
+    {
+        IOnClickListener onClick;
+
+        public View(Context context)
+        {
+            Context = context;
+            Enabled = true;
+        }
+
+        public View(Context context, IAttributeSet attrs) : this(context)
+        {
+            var layout = attrs as LayoutAttributes;
+            if (layout == null)
+                return;
+            Id = layout.Id;
+            var visibility = layout.Get("visibility");
+            if (visibility != null)
+                Visibility = (ViewStates)Enum.Parse(typeof(ViewStates), visibility, true);
+            Enabled = layout.Get("enabled") != "false";
+        }
+
+        public Context Context { get; private set; }
+
+        public virtual int Id { get; set; }
+
+        public ViewStates Visibility { get; set; }
+
+        public virtual bool Enabled { get; set; }
+
+        public ViewGroup Parent { get; internal set; }
+
+        /// <summary>Shown when it and every parent are visible.</summary>
+        public bool IsShown
+        {
+            get { return Visibility == ViewStates.Visible && (Parent == null || Parent.IsShown); }
+        }
+
+        public event EventHandler Click;
+
+        public event EventHandler<LongClickEventArgs> LongClick;
+
+        public void SetOnClickListener(IOnClickListener listener)
+        {
+            onClick = listener;
+        }
+
+        public virtual bool PerformClick()
+        {
+            if (!Enabled)
+                return false;
+            if (onClick != null)
+                onClick.OnClick(this);
+            var handler = Click;
+            if (handler != null)
+                handler(this, EventArgs.Empty);
+            return onClick != null || handler != null;
+        }
+
+        public bool PerformLongClick()
+        {
+            var handler = LongClick;
+            if (!Enabled || handler == null)
+                return false;
+            var e = new LongClickEventArgs(true);
+            handler(this, e);
+            return e.Handled;
+        }
+
+        public View FindViewById(int id)
+        {
+            return Flatten().FirstOrDefault(v => v.Id == id);
+        }
+
+        public T FindViewById<T>(int id) where T : View
+        {
+            return (T)FindViewById(id);
+        }
+
+        /// <summary>This view and every view under it.</summary>
+        internal virtual IEnumerable<View> Flatten()
+        {
+            yield return this;
+        }
+
+        /// <summary>How the stand-in device shows this view on its screen: one line, then what it holds.</summary>
+        protected internal virtual void Describe(StringBuilder screen, int depth, AppResources resources)
+        {
+            screen.Append(' ', depth * 2).Append(GetType().Name);
+            var name = Id == 0 ? null : resources.NameOf("id", Id);
+            if (name != null)
+                screen.Append(" #").Append(name);
+            var state = DescribeState();
+            if (!string.IsNullOrEmpty(state))
+                screen.Append(' ').Append(state);
+            if (!Enabled)
+                screen.Append(" (disabled)");
+            if (Visibility != ViewStates.Visible)
+                screen.Append(" (").Append(Visibility.ToString().ToLowerInvariant()).Append(')');
+            screen.AppendLine();
+        }
+
+        /// <summary>What this view shows beside its type and id: its text, its progress...</summary>
+        protected internal virtual string DescribeState()
+        {
+            return null;
+        }
+
+        public interface IOnClickListener
+        {
+            void OnClick(View v);
+        }
+
+        public class LongClickEventArgs : EventArgs
+        {
+            public LongClickEventArgs(bool handled)
+            {
+                Handled = handled;
+            }
+
+            public bool Handled { get; set; }
+        }
+    }
+}

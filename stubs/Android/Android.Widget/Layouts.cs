@@ -1,0 +1,41 @@
+// Stand-in for the Android platform: the layout view groups. Where a view stands on the screen is
+// not computed; they hold their children in order.
+using Android.Content;
+using Android.Util;
+using Android.Views;
+
+namespace Android.Widget
+{
+    public class FrameLayout : ViewGroup
+    {
+        public FrameLayout(Context context) : base(context)
+        {
+        }
+
+        public FrameLayout(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+    }
+
+    public class LinearLayout : ViewGroup
+    {
+        public LinearLayout(Context context) : base(context)
+        {
+        }
+
+        public LinearLayout(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+    }
+
+    public class RelativeLayout : ViewGroup
+    {
+        public RelativeLayout(Context context) : base(context)
+        {
+        }
+
+        public RelativeLayout(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+    }
+}

@@ -1,0 +1,50 @@
+// Stand-in for the Android platform: android.widget.TextView and the views built on it.
+using Android.Content;
+using Android.Util;
+using StandIn;
+
+namespace Android.Widget
+{
+    public class TextView : Android.Views.View
+    {
+        public TextView(Context context) : base(context)
+        {
+        }
+
+        public TextView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+            var layout = attrs as LayoutAttributes;
+            if (layout != null)
+                Text = layout.Text("text");
+        }
+
+        public virtual string Text { get; set; }
+
+        protected internal override string DescribeState()
+        {
+            return string.IsNullOrEmpty(Text) ? null : "\"" + Text + "\"";
+        }
+    }
+
+    public class Button : TextView
+    {
+        public Button(Context context) : base(context)
+        {
+        }
+
+        public Button(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+    }
+
+    public class EditText : TextView
+    {
+        public EditText(Context context) : base(context)
+        {
+        }
+
+        public EditText(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+    }
+}

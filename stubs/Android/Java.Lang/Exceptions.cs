@@ -1,0 +1,19 @@
+// Stand-in for the Android platform: the Java exceptions that Android's calls throw.
+using System;
+
+namespace Java.Lang
+{
+    public class Throwable : Exception
+    {
+        public Throwable(string message) : base(message)
+        {
+        }
+    }
+
+    public class IllegalStateException : Throwable
+    {
+        public IllegalStateException(string message) : base(message)
+        {
+        }
+    }
+}

@@ -1,0 +1,124 @@
+// Part of the Android stand-in: the UI thread and its message queue, as Android's main Looper.
+// Everything an app does to its views runs here; other threads post to it.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Threading;
+
+namespace StandIn
+{
+    public static class Loop
+    {
+        static readonly object gate = new object();
+        static readonly List<(long due, long seq, Action action)> queue = new List<(long, long, Action)>();
+        static readonly Stopwatch clock = Stopwatch.StartNew();
+        static long seq;
+        static bool running;
+        static Thread thread;
+
+        public static bool IsUiThread
+        {
+            get { return Thread.CurrentThread == thread; }
+        }
+
+        static void EnsureThread()
+        {
+            lock (gate)
+            {
+                if (thread != null)
+                    return;
+                thread = new Thread(Run) { IsBackground = true, Name = "main" };
+                thread.Start();
+            }
+        }
+
+        public static void Post(Action action)
+        {
+            PostDelayed(action, 0);
+        }
+
+        public static void PostDelayed(Action action, long delayMillis)
+        {
+            EnsureThread();
+            lock (gate)
+            {
+                queue.Add((clock.ElapsedMilliseconds + Math.Max(0, delayMillis), seq++, action));
+                queue.Sort((a, b) => a.due != b.due ? a.due.CompareTo(b.due) : a.seq.CompareTo(b.seq));
+                Monitor.PulseAll(gate);
+            }
+        }
+
+        public static void Remove(Action action)
+        {
+            lock (gate)
+                queue.RemoveAll(item => item.action == action);
+        }
+
+        internal static void Clear()
+        {
+            lock (gate)
+                queue.Clear();
+        }
+
+        /// <summary>Runs the action on the UI thread and waits for it; exceptions come back to the caller.</summary>
+        public static void Invoke(Action action)
+        {
+            if (IsUiThread)
+            {
+                action();
+                return;
+            }
+            Exception error = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                Post(() =>
+                {
+                    try { action(); }
+                    catch (Exception e) { error = e; }
+                    finally { done.Set(); }
+                });
+                done.Wait();
+            }
+            if (error != null)
+                throw error;
+        }
+
+        /// <summary>Waits until nothing is due on the UI thread and nothing runs there.</summary>
+        public static void WaitIdle()
+        {
+            if (IsUiThread)
+                return;
+            lock (gate)
+            {
+                while (running || (queue.Count > 0 && queue[0].due <= clock.ElapsedMilliseconds))
+                    Monitor.Wait(gate, 10);
+            }
+        }
+
+        static void Run()
+        {
+            while (true)
+            {
+                Action action;
+                lock (gate)
+                {
+                    running = false;
+                    Monitor.PulseAll(gate);
+                    while (queue.Count == 0 || queue[0].due > clock.ElapsedMilliseconds)
+                        Monitor.Wait(gate, queue.Count == 0 ? 1000 : (int)Math.Max(1, queue[0].due - clock.ElapsedMilliseconds));
+                    action = queue[0].action;
+                    queue.RemoveAt(0);
+                    running = true;
+                }
+                try
+                {
+                    action();
+                }
+                catch (Exception e)
+                {
+                    Device.Crash(e);
+                }
+            }
+        }
+    }
+}
