@@ -62,6 +62,24 @@ namespace Android.App
             get { return LayoutInflater.From(this); }
         }
 
+        public MenuInflater MenuInflater
+        {
+            get { return new MenuInflater(this); }
+        }
+
+        /// <summary>The options menu, made after the first resume; null when the activity has none.</summary>
+        internal Menu OptionsMenu { get; private set; }
+
+        public virtual bool OnCreateOptionsMenu(IMenu menu)
+        {
+            return true;
+        }
+
+        public virtual bool OnOptionsItemSelected(IMenuItem item)
+        {
+            return false;
+        }
+
         protected virtual void OnCreate(Bundle savedInstanceState)
         {
         }
@@ -172,6 +190,11 @@ namespace Android.App
             }
             Resumed = true;
             OnResume();
+            if (OptionsMenu == null && !IsFinishing)
+            {
+                var menu = new Menu(this) { Selected = OnOptionsItemSelected };
+                OptionsMenu = OnCreateOptionsMenu(menu) ? menu : new Menu(this);
+            }
         }
 
         internal void Pause()

@@ -41,7 +41,10 @@ namespace Android.Views
         public View Inflate(int resource, ViewGroup root, bool attachToRoot)
         {
             var resources = Context.AppResources;
-            var view = Create(resources.Xml("layout", resource), resources);
+            // The platform's own list rows (android.R.layout.*) are a single text view.
+            var view = (resource >> 24) == 0x01
+                ? new Android.Widget.TextView(Context) { Id = Android.Resource.Id.Text1 }
+                : Create(resources.Xml("layout", resource), resources);
             if (root != null && attachToRoot)
             {
                 root.AddView(view);

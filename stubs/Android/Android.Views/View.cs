@@ -96,6 +96,12 @@ namespace Android.Views
             return (T)FindViewById(id);
         }
 
+        /// <summary>What the device's `type` does to this view.</summary>
+        internal virtual void Type(string text)
+        {
+            throw new ArgumentException(GetType().Name + " takes no typing");
+        }
+
         /// <summary>This view and every view under it.</summary>
         internal virtual IEnumerable<View> Flatten()
         {

@@ -20,6 +20,11 @@ namespace Android.Widget
 
         public virtual string Text { get; set; }
 
+        internal override void Type(string text)
+        {
+            Text = text;
+        }
+
         protected internal override string DescribeState()
         {
             return string.IsNullOrEmpty(Text) ? null : "\"" + Text + "\"";

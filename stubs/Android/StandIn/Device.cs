@@ -150,13 +150,13 @@ namespace StandIn
                 case "screen":
                     return Screen();
                 case "tap":
-                    Run(() => Find(parts[1]).PerformClick());
+                    Run(() => Find(parts[1], IndexWord(parts, 2)).PerformClick());
                     break;
                 case "long":
-                    Run(() => Find(parts[1]).PerformLongClick());
+                    Run(() => Find(parts[1], IndexWord(parts, 2)).PerformLongClick());
                     break;
                 case "type":
-                    Run(() => ((TextView)Find(parts[1])).Text = parts.Length > 2 ? parts[2] : "");
+                    Run(() => Find(parts[1]).Type(parts.Length > 2 ? parts[2] : ""));
                     break;
                 case "back":
                     Run(Back);
@@ -236,23 +236,42 @@ namespace StandIn
         /// <summary>What the back key does: the top activity's OnBackPressed.</summary>
         static void Back()
         {
+            var dialog = Dialog.Top;
+            if (dialog != null)
+            {
+                if (dialog.Cancelable)
+                    dialog.Cancel();
+                return;
+            }
             var top = Current;
             if (top != null)
                 top.OnBackPressed();
         }
 
-        /// <summary>A view of the current screen by its id name, or else by its text.</summary>
-        public static View Find(string name)
+        /// <summary>
+        /// A view of the current screen (the top dialog's first) by its id name, or else by its
+        /// text; the index picks among several, as in the rows of a list.
+        /// </summary>
+        public static View Find(string name, int index = 0)
         {
-            var root = Current == null ? null : Current.ContentRoot;
+            var top = Current;
+            var dialog = Dialog.Top;
+            var root = dialog != null && dialog.Content != null ? dialog.Content : top == null ? null : top.ContentRoot;
             if (root == null)
                 throw new InvalidOperationException("no screen is shown");
-            var id = AppResources.Of(Current.GetType().Assembly).IdOf("id", name);
-            var view = id != 0 ? root.FindViewById(id) : null;
-            view = view ?? root.Flatten().FirstOrDefault(v => v is TextView && ((TextView)v).Text == name && v.IsShown);
-            if (view == null)
-                throw new ArgumentException("no view " + name + " on the screen");
-            return view;
+            var id = AppResources.Of(top.GetType().Assembly).IdOf("id", name);
+            var shown = root.Flatten().Where(v => v.IsShown).ToList();
+            var matches = shown.Where(v => id != 0 && v.Id == id).ToList();
+            if (matches.Count == 0)
+                matches = shown.Where(v => v is TextView && ((TextView)v).Text == name).ToList();
+            if (matches.Count <= index)
+                throw new ArgumentException("no view " + name + (index > 0 ? " " + index : "") + " on the screen");
+            return matches[index];
+        }
+
+        static int IndexWord(string[] parts, int at)
+        {
+            return parts.Length > at ? int.Parse(parts[at]) : 0;
         }
 
         /// <summary>The current screen as a person sees it: the activity, then its views with ids and texts.</summary>

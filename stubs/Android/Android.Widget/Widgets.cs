@@ -1,0 +1,212 @@
+// Stand-in for the Android platform: images, check boxes, progress and seek bars. `tap` toggles a
+// check box; `type <id> <n>` drags a seek bar to n.
+using System;
+using Android.Content;
+using Android.Util;
+using Android.Views;
+using StandIn;
+
+namespace Android.Widget
+{
+    public class ImageView : View
+    {
+        int image;
+
+        public ImageView(Context context) : base(context)
+        {
+        }
+
+        public ImageView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+            var layout = attrs as LayoutAttributes;
+            var src = layout == null ? null : layout.Get("src");
+            if (src != null && src.StartsWith("@drawable/"))
+                image = layout.Resources.IdOf("drawable", src.Substring(10));
+        }
+
+        public void SetImageResource(int resId)
+        {
+            image = resId;
+        }
+
+        protected internal override string DescribeState()
+        {
+            var name = image == 0 ? null : AppResources.Of(Context.AppAssembly).NameOf("drawable", image);
+            return name == null ? null : "(drawable/" + name + ")";
+        }
+    }
+
+    public class ScrollView : FrameLayout
+    {
+        public ScrollView(Context context) : base(context)
+        {
+        }
+
+        public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+    }
+
+    public class CompoundButton : Button
+    {
+        bool isChecked;
+
+        public CompoundButton(Context context) : base(context)
+        {
+        }
+
+        public CompoundButton(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+            var layout = attrs as LayoutAttributes;
+            isChecked = layout != null && layout.Get("checked") == "true";
+        }
+
+        public event EventHandler<CheckedChangeEventArgs> CheckedChange;
+
+        public bool Checked
+        {
+            get { return isChecked; }
+            set
+            {
+                if (isChecked == value)
+                    return;
+                isChecked = value;
+                var handler = CheckedChange;
+                if (handler != null)
+                    handler(this, new CheckedChangeEventArgs(value));
+            }
+        }
+
+        public override bool PerformClick()
+        {
+            if (Enabled)
+                Checked = !Checked;
+            return base.PerformClick();
+        }
+
+        protected internal override string DescribeState()
+        {
+            return (isChecked ? "[x] " : "[ ] ") + base.DescribeState();
+        }
+
+        public class CheckedChangeEventArgs : EventArgs
+        {
+            public CheckedChangeEventArgs(bool isChecked)
+            {
+                IsChecked = isChecked;
+            }
+
+            public bool IsChecked { get; private set; }
+        }
+    }
+
+    public class CheckBox : CompoundButton
+    {
+        public CheckBox(Context context) : base(context)
+        {
+        }
+
+        public CheckBox(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+    }
+
+    public class ProgressBar : View
+    {
+        int progress;
+
+        public ProgressBar(Context context) : base(context)
+        {
+            Max = 100;
+        }
+
+        public ProgressBar(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+            var layout = attrs as LayoutAttributes;
+            int max;
+            Max = layout != null && int.TryParse(layout.Get("max"), out max) ? max : 100;
+            int.TryParse(layout == null ? null : layout.Get("progress"), out progress);
+        }
+
+        public int Max { get; set; }
+
+        public int Progress
+        {
+            get { return progress; }
+            set { SetProgress(Math.Max(0, Math.Min(Max, value)), false); }
+        }
+
+        internal virtual void SetProgress(int value, bool fromUser)
+        {
+            progress = value;
+        }
+
+        protected internal override string DescribeState()
+        {
+            return "(" + progress + "/" + Max + ")";
+        }
+    }
+
+    public class SeekBar : ProgressBar
+    {
+        IOnSeekBarChangeListener listener;
+
+        public SeekBar(Context context) : base(context)
+        {
+        }
+
+        public SeekBar(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        public event EventHandler<ProgressChangedEventArgs> ProgressChanged;
+
+        public void SetOnSeekBarChangeListener(IOnSeekBarChangeListener l)
+        {
+            listener = l;
+        }
+
+        internal override void SetProgress(int value, bool fromUser)
+        {
+            if (value == Progress)
+                return;
+            base.SetProgress(value, fromUser);
+            if (listener != null)
+                listener.OnProgressChanged(this, value, fromUser);
+            var handler = ProgressChanged;
+            if (handler != null)
+                handler(this, new ProgressChangedEventArgs(this, value, fromUser));
+        }
+
+        /// <summary>What a person's drag does: the bar moves there, the listener hears each step of it.</summary>
+        internal override void Type(string text)
+        {
+            if (listener != null)
+                listener.OnStartTrackingTouch(this);
+            SetProgress(Math.Max(0, Math.Min(Max, int.Parse(text))), true);
+            if (listener != null)
+                listener.OnStopTrackingTouch(this);
+        }
+
+        public interface IOnSeekBarChangeListener
+        {
+            void OnProgressChanged(SeekBar seekBar, int progress, bool fromUser);
+            void OnStartTrackingTouch(SeekBar seekBar);
+            void OnStopTrackingTouch(SeekBar seekBar);
+        }
+
+        public class ProgressChangedEventArgs : EventArgs
+        {
+            public ProgressChangedEventArgs(SeekBar seekBar, int progress, bool fromUser)
+            {
+                SeekBar = seekBar;
+                Progress = progress;
+                FromUser = fromUser;
+            }
+
+            public SeekBar SeekBar { get; private set; }
+            public int Progress { get; private set; }
+            public bool FromUser { get; private set; }
+        }
+    }
+}
