@@ -62,6 +62,16 @@ namespace Android.App
             get { return LayoutInflater.From(this); }
         }
 
+        public Window Window { get; } = new Window();
+
+        /// <summary>Features must be asked for before SetContentView, as on Android.</summary>
+        public bool RequestWindowFeature(WindowFeatures featureId)
+        {
+            if (ContentRoot != null)
+                throw new Android.Util.AndroidRuntimeException("requestFeature() must be called before adding content");
+            return Window.Features.Add(featureId) || true;
+        }
+
         public MenuInflater MenuInflater
         {
             get { return new MenuInflater(this); }

@@ -286,7 +286,7 @@ namespace StandIn
                     text.AppendLine("(no app running)");
                     return;
                 }
-                text.AppendLine("[" + top.GetType().Name + "] " + top.Title);
+                text.AppendLine("[" + top.GetType().Name + "] " + top.Title + top.Window.Describe());
                 if (top.ContentRoot != null)
                     for (var i = 0; i < top.ContentRoot.ChildCount; i++)
                         top.ContentRoot.GetChildAt(i).Describe(text, 1, AppResources.Of(top.GetType().Assembly));
