@@ -16,4 +16,11 @@ namespace Java.Lang
         {
         }
     }
+
+    public class NoClassDefFoundError : Throwable
+    {
+        public NoClassDefFoundError(string message) : base(message)
+        {
+        }
+    }
 }
