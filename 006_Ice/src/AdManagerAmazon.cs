@@ -3,9 +3,9 @@ using System;
 using Microsoft.Xna.Framework;
 
 using Com.Amazon.Device.Ads;
+using InterstitialAd = Com.Amazon.Device.Ads.InterstitialAd;
 
 using Android.Gms.Ads;
-using Android.Gms.Ads.Identifier;
 using Android.Gms.Common;
 using Android.Gms.Common.Apis;
 

@@ -185,7 +185,7 @@ namespace Ice
             {
                 // Size fixes either width or height, keeping the aspect ratio, e.g. Size 64 by
                 // width on a 128-wide texture gives 0.5.
-                defaultScale = this.Size / (this.SizeMeasurment == SizeMeasurment.Width ? size.X : size.Y);
+                defaultScale = this.Size / (this.SizeMeasurment == SizeMeasurment.Horizontal ? size.X : size.Y);
             }
 
             return defaultScale;

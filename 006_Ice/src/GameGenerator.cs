@@ -460,7 +460,7 @@ namespace Ice
                     c++;
                     Team team = new Team() { Color = color, UpgradesAvailabe = upgrades };
                     TeamController teamController;
-                    if(IceCore.Game.ControlMode == ControlMode.Touch)
+                    if(IceCore.Game.ControlMode == ControlMode.Simple)
                     {
                         teamController = new TeamControllerAI();
                     }

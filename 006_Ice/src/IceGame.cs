@@ -4,7 +4,6 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
@@ -933,14 +932,14 @@ namespace Ice
 			float cameraSpeed = 800f * IceCore.Resolution.Scale * dt / Camera.Zoom;
 			Vector2 cameraMove = Vector2.Zero;
 
-			if (IceCore.Input.GetKeyState(Keys.W) == KeyState.Down || IceCore.Input.GetKeyState(Keys.Up) == KeyState.Down)
+			if (IceCore.Input.GetKeyState(Keys.W) == KeyState.Pressed || IceCore.Input.GetKeyState(Keys.Up) == KeyState.Pressed)
 				cameraMove.Y = -cameraSpeed;
-			if (IceCore.Input.GetKeyState(Keys.S) == KeyState.Down || IceCore.Input.GetKeyState(Keys.Down) == KeyState.Down)
+			if (IceCore.Input.GetKeyState(Keys.S) == KeyState.Pressed || IceCore.Input.GetKeyState(Keys.Down) == KeyState.Pressed)
 				cameraMove.Y = cameraSpeed;
 
-			if (IceCore.Input.GetKeyState(Keys.A) == KeyState.Down || IceCore.Input.GetKeyState(Keys.Left) == KeyState.Down)
+			if (IceCore.Input.GetKeyState(Keys.A) == KeyState.Pressed || IceCore.Input.GetKeyState(Keys.Left) == KeyState.Pressed)
 				cameraMove.X = -cameraSpeed;
-			if (IceCore.Input.GetKeyState(Keys.D) == KeyState.Down || IceCore.Input.GetKeyState(Keys.Right) == KeyState.Down)
+			if (IceCore.Input.GetKeyState(Keys.D) == KeyState.Pressed || IceCore.Input.GetKeyState(Keys.Right) == KeyState.Pressed)
 				cameraMove.X = cameraSpeed;
 
 			Camera.MoveBy(cameraMove);

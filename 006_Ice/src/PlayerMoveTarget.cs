@@ -81,9 +81,9 @@ namespace Ice
             // Scaled to a fixed width of 250 units whatever the texture size.
             var scale = 250f / texture.Width;
 
-            IceCore.Game.SpriteBatch.Draw(texture, Position * IceCore.Resolution.Scale, null, IceCore.Game.PlayerControlledTeam.Color * transparency * 0.8f, rotation, texture.Center(), scale * IceCore.Resolution.Scale, SpriteEffects.None, 0);
+            IceCore.Game.SpriteBatch.Draw(texture, Position * IceCore.Resolution.Scale, null, IceCore.Game.PlayerTeam.Color * transparency * 0.8f, rotation, texture.Center(), scale * IceCore.Resolution.Scale, SpriteEffects.None, 0);
 
-            IceCore.Game.SpriteBatch.Draw(texture, (Position + new Vector2(0, 6)) * IceCore.Resolution.Scale, null, IceCore.Game.PlayerControlledTeam.Color * transparency * 0.5f, rotation, texture.Center(), scale * IceCore.Resolution.Scale, SpriteEffects.None, 0);
+            IceCore.Game.SpriteBatch.Draw(texture, (Position + new Vector2(0, 6)) * IceCore.Resolution.Scale, null, IceCore.Game.PlayerTeam.Color * transparency * 0.5f, rotation, texture.Center(), scale * IceCore.Resolution.Scale, SpriteEffects.None, 0);
         }
     }
 }

@@ -1,4 +1,3 @@
-using Amazon.MobileAds;
 using Android.App;
 using BlueTween;
 using Microsoft.Xna.Framework;

@@ -3,18 +3,13 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 using BlueTween;
 using Microsoft.Xna.Framework.Input.Touch;
-using Android.Text;
 using Android.Media;
 using Android.App;
-using Android.Preferences;
 using Android.Content;
 using Android.Widget;
 using Android.Views;
 using Android.OS;
-using Android.Database;
-using Android.Telephony;
 using Microsoft.Xna.Framework.Input;
-using Android.Provider;
 
 namespace Ice
 {

@@ -1,5 +1,4 @@
 using System;
-using IceCore;
 using Microsoft.Xna.Framework;
 
 namespace Ice

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using IceCore;
 using Microsoft.Xna.Framework;
 
 namespace Ice

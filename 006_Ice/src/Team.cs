@@ -1,4 +1,3 @@
-using IceShared;
 using Microsoft.Xna.Framework;
 using System;
 using System.Collections.Generic;

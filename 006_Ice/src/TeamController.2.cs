@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using IceCore;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
@@ -10,37 +9,14 @@ namespace Ice
 	/// Base for all team controllers. The save hooks are split into LoadSave and LoadSaveLate so
 	/// cross-references resolve after all entities exist.
 	/// </summary>
-	public class TeamController : Entity
+	public partial class TeamController : Entity
 	{
-		public Team Team;
-
-
-        public virtual TeamControllerSave MakeTeamControllerSave()
-        {
-            return null;
-        }
-
-        public virtual void LoadSave(TeamControllerSave save)
-        {
-
-        }
-
-        public virtual void LoadSaveLate(TeamControllerSave save, GameSaveProvider provider)
-        {
-
-        }
-
-		public virtual void Update(float dt){}
-
-        public virtual void YouLost(float dt) { }
-
-        public virtual void YouWon(float dt) { }
-
-        public virtual void YourBaseWasCaptured(Station station, Team enemy) { }
-
         protected void MoveTo(Vector2 target)
         {
-            var units = Team.Ships;
+            // In simple mode every ship of the team is sent; otherwise only ships within 1400
+            // units of the target.
+            var units = IceCore.Game.Ships.Where(ship => ship.Team == Team && (IceCore.Game.ControlMode == ControlMode.Simple
+                || (target - ship.Position).LengthSquared() < MoveDistanceSquared)).ToList();
             // Ships form a square grid with a side of ceil(sqrt(n)) and 25-unit spacing, centred
             // horizontally on the target. Example: 10 ships give 4 columns from x = -50 to 50.
             int col = (int)System.Math.Ceiling(System.Math.Sqrt((double)units.Count));

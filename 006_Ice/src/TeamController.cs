@@ -1,9 +1,8 @@
-using IceShared;
 using Microsoft.Xna.Framework;
 
 namespace Ice
 {
-	public abstract class TeamController
+	public abstract partial class TeamController
 	{
 		public static readonly int MoveDistance = 1400;
 		/// <summary>
@@ -25,39 +24,6 @@ namespace Ice
 
 		}
 		public abstract void Update(float dt);
-
-		protected void MoveTo(Vector2 pos)
-		{
-			// In simple mode every ship of the team is sent; otherwise only ships within 1400
-			// units of the target.
-			if (IceCore.Game.ControlMode == ControlMode.Simple)
-			{
-				for (int i = 0; i < IceCore.Game.Ships.Count; i++)
-				{
-					Ship ship = IceCore.Game.Ships[i];
-
-					if (ship.Team == Team)
-					{
-						ship.TargetPosition = pos;
-					}
-				}
-			}
-			else
-			{
-				for (int i = 0; i < IceCore.Game.Ships.Count; i++)
-				{
-					Ship ship = IceCore.Game.Ships[i];
-
-					if (ship.Team == Team)
-					{
-						if ((pos - ship.Position).LengthSquared() < MoveDistanceSquared)
-						{
-							ship.TargetPosition = pos;
-						}
-					}
-				}
-			}
-		}
 
 		public virtual void YourBaseWasCaptured(Station station, Team enemy) { }
 

@@ -72,7 +72,7 @@ namespace Ice
                     return;
                 }
             }
-            else if (IceCore.Game.DifficultyMode == Ice.DifficultyMode.Medium)
+            else if (IceCore.Game.DifficultyMode == Ice.DifficultyMode.Normal)
             {
                 // idleElapsed only grows, so once the warm-up passes (5 s here) this gate never
                 // blocks again. Pro skips warm-up entirely.
@@ -167,15 +167,15 @@ namespace Ice
 
             // On Easy and Medium, a struggling player (3 or fewer stations) is made a worse target
             // so the AI eases off.
-            if (IceCore.Game.DifficultyMode <= DifficultyMode.Medium)
+            if (IceCore.Game.DifficultyMode <= DifficultyMode.Normal)
             {
                 if (station.Team.PlayerControlled && IceCore.Game.PlayerTeam.StationList.Count <= 3)
                 {
-                    health += IceCore.Game.DifficultyMode == DifficultyMode.Medium ? 2 : 4;
+                    health += IceCore.Game.DifficultyMode == DifficultyMode.Normal ? 2 : 4;
                 }
                 else if (station.Team.Neutral && station.ClosestEnemy != null && station.ClosestEnemy.Team.PlayerControlled && station.ClosestEnemy.Team.StationList.Count <= 3)
                 {
-                    health += IceCore.Game.DifficultyMode == DifficultyMode.Medium ? 1 : 2;
+                    health += IceCore.Game.DifficultyMode == DifficultyMode.Normal ? 1 : 2;
                 }
             }
             else if (this.mostHatedTeam != station.Team)
@@ -335,7 +335,7 @@ namespace Ice
                 // Only Easy and Medium defend, and only when the threat is within 1500 units
                 // (compared squared) and the attacker is not much larger than us. Harder modes
                 // ignore threats here.
-                if (IceCore.Game.DifficultyMode <= DifficultyMode.Medium)
+                if (IceCore.Game.DifficultyMode <= DifficultyMode.Normal)
                 {
                     if (defendingDistance < 1500 * 1500 && closestEnemy.Team.StationList.Count <= this.Team.StationList.Count + 1)
                     {

@@ -121,7 +121,7 @@ namespace Ice
         {
             // Warm-up before acting: 7 s Medium and Hard, 8 s Easy, none for Pro. Defense is also
             // gated, unlike TeamControllerAI.
-            if (IceCore.Game.DifficultyMode == DifficultyMode.Medium)
+            if (IceCore.Game.DifficultyMode == DifficultyMode.Normal)
             {
                 this.idleElapsed += dt;
                 if (this.idleElapsed < 7)
@@ -338,15 +338,15 @@ namespace Ice
                 health += 5;
             }
 
-            if (IceCore.Game.DifficultyMode <= DifficultyMode.Medium)
+            if (IceCore.Game.DifficultyMode <= DifficultyMode.Normal)
             {
                 if (station.Team.PlayerControlled && IceCore.Game.PlayerTeam.StationList.Count <= 3)
                 {
-                    health += IceCore.Game.DifficultyMode == DifficultyMode.Medium ? 2 : 4;
+                    health += IceCore.Game.DifficultyMode == DifficultyMode.Normal ? 2 : 4;
                 }
                 else if (station.Team.Neutral && station.ClosestEnemy != null && station.ClosestEnemy.Team.PlayerControlled && station.ClosestEnemy.Team.StationList.Count <= 3)
                 {
-                    health += IceCore.Game.DifficultyMode == DifficultyMode.Medium ? 1 : 2;
+                    health += IceCore.Game.DifficultyMode == DifficultyMode.Normal ? 1 : 2;
                 }
             }
 

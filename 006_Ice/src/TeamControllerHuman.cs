@@ -173,7 +173,7 @@ namespace Ice
                 pos = st.Position;
             }
 
-            if (IceCore.Game.ControlMode == ControlMode.Normal)
+            if (IceCore.Game.ControlMode == ControlMode.Simple)
             {
                 IceCore.Game.TouchWaves.Add(new TouchWave()
                 {
@@ -240,7 +240,7 @@ namespace Ice
                 IceCore.SaveManager.Victories += 1;
 
                 // Harder-than-Medium modes count toward VictoriesHard as well as the total.
-                if (IceCore.Game.DifficultyMode > DifficultyMode.Medium)
+                if (IceCore.Game.DifficultyMode > DifficultyMode.Normal)
                 {
                     IceCore.SaveManager.VictoriesHard += 1;
                 }

@@ -31,9 +31,9 @@ namespace Ice
                 EasingMode = EasingMode.EaseOut
             };
 
-            // Drag mode grows to 2400 units in 0.8 seconds; otherwise it reaches twice
+            // Advanced mode grows to 2400 units in 0.8 seconds; otherwise it reaches twice
             // MoveDistance in one second.
-            if (IceCore.Game.ControlMode == ControlMode.Drag)
+            if (IceCore.Game.ControlMode == ControlMode.Advanced)
             {
                 targetLife = 0.8f;
                 sizeSpeed = 2400 / targetLife;

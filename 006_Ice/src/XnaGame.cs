@@ -2,7 +2,6 @@ using Android.Content;
 using Android.OS;
 using Android.Runtime;
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.GamerServices;
 using System;
 
 namespace Ice
@@ -105,7 +104,7 @@ namespace Ice
             base.OnDeactivated(sender, args);
         }
 
-        protected override void OnExiting(object sender, EventArgs args)
+        protected override void OnExiting(object sender, ExitingEventArgs args)
         {
             IceCore.OnExit();
 

@@ -64,6 +64,11 @@ namespace Android.App
 
         public Window Window { get; } = new Window();
 
+        public IWindowManager WindowManager
+        {
+            get { return Display.Manager; }
+        }
+
         /// <summary>Features must be asked for before SetContentView, as on Android.</summary>
         public bool RequestWindowFeature(WindowFeatures featureId)
         {
@@ -119,6 +124,11 @@ namespace Android.App
         }
 
         protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+        }
+
+        /// <summary>The window gains focus as the activity resumes, and loses it as it pauses.</summary>
+        public virtual void OnWindowFocusChanged(bool hasFocus)
         {
         }
 
@@ -200,6 +210,7 @@ namespace Android.App
             }
             Resumed = true;
             OnResume();
+            OnWindowFocusChanged(true);
             if (OptionsMenu == null && !IsFinishing)
             {
                 var menu = new Menu(this) { Selected = OnOptionsItemSelected };
@@ -213,6 +224,7 @@ namespace Android.App
                 return;
             Resumed = false;
             OnPause();
+            OnWindowFocusChanged(false);
         }
 
         internal void Stop()

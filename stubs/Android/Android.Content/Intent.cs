@@ -8,6 +8,9 @@ namespace Android.Content
     public class Intent : Java.Lang.Object
     {
         public const string ActionView = "android.intent.action.VIEW";
+        public const string ActionSendto = "android.intent.action.SENDTO";
+        public const string ActionChooser = "android.intent.action.CHOOSER";
+        public const string ExtraSubject = "android.intent.extra.SUBJECT";
 
         Bundle extras;
 
@@ -41,6 +44,16 @@ namespace Android.Content
         public Bundle Extras
         {
             get { return extras; }
+        }
+
+        /// <summary>The intent a chooser lets the person pick an app for, and the chooser's title.</summary>
+        internal Intent ChooserTarget { get; private set; }
+
+        internal string ChooserTitle { get; private set; }
+
+        public static Intent CreateChooser(Intent target, string title)
+        {
+            return new Intent(ActionChooser) { ChooserTarget = target, ChooserTitle = title };
         }
 
         public Intent SetClass(Context packageContext, Type type)

@@ -15,6 +15,11 @@ namespace Android.Net
             return new Uri(uriString);
         }
 
+        public static Uri FromParts(string scheme, string ssp, string fragment)
+        {
+            return new Uri(scheme + ":" + ssp + (fragment == null ? "" : "#" + fragment));
+        }
+
         public override string ToString()
         {
             return text;

@@ -17,6 +17,23 @@ namespace Android.Views
         Gone = 8,
     }
 
+    [Flags]
+    public enum SystemUiFlags
+    {
+        Visible = 0,
+        LowProfile = 1,
+        HideNavigation = 2,
+        Fullscreen = 4,
+        ImmersiveSticky = 4096,
+    }
+
+    [Flags]
+    public enum StatusBarVisibility
+    {
+        Visible = 0,
+        Hidden = 1,
+    }
+
     public class View : Java.Lang.Object
     {
         IOnClickListener onClick;
@@ -44,6 +61,9 @@ namespace Android.Views
         public virtual int Id { get; set; }
 
         public ViewStates Visibility { get; set; }
+
+        /// <summary>Which system bars are hidden while this view is shown (SystemUiFlags).</summary>
+        public StatusBarVisibility SystemUiVisibility { get; set; }
 
         public virtual bool Enabled { get; set; }
 

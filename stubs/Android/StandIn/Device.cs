@@ -230,6 +230,7 @@ namespace StandIn
         {
             lock (Crashes)
                 Crashes.Add(e);
+            Android.Runtime.AndroidEnvironment.Raise(e);
             Report("FATAL EXCEPTION: " + e);
         }
 

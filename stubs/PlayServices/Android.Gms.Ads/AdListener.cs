@@ -7,6 +7,10 @@ namespace Android.Gms.Ads
         {
         }
 
+        public virtual void OnAdFailedToLoad(int errorCode)
+        {
+        }
+
         public virtual void OnAdOpened()
         {
         }

@@ -7,9 +7,15 @@ using Microsoft.Xna.Framework.Graphics;
 
 namespace Ice
 {
-    public class InterfaceButtonUpgrade : ScreenElement
+    /// <summary>
+    /// Upgrade button of the game's interface. With a controller in use, ControllerLabel (a glyph
+    /// of the font, the D-pad direction that buys the same upgrade) is drawn at its corner.
+    /// </summary>
+    public class ButtonUpgradeSkill : ScreenElement
     {
         public event Action Clicked;
+        public string ControllerLabel;
+        SpriteFont font;
         bool highlighted;
         float transparency;
         float clickFluctuation;
@@ -20,6 +26,11 @@ namespace Ice
         public Color Color { get; set; }
         public Color ColorHighlighted { get; set; }
         
+        public override void LoadContent()
+        {
+            font = IceCore.Content.Load<SpriteFont>("fonts/quadfont");
+        }
+
         public override void Update(float dt)
         {
             if (Active)
@@ -116,6 +127,14 @@ namespace Ice
             // Second copy 6 units lower at 40% opacity acts as a drop shadow.
             IceCore.ScreenManager.SpriteBatch.Draw(tex, Position + new Vector2(0, 6) * IceCore.Resolution.Scale, null, Color.Lerp(Color, ColorHighlighted, clickFluctuation) * transparency * 0.4f, 0, size / 2,
                 IceCore.Resolution.Scale * MathHelper.Lerp(1f, 1.3f, clickFluctuation) * scale, SpriteEffects.None, 0);
+
+            if (ControllerLabel != null && IceCore.ControllerInput.HasConnectedController && !IceCore.SaveManager.DisableController)
+            {
+                // The label is as high as 60% of the button, at the corner the game-speed label uses.
+                var labelSize = font.MeasureString(ControllerLabel);
+                IceCore.ScreenManager.SpriteBatch.DrawString(font, ControllerLabel, Position + size * scale * 0.6f * IceCore.Resolution.Scale, Color.WhiteSmoke * transparency,
+                    0, labelSize / 2, Size * 0.6f / labelSize.Y * IceCore.Resolution.Scale, SpriteEffects.None, 0);
+            }
         }
 
         /// <summary>
