@@ -513,7 +513,10 @@ namespace Ice
 			// InitializeLate
 			foreach (Ship ship in Ships)
 			{
+				// Initialize gives a new ship full health; a loaded ship keeps the health it had.
+				float health = ship.Health;
 				ship.Initialize();
+				ship.Health = health;
 			}
 
 			foreach (Tunnel tunnel in Tunnels)

@@ -87,6 +87,7 @@ namespace Ice
 			save.Time = Time;
 			save.TimeToLive = TimeToLive;
 			save.Alive = Alive;
+			save.TargetStationID = TargetStation != null ? TargetStation.ID : 0;
 		
 			return save;
 		}

@@ -74,14 +74,14 @@ namespace Ice
 		{
 			var x = (int)pos.X >> 5;
 			var y = (int)pos.Y >> 5;
-			// Shifting by 5 divides by the 32-unit sector size, and shifting by 8 multiplies the
-			// row by 256. For example, position (64, 0) gives sector x=2, y=0.
-			return sectors[x + sectorCountRadius + (y + sectorCountRadius << 8)];
+			// Shifting by 5 divides by the 32-unit sector size, and shifting by 9 multiplies the
+			// row by the 512 sectors of a row. For example, position (64, 0) gives sector x=2, y=0.
+			return sectors[x + sectorCountRadius + (y + sectorCountRadius << 9)];
 		}
 
 		public FastList<Ship> GetSector(int x, int y)
 		{
-			return sectors[x + sectorCountRadius + (y + sectorCountRadius << 8)];
+			return sectors[x + sectorCountRadius + (y + sectorCountRadius << 9)];
 		}
 
 		public SectorRange GetSectorsAround(Vector2 pos, int radius)

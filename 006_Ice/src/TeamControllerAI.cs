@@ -165,7 +165,7 @@ namespace Ice
             float distanceRate = (this.Team.AverageShipPosition - station.Position).Length() / (IceCore.Game.WorldRadius * 2) * 2;
             float health = healthRate + teamRate + distanceRate;
 
-            // On Easy and Medium, a struggling player (3 or fewer stations) is made a worse target
+            // On Easy and Normal, a struggling player (3 or fewer stations) is made a worse target
             // so the AI eases off.
             if (IceCore.Game.DifficultyMode <= DifficultyMode.Normal)
             {
@@ -332,7 +332,7 @@ namespace Ice
                 var defending = true;
                 var attacking = false;
 
-                // Only Easy and Medium defend, and only when the threat is within 1500 units
+                // Only Easy and Normal defend, and only when the threat is within 1500 units
                 // (compared squared) and the attacker is not much larger than us. Harder modes
                 // ignore threats here.
                 if (IceCore.Game.DifficultyMode <= DifficultyMode.Normal)

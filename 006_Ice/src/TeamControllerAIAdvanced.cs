@@ -119,7 +119,7 @@ namespace Ice
 
         public override void Update(float dt)
         {
-            // Warm-up before acting: 7 s Medium and Hard, 8 s Easy, none for Pro. Defense is also
+            // Warm-up before acting: 7 s Normal and Hard, 8 s Easy, none for Pro. Defense is also
             // gated, unlike TeamControllerAI.
             if (IceCore.Game.DifficultyMode == DifficultyMode.Normal)
             {

@@ -239,7 +239,7 @@ namespace Ice
             {
                 IceCore.SaveManager.Victories += 1;
 
-                // Harder-than-Medium modes count toward VictoriesHard as well as the total.
+                // Harder-than-Normal modes count toward VictoriesHard as well as the total.
                 if (IceCore.Game.DifficultyMode > DifficultyMode.Normal)
                 {
                     IceCore.SaveManager.VictoriesHard += 1;
