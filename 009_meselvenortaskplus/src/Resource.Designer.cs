@@ -55,6 +55,9 @@ namespace me.selvenor.taskplus {
 			// aapt resource value: 0x7f0c0001
 			public const int selection_setup_wifi = 2131492865;
 			
+			// aapt resource value: 0x7f0c0003
+			public const int task_statuses = 2131492867;
+			
 			static Array() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -2040,6 +2043,15 @@ namespace me.selvenor.taskplus {
 			// aapt resource value: 0x7f02016c
 			public const int widget_preview = 2130837868;
 			
+			// aapt resource value: 0x7f02016e
+			public const int btnsucess = 2130837870;
+			
+			// aapt resource value: 0x7f02016f
+			public const int divider_vertical_dark = 2130837871;
+			
+			// aapt resource value: 0x7f020170
+			public const int grey_border_bg = 2130837872;
+			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -2551,6 +2563,126 @@ namespace me.selvenor.taskplus {
 			// aapt resource value: 0x7f0b0013
 			public const int withText = 2131427347;
 			
+			// aapt resource value: 0x7f0b00a7
+			public const int ClientsButton = 2131427495;
+			
+			// aapt resource value: 0x7f0b00a8
+			public const int MapFrame = 2131427496;
+			
+			// aapt resource value: 0x7f0b00a9
+			public const int Spinner01 = 2131427497;
+			
+			// aapt resource value: 0x7f0b00aa
+			public const int TaskMapButton = 2131427498;
+			
+			// aapt resource value: 0x7f0b00ab
+			public const int TaskSurveyBuuton = 2131427499;
+			
+			// aapt resource value: 0x7f0b00ac
+			public const int TasksButton = 2131427500;
+			
+			// aapt resource value: 0x7f0b00ad
+			public const int btncamera = 2131427501;
+			
+			// aapt resource value: 0x7f0b00ae
+			public const int button_label = 2131427502;
+			
+			// aapt resource value: 0x7f0b00af
+			public const int button_label_img = 2131427503;
+			
+			// aapt resource value: 0x7f0b00b0
+			public const int clientMapId = 2131427504;
+			
+			// aapt resource value: 0x7f0b00b1
+			public const int comments = 2131427505;
+			
+			// aapt resource value: 0x7f0b00b2
+			public const int etNotes = 2131427506;
+			
+			// aapt resource value: 0x7f0b00b3
+			public const int feedback_q1 = 2131427507;
+			
+			// aapt resource value: 0x7f0b00b4
+			public const int feedback_q2 = 2131427508;
+			
+			// aapt resource value: 0x7f0b00b5
+			public const int feedback_q3 = 2131427509;
+			
+			// aapt resource value: 0x7f0b00b6
+			public const int feedback_q4 = 2131427510;
+			
+			// aapt resource value: 0x7f0b00b7
+			public const int imagepic = 2131427511;
+			
+			// aapt resource value: 0x7f0b00b8
+			public const int label0 = 2131427512;
+			
+			// aapt resource value: 0x7f0b00b9
+			public const int label1 = 2131427513;
+			
+			// aapt resource value: 0x7f0b00ba
+			public const int label2 = 2131427514;
+			
+			// aapt resource value: 0x7f0b00bb
+			public const int label3 = 2131427515;
+			
+			// aapt resource value: 0x7f0b00bc
+			public const int label4 = 2131427516;
+			
+			// aapt resource value: 0x7f0b00bd
+			public const int lbl_antennae = 2131427517;
+			
+			// aapt resource value: 0x7f0b00be
+			public const int lbl_cables = 2131427518;
+			
+			// aapt resource value: 0x7f0b00bf
+			public const int lbl_splitters = 2131427519;
+			
+			// aapt resource value: 0x7f0b00c0
+			public const int lbl_tappers = 2131427520;
+			
+			// aapt resource value: 0x7f0b00c1
+			public const int lbl_testing = 2131427521;
+			
+			// aapt resource value: 0x7f0b00c2
+			public const int menu_add = 2131427522;
+			
+			// aapt resource value: 0x7f0b00c3
+			public const int seek_antennae = 2131427523;
+			
+			// aapt resource value: 0x7f0b00c4
+			public const int seek_cables = 2131427524;
+			
+			// aapt resource value: 0x7f0b00c5
+			public const int seek_splitters = 2131427525;
+			
+			// aapt resource value: 0x7f0b00c6
+			public const int seek_tappers = 2131427526;
+			
+			// aapt resource value: 0x7f0b00c7
+			public const int seek_testing = 2131427527;
+			
+			// aapt resource value: 0x7f0b00c8
+			public const int sessionTitle = 2131427528;
+			
+			// aapt resource value: 0x7f0b00c9
+			public const int session_header = 2131427529;
+			
+			// aapt resource value: 0x7f0b00ca
+			public const int session_rating = 2131427530;
+			
+			// aapt resource value: 0x7f0b00cb
+			public const int taskTitle = 2131427531;
+			
+			// aapt resource value: 0x7f0b00cc
+			public const int task_title = 2131427532;
+			
+			// aapt resource value: 0x7f0b00cd
+			public const int viewMap = 2131427533;
+			
+			// aapt resource value: 0x7f0b00ce
+			public const int viewpager = 2131427534;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -2829,6 +2961,45 @@ namespace me.selvenor.taskplus {
 			// aapt resource value: 0x7f03004d
 			public const int widget = 2130903117;
 			
+			// aapt resource value: 0x7f03004e
+			public const int empty_item = 2130903118;
+			
+			// aapt resource value: 0x7f03004f
+			public const int fragment_dashboard = 2130903119;
+			
+			// aapt resource value: 0x7f030050
+			public const int fragment_list = 2130903120;
+			
+			// aapt resource value: 0x7f030051
+			public const int fragment_task_detail = 2130903121;
+			
+			// aapt resource value: 0x7f030052
+			public const int homepager = 2130903122;
+			
+			// aapt resource value: 0x7f030053
+			public const int map_fragment = 2130903123;
+			
+			// aapt resource value: 0x7f030054
+			public const int no_map = 2130903124;
+			
+			// aapt resource value: 0x7f030055
+			public const int task_add = 2130903125;
+			
+			// aapt resource value: 0x7f030056
+			public const int task_detail = 2130903126;
+			
+			// aapt resource value: 0x7f030057
+			public const int task_feedback = 2130903127;
+			
+			// aapt resource value: 0x7f030058
+			public const int tasks_empty = 2130903128;
+			
+			// aapt resource value: 0x7f030059
+			public const int whatson = 2130903129;
+			
+			// aapt resource value: 0x7f03005a
+			public const int whatson_session_block = 2130903130;
+			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -2847,6 +3018,12 @@ namespace me.selvenor.taskplus {
 			
 			// aapt resource value: 0x7f0e0002
 			public const int tasklist = 2131623938;
+			
+			// aapt resource value: 0x7f0e0003
+			public const int task = 2131623939;
+			
+			// aapt resource value: 0x7f0e0004
+			public const int tasks = 2131623940;
 			
 			static Menu() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -3578,6 +3755,12 @@ namespace me.selvenor.taskplus {
 			
 			// aapt resource value: 0x7f0500cd
 			public const int wifi_install_error_message = 2131034317;
+			
+			// aapt resource value: 0x7f0500e6
+			public const int directions_service_url = 2131034342;
+			
+			// aapt resource value: 0x7f0500e7
+			public const int task_service_url = 2131034343;
 			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -5,7 +5,14 @@ namespace Android
     {
         public sealed class Id
         {
+            public const int Empty = 16908292;
+            public const int List = 16908298;
             public const int Text1 = 16908308;
+        }
+
+        public sealed class Color
+        {
+            public const int Transparent = 17170445;
         }
 
         public sealed class Layout

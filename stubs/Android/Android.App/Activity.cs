@@ -64,6 +64,8 @@ namespace Android.App
 
         public Window Window { get; } = new Window();
 
+        public ActionBar ActionBar { get; } = new ActionBar();
+
         /// <summary>Features must be asked for before SetContentView, as on Android.</summary>
         public bool RequestWindowFeature(WindowFeatures featureId)
         {

@@ -13,6 +13,11 @@ namespace Android.Content.Res
             this.app = app;
         }
 
+        public Android.Util.DisplayMetrics DisplayMetrics
+        {
+            get { return new Android.Util.DisplayMetrics(); }
+        }
+
         public string GetString(int id)
         {
             return app.GetString(id);

@@ -10,6 +10,8 @@ namespace Android.Content
 {
     public class Context : Java.Lang.Object
     {
+        public const string LocationService = "location";
+
         /// <summary>The assembly whose resources this context reads.</summary>
         internal virtual Assembly AppAssembly
         {
@@ -34,6 +36,33 @@ namespace Android.Content
         public Res.Resources Resources
         {
             get { return new Res.Resources(AppResources); }
+        }
+
+        public PM.PackageManager PackageManager
+        {
+            get { return new PM.PackageManager(); }
+        }
+
+        /// <summary>The app's private files folder, files/ in its data folder.</summary>
+        public Java.IO.File FilesDir
+        {
+            get
+            {
+                var dir = new Java.IO.File(Path.Combine(Device.DataDir, "files"));
+                dir.Mkdirs();
+                return dir;
+            }
+        }
+
+        public Java.Lang.Object GetSystemService(string name)
+        {
+            return name == LocationService ? new Android.Locations.LocationManager() : null;
+        }
+
+        /// <summary>No other app listens here: the device shows the broadcast.</summary>
+        public void SendBroadcast(Intent intent)
+        {
+            Device.Report("broadcast: " + intent.Action + " " + intent.Data);
         }
 
         public string GetString(int resId)

@@ -8,6 +8,7 @@ namespace Android.Content
     public class Intent : Java.Lang.Object
     {
         public const string ActionView = "android.intent.action.VIEW";
+        public const string ActionMediaScannerScanFile = "android.intent.action.MEDIA_SCANNER_SCAN_FILE";
 
         Bundle extras;
 
@@ -69,6 +70,24 @@ namespace Android.Content
         public Intent PutExtra(string name, bool value)
         {
             Put().PutBoolean(name, value);
+            return this;
+        }
+
+        public Intent PutExtra(string name, IParcelable value)
+        {
+            Put().PutParcelable(name, value);
+            return this;
+        }
+
+        public Intent PutExtras(Bundle extras)
+        {
+            Put().PutAll(extras);
+            return this;
+        }
+
+        public Intent SetData(Android.Net.Uri data)
+        {
+            Data = data;
             return this;
         }
 

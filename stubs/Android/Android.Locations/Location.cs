@@ -9,5 +9,9 @@ namespace Android.Locations
         }
 
         public string Provider { get; set; }
+
+        public double Latitude { get; set; }
+
+        public double Longitude { get; set; }
     }
 }

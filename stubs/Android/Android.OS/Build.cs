@@ -5,5 +5,15 @@ namespace Android.OS
     {
         public static string Model = "StandIn";
         public static string Brand = "StandIn";
+
+        public static class VERSION
+        {
+            public static BuildVersionCodes SdkInt = BuildVersionCodes.Kitkat;
+        }
+    }
+
+    public enum BuildVersionCodes
+    {
+        Kitkat = 19,
     }
 }

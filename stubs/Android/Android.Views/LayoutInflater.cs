@@ -64,6 +64,8 @@ namespace Android.Views
                     included.Id = attrs.Id;
                 return included;
             }
+            if (element.Name.LocalName == "fragment")
+                return Fragment(element, attrs, resources);
             var type = ViewType(element.Name.LocalName, resources);
             var withAttrs = type.GetConstructor(new[] { typeof(Context), typeof(IAttributeSet) });
             var view = withAttrs != null
@@ -74,6 +76,17 @@ namespace Android.Views
             foreach (var child in element.Elements())
                 ((ViewGroup)view).AddView(Create(child, resources));
             return view;
+        }
+
+        /// <summary>A &lt;fragment&gt; element: the fragment of its class, made by its activity, gives the view.</summary>
+        View Fragment(XElement element, LayoutAttributes attrs, AppResources resources)
+        {
+            var name = attrs.Get("name") ?? (string)element.Attribute("class");
+            var type = resources.Assembly.GetType(name) ?? AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name)).FirstOrDefault(t => t != null);
+            var activity = Context as Android.Support.V4.App.FragmentActivity;
+            if (type == null || activity == null)
+                throw new InflateException("Binary XML file: Error inflating class fragment " + name);
+            return Android.Support.V4.App.FragmentManager.FromLayout(activity, type, attrs.Id);
         }
 
         /// <summary>

@@ -49,6 +49,33 @@ namespace Android.Views
 
         public ViewGroup Parent { get; internal set; }
 
+        /// <summary>Where a view stands is not computed: it has no size.</summary>
+        public int Height
+        {
+            get { return 0; }
+        }
+
+        public bool Selected { get; set; }
+
+        public ViewGroup.LayoutParams LayoutParameters { get; set; }
+
+        public void SetBackgroundColor(Android.Graphics.Color color)
+        {
+        }
+
+        public void SetBackgroundResource(int resid)
+        {
+        }
+
+        protected virtual void OnScrollChanged(int l, int t, int oldl, int oldt)
+        {
+        }
+
+        protected virtual int ComputeVerticalScrollRange()
+        {
+            return 0;
+        }
+
         /// <summary>Shown when it and every parent are visible.</summary>
         public bool IsShown
         {

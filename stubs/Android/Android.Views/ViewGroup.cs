@@ -59,6 +59,13 @@ namespace Android.Views
             children.Clear();
         }
 
+        public class LayoutParams : Java.Lang.Object
+        {
+            public const int WrapContent = -2;
+
+            public int Height { get; set; }
+        }
+
         internal override IEnumerable<View> Flatten()
         {
             return new View[] { this }.Concat(children.ToList().SelectMany(c => c.Flatten()));

@@ -187,12 +187,70 @@ namespace Android.Widget
 
     public class ListView : AbsListView
     {
+        readonly List<View> headers = new List<View>();
+
         public ListView(Context context) : base(context)
         {
         }
 
         public ListView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
+        }
+
+        public Android.Graphics.Color CacheColorHint { get; set; }
+
+        public View EmptyView { get; set; }
+
+        public void SetSelector(int resID)
+        {
+        }
+
+        public void SetHeaderDividersEnabled(bool headerDividersEnabled)
+        {
+        }
+
+        /// <summary>A header is the first row, before the adapter's; positions count it.</summary>
+        public void AddHeaderView(View v)
+        {
+            headers.Add(v);
+            MakeRows();
+        }
+
+        internal override IAdapter RawAdapter
+        {
+            get { return headers.Count == 0 || base.RawAdapter == null ? base.RawAdapter : new HeaderAdapter(headers, base.RawAdapter); }
+        }
+
+        class HeaderAdapter : IListAdapter
+        {
+            readonly List<View> headers;
+            readonly IAdapter rows;
+
+            public HeaderAdapter(List<View> headers, IAdapter rows)
+            {
+                this.headers = headers;
+                this.rows = rows;
+            }
+
+            public int Count
+            {
+                get { return headers.Count + rows.Count; }
+            }
+
+            public Java.Lang.Object GetItem(int position)
+            {
+                return position < headers.Count ? null : rows.GetItem(position - headers.Count);
+            }
+
+            public long GetItemId(int position)
+            {
+                return position < headers.Count ? -1 : rows.GetItemId(position - headers.Count);
+            }
+
+            public View GetView(int position, View convertView, ViewGroup parent)
+            {
+                return position < headers.Count ? headers[position] : rows.GetView(position - headers.Count, convertView, parent);
+            }
         }
     }
 

@@ -123,6 +123,15 @@ namespace Android.Widget
             NotifyDataSetChanged();
         }
 
+        /// <summary>An adapter of the texts of a string-array resource.</summary>
+        public static ArrayAdapter CreateFromResource(Context context, int textArrayResId, int textViewResId)
+        {
+            var adapter = new ArrayAdapter(context, textViewResId);
+            var resources = context.AppResources;
+            adapter.Items.AddRange(resources.Value(resources.NameOf("array", textArrayResId, true)).Elements("item").Select(e => resources.Text(e.Value)));
+            return adapter;
+        }
+
         public void SetDropDownViewResource(int resource)
         {
             dropDownResource = resource;

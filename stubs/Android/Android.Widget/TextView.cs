@@ -20,6 +20,10 @@ namespace Android.Widget
 
         public virtual string Text { get; set; }
 
+        public void SetTextColor(Android.Graphics.Color color)
+        {
+        }
+
         internal override void Type(string text)
         {
             Text = text;

@@ -11,6 +11,7 @@ namespace Android.Widget
     public class ImageView : View
     {
         int image;
+        string picture;
 
         public ImageView(Context context) : base(context)
         {
@@ -27,10 +28,20 @@ namespace Android.Widget
         public void SetImageResource(int resId)
         {
             image = resId;
+            picture = null;
+        }
+
+        /// <summary>The device shows the picture's size (the app may dispose of the bitmap once it is set).</summary>
+        public void SetImageBitmap(Android.Graphics.Bitmap bm)
+        {
+            image = 0;
+            picture = bm == null ? null : "(picture " + bm.Width + "x" + bm.Height + ")";
         }
 
         protected internal override string DescribeState()
         {
+            if (picture != null)
+                return picture;
             var name = image == 0 ? null : AppResources.Of(Context.AppAssembly).NameOf("drawable", image);
             return name == null ? null : "(drawable/" + name + ")";
         }

@@ -12,12 +12,23 @@ namespace StandIn
     public static partial class Device
     {
         static List<Func<Intent, Activity, int, bool>> intentHandlers;
+        static readonly HashSet<string> answered = new HashSet<string>();
 
-        /// <summary>Adds a handler for intents that name no activity; it returns true when it took the intent.</summary>
-        public static bool AddIntentHandler(Func<Intent, Activity, int, bool> handler)
+        /// <summary>
+        /// Adds a handler for intents that name no activity; it returns true when it took the intent.
+        /// The action, when given, is one that an app on the device answers (the package manager lists it).
+        /// </summary>
+        public static bool AddIntentHandler(Func<Intent, Activity, int, bool> handler, string action = null)
         {
             (intentHandlers ?? (intentHandlers = new List<Func<Intent, Activity, int, bool>>())).Add(handler);
+            if (action != null)
+                answered.Add(action);
             return true;
+        }
+
+        internal static bool Answers(string action)
+        {
+            return action != null && answered.Contains(action);
         }
 
         static readonly bool linksOpen = AddIntentHandler((intent, from, requestCode) =>

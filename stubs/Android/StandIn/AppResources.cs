@@ -56,6 +56,26 @@ namespace StandIn
             return ids.TryGetValue(kind, out names) && names.TryGetValue(name, out id) ? id : 0;
         }
 
+        /// <summary>
+        /// A platform id that a layout names ("@android:id/list"), through Android.Resource.Id; the
+        /// device then knows the view by "android:list".
+        /// </summary>
+        internal int PlatformId(string name)
+        {
+            var field = typeof(Android.Resource.Id).GetField(name, BindingFlags.Public | BindingFlags.Static | BindingFlags.IgnoreCase);
+            if (field == null)
+                return 0;
+            var id = (int)field.GetValue(null);
+            lock (ids)
+            {
+                Dictionary<string, int> names;
+                if (!ids.TryGetValue("id", out names))
+                    ids["id"] = names = new Dictionary<string, int>();
+                names["android:" + name] = id;
+            }
+            return id;
+        }
+
         /// <summary>The name of an id of a kind, or null.</summary>
         public string NameOf(string kind, int id)
         {

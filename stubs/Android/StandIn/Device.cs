@@ -101,6 +101,10 @@ namespace StandIn
         public static void Start(Type activity, Intent intent = null)
         {
             Stop();
+            // The parts of the stand-in add their commands, overlays and intent handlers from
+            // static fields' initializers, which run only once their class is initialized.
+            foreach (var type in typeof(Device).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters))
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(type.TypeHandle);
             App = activity.Assembly;
             Directory.CreateDirectory(DataDir);
             Run(() =>
@@ -182,7 +186,7 @@ namespace StandIn
         /// Adds a runner command (its name, then the words typed after it). Other parts of the
         /// stand-in call this from a static field's initializer.
         /// </summary>
-        internal static bool AddCommand(string name, Func<string[], string> command)
+        public static bool AddCommand(string name, Func<string[], string> command)
         {
             (commands ?? (commands = new Dictionary<string, Func<string[], string>>()))[name] = command;
             return true;

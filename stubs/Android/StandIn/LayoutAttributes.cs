@@ -41,7 +41,7 @@ namespace StandIn
                 if (id == null)
                     return 0;
                 var name = id.Substring(id.IndexOf('/') + 1);
-                var value = Resources.IdOf("id", name);
+                var value = id.StartsWith("@android:id/") ? Resources.PlatformId(name) : Resources.IdOf("id", name);
                 if (value == 0)
                     throw new Android.Views.InflateException("Resource.Id has no " + name + " (" + Element.Name.LocalName + ")");
                 return value;

@@ -97,6 +97,7 @@ namespace StandIn
 
         static void Run()
         {
+            SynchronizationContext.SetSynchronizationContext(new LoopContext());
             while (true)
             {
                 Action action;

@@ -69,6 +69,7 @@ namespace me.selvenor.taskplus.UI.fragments
         {
             _mMap = Map;
             _mMap.MapType = GoogleMap.MapTypeSatellite;
+            _mMap.SetOnInfoWindowClickListener(this);
 
             _mMap.MyLocationEnabled = true;
             

@@ -75,7 +75,7 @@ namespace me.selvenor.taskplus.UI.fragments
                 Tappers = _tappers.Progress,
                 Antennae = _antennae.Progress,
                 RemoteId = 0,
-                Attached = "",
+                Attached = attached ?? "",
                 TaskId = _task.RemoteId,
                 _id = _task._id
 

@@ -1,0 +1,140 @@
+// Stand-in for the Android platform: bitmaps, decoded from and encoded to image files by SkiaSharp;
+// colours.
+using System;
+using System.IO;
+using SkiaSharp;
+
+namespace Android.Graphics
+{
+    public class Bitmap : Java.Lang.Object
+    {
+        internal SKBitmap Pixels;
+
+        internal Bitmap(SKBitmap pixels)
+        {
+            Pixels = pixels;
+        }
+
+        public int Width
+        {
+            get { return Pixels.Width; }
+        }
+
+        public int Height
+        {
+            get { return Pixels.Height; }
+        }
+
+        public bool Compress(CompressFormat format, int quality, Stream stream)
+        {
+            return Pixels.Encode(stream, format == CompressFormat.Png ? SKEncodedImageFormat.Png : SKEncodedImageFormat.Jpeg, quality);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            Pixels.Dispose();
+        }
+
+        public enum CompressFormat
+        {
+            Jpeg = 0,
+            Png = 1,
+        }
+    }
+
+    public static class BitmapFactory
+    {
+        public static Bitmap DecodeFile(string pathName)
+        {
+            return DecodeFile(pathName, null);
+        }
+
+        /// <summary>With InJustDecodeBounds only the size is read; InSampleSize shrinks by its power of two.</summary>
+        public static Bitmap DecodeFile(string pathName, Options opts)
+        {
+            if (!System.IO.File.Exists(pathName))
+                return null;
+            using (var stream = System.IO.File.OpenRead(pathName))
+                return Decode(stream, opts);
+        }
+
+        public static Bitmap DecodeByteArray(byte[] data, int offset, int length)
+        {
+            using (var stream = new MemoryStream(data, offset, length))
+                return Decode(stream, null);
+        }
+
+        static Bitmap Decode(Stream stream, Options opts)
+        {
+            using (var codec = SKCodec.Create(stream))
+            {
+                if (codec == null)
+                    return null;
+                if (opts != null)
+                {
+                    opts.OutWidth = codec.Info.Width;
+                    opts.OutHeight = codec.Info.Height;
+                    if (opts.InJustDecodeBounds)
+                        return null;
+                }
+                var pixels = SKBitmap.Decode(codec);
+                var sample = 1;
+                while (opts != null && sample * 2 <= opts.InSampleSize)
+                    sample *= 2;
+                if (sample > 1)
+                {
+                    var smaller = pixels.Resize(new SKImageInfo(Math.Max(1, pixels.Width / sample), Math.Max(1, pixels.Height / sample)), SKSamplingOptions.Default);
+                    pixels.Dispose();
+                    pixels = smaller;
+                }
+                if (opts != null)
+                {
+                    opts.OutWidth = pixels.Width;
+                    opts.OutHeight = pixels.Height;
+                }
+                return new Bitmap(pixels);
+            }
+        }
+
+        public class Options : Java.Lang.Object
+        {
+            public bool InJustDecodeBounds { get; set; }
+            public int InSampleSize { get; set; }
+            public int OutWidth { get; set; }
+            public int OutHeight { get; set; }
+        }
+    }
+
+    public struct Color
+    {
+        readonly int argb;
+
+        public Color(int argb)
+        {
+            this.argb = argb;
+        }
+
+        public static Color White
+        {
+            get { return new Color(unchecked((int)0xFFFFFFFF)); }
+        }
+
+        public static Color Red
+        {
+            get { return new Color(unchecked((int)0xFFFF0000)); }
+        }
+
+        public static implicit operator int(Color color)
+        {
+            return color.argb;
+        }
+    }
+}
+
+namespace Android.Graphics.Drawables
+{
+    // The apps import this namespace without naming a type of it.
+    class Imported
+    {
+    }
+}
