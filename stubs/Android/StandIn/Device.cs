@@ -135,6 +135,8 @@ namespace StandIn
             });
             WaitIdle();
             Loop.Clear();
+            lock (Dialog.Shown)
+                Dialog.Shown.Clear();
             App = null;
             TakeLog();
         }
