@@ -13,6 +13,12 @@ namespace Android.Content.Res
             this.app = app;
         }
 
+        /// <summary>The stand-in screen's size and density.</summary>
+        public Android.Util.DisplayMetrics DisplayMetrics
+        {
+            get { return new Android.Util.DisplayMetrics(); }
+        }
+
         public string GetString(int id)
         {
             return app.GetString(id);

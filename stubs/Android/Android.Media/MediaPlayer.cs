@@ -1,5 +1,7 @@
 // Stand-in for the Android platform: android.media.MediaPlayer. The stand-in device has no screen
-// or speaker: what plays is reported (its resource, and whether it loops).
+// or speaker: what plays is reported (its resource, whether it loops, the volume set).
+using System.Globalization;
+using Android.Content;
 using StandIn;
 
 namespace Android.Media
@@ -8,6 +10,7 @@ namespace Android.Media
     {
         readonly string kind;
         readonly string source;
+        string volume;
 
         internal MediaPlayer(string kind, string source)
         {
@@ -24,10 +27,29 @@ namespace Android.Media
 
         public bool IsPlaying { get; private set; }
 
+        /// <summary>A player of a raw resource, or null when its file can't be opened, as on Android.</summary>
+        public static MediaPlayer Create(Context context, int resid)
+        {
+            var name = context.AppResources.NameOf("raw", resid, true);
+            using (var file = context.AppResources.OpenResource("raw", name))
+                return file == null ? null : new MediaPlayer("sound", "raw/" + name);
+        }
+
+        public void SetVolume(float leftVolume, float rightVolume)
+        {
+            volume = leftVolume == rightVolume ? leftVolume.ToString(CultureInfo.InvariantCulture)
+                : leftVolume.ToString(CultureInfo.InvariantCulture) + "/" + rightVolume.ToString(CultureInfo.InvariantCulture);
+        }
+
         public void Start()
         {
             IsPlaying = true;
-            Device.Report(kind + " plays: " + source + (Looping ? " (looping)" : " (once)"));
+            Device.Report(kind + " plays: " + source + (Looping ? " (looping)" : " (once)") + (volume == null ? "" : " at volume " + volume));
+        }
+
+        public void Release()
+        {
+            IsPlaying = false;
         }
 
         /// <summary>A resource path as a person would read it: android.resource://pkg/id as raw/name.</summary>

@@ -7,6 +7,11 @@ namespace Android.OS
     {
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
 
+        public ICollection<string> KeySet()
+        {
+            return values.Keys;
+        }
+
         public bool ContainsKey(string key)
         {
             return values.ContainsKey(key);

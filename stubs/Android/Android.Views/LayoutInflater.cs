@@ -93,6 +93,8 @@ namespace Android.Views
                 type = tag.Contains('.')
                     ? views.FirstOrDefault(t => string.Equals(t.FullName.Replace('+', '.'), tag, StringComparison.OrdinalIgnoreCase))
                         ?? views.FirstOrDefault(t => t.Name == tag.Substring(tag.LastIndexOf('.') + 1) && t.Assembly == resources.Assembly)
+                        // A library's Java name (com.google.android.gms.ads.AdView) ends as its binding's (Android.Gms.Ads.AdView).
+                        ?? views.FirstOrDefault(t => t.Namespace != null && tag.EndsWith("." + t.Namespace.Substring(t.Namespace.LastIndexOf('.') + 1) + "." + t.Name, StringComparison.OrdinalIgnoreCase))
                     : views.FirstOrDefault(t => t.Name == tag && t.Namespace != null && t.Namespace.StartsWith("Android."));
                 if (type == null)
                     throw new InflateException("Binary XML file: Error inflating class " + tag);

@@ -37,6 +37,7 @@ namespace Android.Views
             if (visibility != null)
                 Visibility = (ViewStates)Enum.Parse(typeof(ViewStates), visibility, true);
             Enabled = layout.Get("enabled") != "false";
+            LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.Size(layout.Get("layout_width")), ViewGroup.LayoutParams.Size(layout.Get("layout_height")));
         }
 
         public Context Context { get; private set; }
@@ -48,6 +49,12 @@ namespace Android.Views
         public virtual bool Enabled { get; set; }
 
         public ViewGroup Parent { get; internal set; }
+
+        /// <summary>The size its layout gives it (null for a view made in code and not yet added).</summary>
+        public ViewGroup.LayoutParams LayoutParameters { get; set; }
+
+        /// <summary>Whether a tap clicks audibly; the stand-in device plays no click sound.</summary>
+        public bool SoundEffectsEnabled { get; set; } = true;
 
         /// <summary>Shown when it and every parent are visible.</summary>
         public bool IsShown

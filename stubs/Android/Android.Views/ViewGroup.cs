@@ -72,5 +72,33 @@ namespace Android.Views
             foreach (var child in children.ToList())
                 child.Describe(screen, depth + 1, resources);
         }
+
+        /// <summary>A view's width and height in pixels, or MatchParent (-1) or WrapContent (-2).</summary>
+        public class LayoutParams : Java.Lang.Object
+        {
+            public const int MatchParent = -1;
+            public const int WrapContent = -2;
+
+            public LayoutParams(int width, int height)
+            {
+                Width = width;
+                Height = height;
+            }
+
+            public int Width { get; set; }
+
+            public int Height { get; set; }
+
+            /// <summary>A layout_width or layout_height as written: match_parent, wrap_content, or pixels ("px") or dp of the screen.</summary>
+            internal static int Size(string size)
+            {
+                if (size == null || size == "wrap_content")
+                    return WrapContent;
+                if (size == "match_parent" || size == "fill_parent")
+                    return MatchParent;
+                var number = float.Parse(size.TrimEnd('p', 'x', 'd', 'i'), System.Globalization.CultureInfo.InvariantCulture);
+                return (int)(size.EndsWith("px") ? number : number * new DisplayMetrics().Density);
+            }
+        }
     }
 }

@@ -31,8 +31,13 @@ namespace Android.Gms.Ads
         {
         }
 
+        /// <summary>From a layout: ads:adSize="BANNER" and ads:adUnitId.</summary>
         public AdView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
+            const string ads = "http://schemas.android.com/apk/res-auto";
+            AdUnitId = attrs.GetAttributeValue(ads, "adUnitId");
+            if (attrs.GetAttributeValue(ads, "adSize") == "BANNER")
+                AdSize = AdSize.Banner;
         }
 
         public string AdUnitId { get; set; }
@@ -44,8 +49,22 @@ namespace Android.Gms.Ads
             Loop.Post(() =>
             {
                 loaded = true;
-                Device.Report("ad loaded: " + AdSize + " " + AdUnitId);
+                Device.Report("ad loaded: " + AdSize + " " + AdUnitId + request);
             });
+        }
+
+        public void Pause()
+        {
+        }
+
+        public void Resume()
+        {
+        }
+
+        /// <summary>The ad goes; a destroyed banner shows nothing.</summary>
+        public void Destroy()
+        {
+            loaded = false;
         }
 
         protected override string DescribeState()
