@@ -183,6 +183,11 @@ namespace Android.Widget
         public AbsListView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }
+
+        /// <summary>Defers a remote views adapter's change until it connects; other adapters are not touched, as on Android.</summary>
+        public void DeferNotifyDataSetChanged()
+        {
+        }
     }
 
     public class ListView : AbsListView
