@@ -12,6 +12,7 @@ using StandIn;
 
 namespace Android.App
 {
+    [Hooks]
     public class Dialog : Java.Lang.Object
     {
         internal static readonly List<Dialog> Shown = new List<Dialog>();

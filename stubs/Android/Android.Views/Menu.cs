@@ -33,6 +33,7 @@ namespace Android.Views
         None = 0,
     }
 
+    [Hooks]
     class Menu : Java.Lang.Object, IMenu
     {
         static readonly bool described = Device.AddOverlay(Describe);

@@ -33,17 +33,13 @@ namespace Android.Webkit
         public bool AllowUniversalAccessFromFileURLs { get; set; }
     }
 
+    [Hooks]
     public class WebView : View
     {
         const string AssetUrl = "file:///android_asset/";
         static readonly bool command = Device.AddCommand("js", Js);
         readonly Dictionary<string, Java.Lang.Object> interfaces = new Dictionary<string, Java.Lang.Object>();
         bool notAvailable;
-
-        /// <summary>Makes the command's initializer run when the first web view is made.</summary>
-        static WebView()
-        {
-        }
 
         public WebView(Context context) : base(context)
         {

@@ -12,6 +12,7 @@ using StandIn;
 
 namespace Android.Widget
 {
+    [Hooks]
     public abstract class AdapterView : ViewGroup
     {
         static readonly bool command = Device.AddCommand("item", Item);

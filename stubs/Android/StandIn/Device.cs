@@ -102,6 +102,7 @@ namespace StandIn
         {
             Stop();
             App = activity.Assembly;
+            Hook(App);
             Directory.CreateDirectory(DataDir);
             Run(() =>
             {
@@ -173,6 +174,28 @@ namespace StandIn
             }
             WaitIdle();
             return result;
+        }
+
+        static readonly HashSet<Assembly> hooked = new HashSet<Assembly>();
+
+        /// <summary>Runs the [Hooks] classes' initializers in an assembly and in every assembly it uses.</summary>
+        static void Hook(Assembly assembly)
+        {
+            lock (hooked)
+            {
+                if (!hooked.Add(assembly))
+                    return;
+            }
+            foreach (var type in assembly.GetTypes().Where(t => t.IsDefined(typeof(HooksAttribute), false)))
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(type.TypeHandle);
+            foreach (var name in assembly.GetReferencedAssemblies())
+            {
+                Assembly used;
+                try { used = Assembly.Load(name); }
+                catch (FileNotFoundException) { continue; }
+                if (used == typeof(Device).Assembly || used.GetReferencedAssemblies().Any(r => r.Name == typeof(Device).Assembly.GetName().Name))
+                    Hook(used);
+            }
         }
 
         static Dictionary<string, Func<string[], string>> commands;
