@@ -5,6 +5,7 @@ using StandIn;
 
 namespace Android.Locations
 {
+    [Hooks]
     public class LocationManager : Java.Lang.Object
     {
         public const string GpsProvider = "gps";

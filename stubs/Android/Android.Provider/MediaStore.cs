@@ -8,6 +8,7 @@ using StandIn;
 
 namespace Android.Provider
 {
+    [Hooks]
     public static class MediaStore
     {
         public static readonly string ActionImageCapture = "android.media.action.IMAGE_CAPTURE";

@@ -12,6 +12,7 @@ using StandIn;
 
 namespace Android.Widget
 {
+    [Hooks]
     public abstract class AdapterView : ViewGroup
     {
         static readonly bool command = Device.AddCommand("item", Item);
@@ -181,6 +182,11 @@ namespace Android.Widget
         }
 
         public AbsListView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        /// <summary>Defers a remote views adapter's change until it connects; other adapters are not touched, as on Android.</summary>
+        public void DeferNotifyDataSetChanged()
         {
         }
     }

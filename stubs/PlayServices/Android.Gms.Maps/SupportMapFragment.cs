@@ -29,6 +29,7 @@ namespace Android.Gms.Maps
     }
 
     /// <summary>A map on the screen: what its GoogleMap holds, one line each.</summary>
+    [Hooks]
     public class MapView : ViewGroup
     {
         static readonly List<MapView> shown = new List<MapView>();
