@@ -1,7 +1,6 @@
 using System;
-using MagnuM.Core.Convertors.Resource;
 using MagnuM.Core.Enums;
-using MagnuM.Core.Resources;
+using static MagnuM.Core.Resources;
 
 namespace MagnuM.Core.Objects {
     public class HistoryItem {

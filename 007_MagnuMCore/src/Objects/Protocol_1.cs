@@ -964,6 +964,7 @@ namespace MagnuM.Core.Objects
             m_dataTranfer.Disconnected += this.OnDataTranferDisconnected;
             m_dataTranfer.MessageRecived += this.OnDataTranferMessageRecived;
             m_dataTranfer.OnReconnect += this.OnDataTranferReconnected;
+            m_dataTranfer.Error += this.OnDataTransferError;
 
             // Edits to a phone or sensor push straight to the car through these save actions until
             // Unsubscribe clears them.
@@ -984,6 +985,7 @@ namespace MagnuM.Core.Objects
             m_dataTranfer.Disconnected -= this.OnDataTranferDisconnected;
             m_dataTranfer.MessageRecived -= this.OnDataTranferMessageRecived;
             m_dataTranfer.OnReconnect -= this.OnDataTranferReconnected;
+            m_dataTranfer.Error -= this.OnDataTransferError;
 
             foreach (var p in m_car.Settings.Phones)
             {

@@ -1,11 +1,9 @@
 using System;
 using MagnuM.Core.Enums;
 using MagnuM.Core.Services;
-using MagnuM.Core.Exceptions;
 using Cirrious.MvvmCross.ExtensionMethods;
 using Cirrious.MvvmCross.Plugins.Messenger;
 using Cirrious.MvvmCross.Plugins.Sqlite;
-using SmartphoneProtocol;
 
 namespace MagnuM.Core.Objects
 {

@@ -38,7 +38,7 @@ namespace MagnuM.Core.Services
 			// Generation_9 are never reached as the code stands.
 			carInfo.Generation = ECarModelGeneration.Generation_8;
 			// For an unknown generation, m_car stays null and the caller gets CarNotFound.
-			if (carInfo.Generation == ECarModelGeneration.Unknow)
+			if (carInfo.Generation == ECarModelGeneration.Unknown)
 			{
 				ConnectAndCheckCarGeneration(carInfo, callback_);
 				return;

@@ -378,27 +378,27 @@ namespace MagnuM.Core.ViewModels
                 carState = new CarState();
             }
 
-            AHJ_ViewHelper.Value = carState.Ahj ? EIndicatorState.On : EIndicatorState.Off;
+            AHJ_ViewHelper.Value = carState.Ahj ? EIndicatorState.Active : EIndicatorState.NotActive;
 
-            AdditionalChannel_1_ViewHelper.Value = carState.Out_Dop1 ? EIndicatorState.On : EIndicatorState.Off;
-            AdditionalChannel_2_ViewHelper.Value = carState.Out_Dop2 ? EIndicatorState.On : EIndicatorState.Off;
-            AdditionalChannel_3_ViewHelper.Value = carState.Out_Dop3 ? EIndicatorState.On : EIndicatorState.Off;
-            Ignition_ViewHelper.Value = carState.In_Ign ? EIndicatorState.On : EIndicatorState.Off;
-            Siren_ViewHelper.Value = carState.Panic ? EIndicatorState.On : EIndicatorState.Off;
-            ServiceMode_ViewHelper.Value = carState.Service ? EIndicatorState.On : EIndicatorState.Off;
+            AdditionalChannel_1_ViewHelper.Value = carState.Out_Dop1 ? EIndicatorState.Active : EIndicatorState.NotActive;
+            AdditionalChannel_2_ViewHelper.Value = carState.Out_Dop2 ? EIndicatorState.Active : EIndicatorState.NotActive;
+            AdditionalChannel_3_ViewHelper.Value = carState.Out_Dop3 ? EIndicatorState.Active : EIndicatorState.NotActive;
+            Ignition_ViewHelper.Value = carState.In_Ign ? EIndicatorState.Active : EIndicatorState.NotActive;
+            Siren_ViewHelper.Value = carState.Panic ? EIndicatorState.Active : EIndicatorState.NotActive;
+            ServiceMode_ViewHelper.Value = carState.Service ? EIndicatorState.Active : EIndicatorState.NotActive;
 
             // Toggle buttons offer the opposite of the current state, e.g. while service mode is
             // on the button sends ServiceModeOff.
-            Additional_1_ButtonHelper.Param = carState.Service ? ECarExecuteCommand.ServiceModeOff : ECarExecuteCommand.ServiceMode;
+            Additional_1_ButtonHelper.Param = carState.Service ? ECarExecuteCommand.ServiceModeOff : ECarExecuteCommand.ServiceModeOn;
             Additional_2_ButtonHelper.Param = ECarExecuteCommand.OpenTrunk;
             Additional_3_ButtonHelper.Param = carState.Lock ? ECarExecuteCommand.UnblockEngine : ECarExecuteCommand.BlockEngine;
-            Additional_4_ButtonHelper.Param = carState.Panic ? ECarExecuteCommand.AlarmOff : ECarExecuteCommand.AlarmManual;
-            Additional_5_ButtonHelper.Param = carState.Ahj ? ECarExecuteCommand.AhjOff : ECarExecuteCommand.AhjOn;
+            Additional_4_ButtonHelper.Param = carState.Panic ? ECarExecuteCommand.AlarmOff : ECarExecuteCommand.AlarmOn;
+            Additional_5_ButtonHelper.Param = carState.Ahj ? ECarExecuteCommand.AHJOff : ECarExecuteCommand.AHJOn;
             Additional_6_ButtonHelper.Param = ECarExecuteCommand.OpenCZ;
             Additional_7_ButtonHelper.Param = ECarExecuteCommand.CloseCZ;
-            Additional_8_ButtonHelper.Param = carState.Out_Dop1 ? ECarExecuteCommand.EngineOnDop1Off : ECarExecuteCommand.EngineOnDop1On;
-            Additional_9_ButtonHelper.Param = carState.Out_Dop2 ? ECarExecuteCommand.EngineOnDop2Off : ECarExecuteCommand.EngineOnDop2On;
-            Additional_10_ButtonHelper.Param = carState.Out_Dop3 ? ECarExecuteCommand.EngineOnDop3Off : ECarExecuteCommand.EngineOnDop3On;
+            Additional_8_ButtonHelper.Param = carState.Out_Dop1 ? ECarExecuteCommand.AdditionalChannel_1_Off : ECarExecuteCommand.AdditionalChannel_1_On;
+            Additional_9_ButtonHelper.Param = carState.Out_Dop2 ? ECarExecuteCommand.AdditionalChannel_2_Off : ECarExecuteCommand.AdditionalChannel_2_On;
+            Additional_10_ButtonHelper.Param = carState.Out_Dop3 ? ECarExecuteCommand.AdditionalChannel_3_Off : ECarExecuteCommand.AdditionalChannel_3_On;
             Additional_11_ButtonHelper.Param = ECarExecuteCommand.ComfortOn;
 
             ECarExecuteCommand topLeft = ECarExecuteCommand.Empty;
@@ -410,7 +410,7 @@ namespace MagnuM.Core.ViewModels
             // These are the defaults; the arming, override and lock logic below may replace the
             // top-left and central buttons.
             bottomLeft = ECarExecuteCommand.OpenTrunk;
-            bottomRight = carState.Out_Dop1 ? ECarExecuteCommand.EngineOnDop1Off : ECarExecuteCommand.EngineOnDop1On;
+            bottomRight = carState.Out_Dop1 ? ECarExecuteCommand.AdditionalChannel_1_Off : ECarExecuteCommand.AdditionalChannel_1_On;
             topLeft = ECarExecuteCommand.OpenCZ;
             topRight = ECarExecuteCommand.CloseCZ;
 
@@ -477,8 +477,8 @@ namespace MagnuM.Core.ViewModels
             BottomLeft_ButtonHelper.Param = bottomLeft;
             BottomRight_ButtonHelper.Param = bottomRight;
 
-            EngineActive_ViewHelper.Value = carState.In_Ign && (carState.Drive || carState.Softforce || carState.Turbo) ? EIndicatorState.On : EIndicatorState.Off;
-            EngineBlocked_ViewHelper.Value = carState.Lock ? EIndicatorState.On : EIndicatorState.Hidden;
+            EngineActive_ViewHelper.Value = carState.In_Ign && (carState.Drive || carState.Softforce || carState.Turbo) ? EIndicatorState.Active : EIndicatorState.NotActive;
+            EngineBlocked_ViewHelper.Value = carState.Lock ? EIndicatorState.Active : EIndicatorState.Hidden;
 
             // Lock hides the engine-running indicator even when ignition and Drive are on, so the
             // blocked indicator is the only engine indicator shown.
@@ -487,8 +487,8 @@ namespace MagnuM.Core.ViewModels
                 EngineActive_ViewHelper.Value = EIndicatorState.Hidden;
             }
 
-            ProtectionActive_ViewHelper.Value = carState.Force || carState.Softforce || carState.StartDrive ? EIndicatorState.On : EIndicatorState.Off;
-            AutoArm_ViewHelper.Value = carState.Reforce ? EIndicatorState.On : EIndicatorState.Hidden;
+            ProtectionActive_ViewHelper.Value = carState.Force || carState.Softforce || carState.StartDrive ? EIndicatorState.Active : EIndicatorState.NotActive;
+            AutoArm_ViewHelper.Value = carState.Reforce ? EIndicatorState.Active : EIndicatorState.Hidden;
 
             // Auto-arm replaces the protection indicator rather than showing beside it.
             if (carState.Reforce)
@@ -496,13 +496,13 @@ namespace MagnuM.Core.ViewModels
                ProtectionActive_ViewHelper.Value = EIndicatorState.Hidden;
             }
 
-            BateryIsDisconnected_ViewHelper.Value = carState.AkkumOff ? EIndicatorState.On : EIndicatorState.Hidden;
+            BateryIsDisconnected_ViewHelper.Value = carState.AkkumOff ? EIndicatorState.Active : EIndicatorState.Hidden;
 
-            Hood_ViewHelper.Value = carState.In_Hood ? EIndicatorState.On : EIndicatorState.Hidden;
-            Trunk_ViewHelper.Value = carState.In_Bag ? EIndicatorState.On : EIndicatorState.Hidden;
-            Lights_ViewHelper.Value = carState.Out_Lights ? EIndicatorState.On : EIndicatorState.Hidden;
-            DoorDriver_ViewHelper.Value = carState.In_Door ? EIndicatorState.On : EIndicatorState.Hidden;
-            DoorPassenger_ViewHelper.Value = carState.In_Door2 ? EIndicatorState.On : EIndicatorState.Hidden;
+            Hood_ViewHelper.Value = carState.In_Hood ? EIndicatorState.Active : EIndicatorState.Hidden;
+            Trunk_ViewHelper.Value = carState.In_Bag ? EIndicatorState.Active : EIndicatorState.Hidden;
+            Lights_ViewHelper.Value = carState.Out_Lights ? EIndicatorState.Active : EIndicatorState.Hidden;
+            DoorDriver_ViewHelper.Value = carState.In_Door ? EIndicatorState.Active : EIndicatorState.Hidden;
+            DoorPassenger_ViewHelper.Value = carState.In_Door2 ? EIndicatorState.Active : EIndicatorState.Hidden;
 
             // An unknown generation is treated like Generation_8, so before car info arrives the
             // third channel indicator and the Dop3 and comfort buttons stay hidden; this must run

@@ -18,6 +18,7 @@ namespace MagnuM.Core.Services
 			m_aes.KeySize = m_aes.BlockSize = 128;
 			m_aes.Mode = CipherMode.CBC;
 			m_aes.Padding = PaddingMode.PKCS7;
+			m_aes.IV = new byte[16];
 		}
 
 		public string DencryptString(string base64, string key)
