@@ -159,7 +159,7 @@ namespace BarChart
 				html = objReader.ReadToEnd();
 				html = html.Replace("\r", "");
 				List<string> settings = new List<string>();
-				foreach(var s in html.Split(new string[]{Environment.NewLine}, StringSplitOptions.RemoveEmptyEntries))
+				foreach(var s in html.Split(new string[]{System.Environment.NewLine}, StringSplitOptions.RemoveEmptyEntries))
 				{
 					settings.Add(s.Replace("\r", ""));
 				}

@@ -69,6 +69,8 @@ namespace Android.App
             get { return Display.Manager; }
         }
 
+        public ActionBar ActionBar { get; } = new ActionBar();
+
         /// <summary>Features must be asked for before SetContentView, as on Android.</summary>
         public bool RequestWindowFeature(WindowFeatures featureId)
         {

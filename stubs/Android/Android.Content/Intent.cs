@@ -11,6 +11,7 @@ namespace Android.Content
         public const string ActionSendto = "android.intent.action.SENDTO";
         public const string ActionChooser = "android.intent.action.CHOOSER";
         public const string ExtraSubject = "android.intent.extra.SUBJECT";
+        public const string ActionMediaScannerScanFile = "android.intent.action.MEDIA_SCANNER_SCAN_FILE";
 
         Bundle extras;
 
@@ -82,6 +83,24 @@ namespace Android.Content
         public Intent PutExtra(string name, bool value)
         {
             Put().PutBoolean(name, value);
+            return this;
+        }
+
+        public Intent PutExtra(string name, IParcelable value)
+        {
+            Put().PutParcelable(name, value);
+            return this;
+        }
+
+        public Intent PutExtras(Bundle extras)
+        {
+            Put().PutAll(extras);
+            return this;
+        }
+
+        public Intent SetData(Android.Net.Uri data)
+        {
+            Data = data;
             return this;
         }
 

@@ -1,12 +1,6 @@
 // Stand-in for the Android platform: android.os.Build, describing the stand-in device.
 namespace Android.OS
 {
-    public enum BuildVersionCodes
-    {
-        Kitkat = 19,
-        Lollipop = 21,
-    }
-
     public static class Build
     {
         public static string Model = "StandIn";
@@ -14,7 +8,12 @@ namespace Android.OS
 
         public static class VERSION
         {
-            public static BuildVersionCodes SdkInt = BuildVersionCodes.Lollipop;
+            public static BuildVersionCodes SdkInt = BuildVersionCodes.Kitkat;
         }
+    }
+
+    public enum BuildVersionCodes
+    {
+        Kitkat = 19,
     }
 }
