@@ -21,6 +21,8 @@ namespace Ice
 		public InputManager()
 		{
 			TouchPanel.EnabledGestures = GestureType.Flick | GestureType.FreeDrag | GestureType.DragComplete | GestureType.Tap | GestureType.Hold | GestureType.Pinch | GestureType.PinchComplete;
+			// Without a touch panel the player points with a mouse.
+			SupportsMouse = !TouchPanel.GetCapabilities().IsConnected;
 		}
 
 		float lastPinchComplete = 999;
@@ -63,6 +65,12 @@ namespace Ice
 						Gestures.RemoveAt(i);
 					}
 				}
+			}
+
+			UpdateInputKeyboard(dt);
+			if (SupportsMouse)
+			{
+				UpdateInputMouse(dt);
 			}
 		}
 

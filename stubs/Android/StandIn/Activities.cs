@@ -61,11 +61,20 @@ namespace StandIn
                 if (below != null)
                     below.Pause();
                 activity.Stopped = true;
-                activity.Create();
-                if (!activity.IsFinishing)
+                // The rest of the start is the next message: it runs as OnCreate returns, or from
+                // within it when OnCreate keeps the UI thread in a loop that serves the queue (a
+                // MonoGame game's).
+                var failed = false;
+                Loop.PostAtFront(() =>
+                {
+                    if (failed || activity.IsFinishing)
+                        return;
                     activity.Resume(false);
-                if (below != null && !activity.IsFinishing)
-                    below.Stop();
+                    if (below != null && !activity.IsFinishing)
+                        below.Stop();
+                });
+                try { activity.Create(); }
+                catch { failed = true; throw; }
             });
         }
 

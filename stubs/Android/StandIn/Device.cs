@@ -104,6 +104,8 @@ namespace StandIn
             App = activity.Assembly;
             Hook(App);
             Directory.CreateDirectory(DataDir);
+            // As on Xamarin.Android, the app's own folders (its isolated storage among them) lie in its data folder.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(DataDir, "files"));
             Run(() =>
             {
                 Application.Start(App);

@@ -48,6 +48,17 @@ namespace StandIn
             }
         }
 
+        /// <summary>Puts the action before everything queued, as Handler.postAtFrontOfQueue does.</summary>
+        internal static void PostAtFront(Action action)
+        {
+            EnsureThread();
+            lock (gate)
+            {
+                queue.Insert(0, (long.MinValue, seq++, action));
+                Monitor.PulseAll(gate);
+            }
+        }
+
         public static void Remove(Action action)
         {
             lock (gate)
@@ -92,6 +103,39 @@ namespace StandIn
             {
                 while (running || (queue.Count > 0 && queue[0].due <= clock.ElapsedMilliseconds))
                     Monitor.Wait(gate, 10);
+            }
+        }
+
+        /// <summary>
+        /// Runs what is due, on the UI thread, from inside an action that keeps the thread in a loop
+        /// of its own (a MonoGame game's): the loop calls this each turn, and in between the thread
+        /// counts as idle.
+        /// </summary>
+        public static void RunDue()
+        {
+            while (true)
+            {
+                Action action;
+                lock (gate)
+                {
+                    if (queue.Count == 0 || queue[0].due > clock.ElapsedMilliseconds)
+                    {
+                        running = false;
+                        Monitor.PulseAll(gate);
+                        return;
+                    }
+                    action = queue[0].action;
+                    queue.RemoveAt(0);
+                    running = true;
+                }
+                try
+                {
+                    action();
+                }
+                catch (Exception e)
+                {
+                    Device.Crash(e);
+                }
             }
         }
 
