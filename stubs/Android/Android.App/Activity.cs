@@ -17,7 +17,7 @@ namespace Android.App
         FirstUser = 1,
     }
 
-    public class Activity : Context
+    public partial class Activity : Context
     {
         /// <summary>android.R.id.content, the frame that holds the content view.</summary>
         const int ContentId = 0x01020002;
@@ -200,6 +200,7 @@ namespace Android.App
             }
             Resumed = true;
             OnResume();
+            ViewRoot.Schedule();
             if (OptionsMenu == null && !IsFinishing)
             {
                 var menu = new Menu(this) { Selected = OnOptionsItemSelected };
@@ -229,6 +230,8 @@ namespace Android.App
             Stop();
             IsFinishing = true;
             OnDestroy();
+            if (fragmentManager != null)
+                fragmentManager.DismissAll();
         }
 
         internal void DeliverResult(int requestCode, Result resultCode, Intent data)

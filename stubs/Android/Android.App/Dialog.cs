@@ -44,6 +44,15 @@ namespace Android.App
             LayoutInflater.From(context).Inflate(layoutResID, Content, true);
         }
 
+        public void SetContentView(View view)
+        {
+            Content = new FrameLayout(context);
+            Content.AddView(view);
+        }
+
+        /// <summary>What happens when the dialog goes away (a dialog fragment ends with it).</summary>
+        internal Action Dismissed;
+
         public View FindViewById(int id)
         {
             return Content == null ? null : Content.FindViewById(id);
@@ -67,8 +76,11 @@ namespace Android.App
 
         public void Dismiss()
         {
+            bool was;
             lock (Shown)
-                Shown.Remove(this);
+                was = Shown.Remove(this);
+            if (was && Dismissed != null)
+                Dismissed();
         }
 
         public void Cancel()

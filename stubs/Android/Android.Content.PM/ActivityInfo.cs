@@ -9,6 +9,8 @@ namespace Android.Content.PM
         Landscape = 0,
         Portrait = 1,
         SensorLandscape = 6,
+        ReverseLandscape = 8,
+        ReversePortrait = 9,
     }
 
     public enum LaunchMode

@@ -13,6 +13,16 @@ namespace Android.Content.Res
             this.app = app;
         }
 
+        public Configuration Configuration
+        {
+            get { return new Configuration { Orientation = Orientation.Portrait }; }
+        }
+
+        public Android.Util.DisplayMetrics DisplayMetrics
+        {
+            get { return new Android.Util.DisplayMetrics(); }
+        }
+
         public string GetString(int id)
         {
             return app.GetString(id);

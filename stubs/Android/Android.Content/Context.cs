@@ -10,6 +10,23 @@ namespace Android.Content
 {
     public class Context : Java.Lang.Object
     {
+        public const string AudioService = "audio";
+        public const string SensorService = "sensor";
+
+        /// <summary>The device's service of that name, or null when the stand-in device has none.</summary>
+        public Java.Lang.Object GetSystemService(string name)
+        {
+            switch (name)
+            {
+                case AudioService:
+                    return Android.Media.AudioManager.Service;
+                case SensorService:
+                    return Android.Hardware.SensorManager.Service;
+                default:
+                    return null;
+            }
+        }
+
         /// <summary>The assembly whose resources this context reads.</summary>
         internal virtual Assembly AppAssembly
         {

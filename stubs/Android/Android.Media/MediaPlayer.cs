@@ -1,5 +1,6 @@
 // Stand-in for the Android platform: android.media.MediaPlayer. The stand-in device has no screen
 // or speaker: what plays is reported (its resource, and whether it loops).
+using System;
 using StandIn;
 
 namespace Android.Media
@@ -24,10 +25,36 @@ namespace Android.Media
 
         public bool IsPlaying { get; private set; }
 
+        /// <summary>How long a sound made by Create plays, from its file; 0 when not known.</summary>
+        int duration;
+
         public void Start()
         {
             IsPlaying = true;
             Device.Report(kind + " plays: " + source + (Looping ? " (looping)" : " (once)"));
+            if (duration > 0 && !Looping)
+                Loop.PostDelayed(() => IsPlaying = false, duration);
+        }
+
+        public void Release()
+        {
+            IsPlaying = false;
+        }
+
+        /// <summary>A player for a raw resource (a WAV file's length is read from its header), or null when it can't be opened.</summary>
+        public static MediaPlayer Create(Android.Content.Context context, int resid)
+        {
+            var resources = AppResources.Of(context.AppAssembly);
+            var name = resources.NameOf("raw", resid);
+            using (var file = name == null ? null : resources.OpenResource("raw", name))
+            {
+                if (file == null)
+                    return null;
+                var header = new byte[44];
+                var wav = file.Read(header, 0, 44) == 44 && header[0] == 'R' && header[8] == 'W';
+                var byteRate = System.BitConverter.ToInt32(header, 28);
+                return new MediaPlayer("sound", "raw/" + name) { duration = wav && byteRate > 0 ? (int)Math.Max(1, System.BitConverter.ToInt32(header, 40) * 1000L / byteRate) : 0 };
+            }
         }
 
         /// <summary>A resource path as a person would read it: android.resource://pkg/id as raw/name.</summary>

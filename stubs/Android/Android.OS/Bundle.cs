@@ -21,9 +21,16 @@ namespace Android.OS
         public void PutString(string key, string value) { values[key] = value; }
         public void PutInt(string key, int value) { values[key] = value; }
         public void PutBoolean(string key, bool value) { values[key] = value; }
+        public void PutParcelable(string key, IParcelable value) { values[key] = value; }
 
         public string GetString(string key) { return Get<string>(key, null); }
         public int GetInt(string key, int defaultValue) { return Get(key, defaultValue); }
         public bool GetBoolean(string key, bool defaultValue) { return Get(key, defaultValue); }
+        public IParcelable GetParcelable(string key) { return Get<IParcelable>(key, null); }
+    }
+
+    /// <summary>What can travel in a bundle besides plain values.</summary>
+    public interface IParcelable
+    {
     }
 }

@@ -38,6 +38,12 @@ namespace Android.Views
         static readonly bool described = Device.AddOverlay(Describe);
         static readonly bool command = Device.AddCommand("menu", Select);
 
+        // With a static constructor the fields above are set before the first menu is made, not
+        // only when a static field is first read.
+        static Menu()
+        {
+        }
+
         internal readonly List<MenuItem> Items = new List<MenuItem>();
         internal readonly Context Context;
         internal Func<IMenuItem, bool> Selected;

@@ -17,7 +17,7 @@ namespace Android.Views
         Gone = 8,
     }
 
-    public class View : Java.Lang.Object
+    public partial class View : Java.Lang.Object
     {
         IOnClickListener onClick;
 
@@ -128,7 +128,7 @@ namespace Android.Views
         /// <summary>What this view shows beside its type and id: its text, its progress...</summary>
         protected internal virtual string DescribeState()
         {
-            return null;
+            return Drawing == null ? null : "[drew " + string.Join(", ", Drawing.Drawn) + "]";
         }
 
         public interface IOnClickListener

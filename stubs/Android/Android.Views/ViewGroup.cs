@@ -8,7 +8,7 @@ using StandIn;
 
 namespace Android.Views
 {
-    public class ViewGroup : View
+    public partial class ViewGroup : View
     {
         readonly List<View> children = new List<View>();
 

@@ -15,6 +15,11 @@ namespace Android.Widget
     public abstract class AdapterView : ViewGroup
     {
         static readonly bool command = Device.AddCommand("item", Item);
+
+        // Sets the field above before the first list is made (see Menu).
+        static AdapterView()
+        {
+        }
         int selected = -1;
 
         protected AdapterView(Context context) : base(context)
@@ -38,13 +43,30 @@ namespace Android.Widget
             get { return selected; }
         }
 
+        int notified = -1;
+        bool notifying;
+
+        /// <summary>
+        /// Selects the item; as on Android, the listener hears of a changed selection afterwards,
+        /// once, on the UI thread.
+        /// </summary>
         public virtual void SetSelection(int position)
         {
             selected = position;
             MakeRows();
-            var handler = ItemSelected;
-            if (handler != null && position >= 0 && position < RawAdapter.Count)
-                handler(this, new ItemSelectedEventArgs(this, GetChildAt(0), position, RawAdapter.GetItemId(position)));
+            if (notifying)
+                return;
+            notifying = true;
+            Loop.Post(() =>
+            {
+                notifying = false;
+                var handler = ItemSelected;
+                if (handler != null && selected != notified && selected >= 0 && selected < RawAdapter.Count)
+                {
+                    notified = selected;
+                    handler(this, new ItemSelectedEventArgs(this, GetChildAt(0), selected, RawAdapter.GetItemId(selected)));
+                }
+            });
         }
 
         public bool PerformItemClick(View view, int position, long id)

@@ -12,6 +12,13 @@ namespace Android.Widget
         {
         }
 
+        public new class LayoutParams : ViewGroup.LayoutParams
+        {
+            public LayoutParams(int width, int height) : base(width, height)
+            {
+            }
+        }
+
         public FrameLayout(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }

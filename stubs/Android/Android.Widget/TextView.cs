@@ -18,7 +18,38 @@ namespace Android.Widget
                 Text = layout.Text("text");
         }
 
-        public virtual string Text { get; set; }
+        string text;
+
+        public virtual string Text
+        {
+            get { return text; }
+            set
+            {
+                var before = text ?? "";
+                text = value;
+                var handler = TextChanged;
+                if (handler != null && before != (value ?? ""))
+                    handler(this, new Android.Text.TextChangedEventArgs(value ?? "", 0, before.Length, (value ?? "").Length));
+            }
+        }
+
+        public event System.EventHandler<Android.Text.TextChangedEventArgs> TextChanged;
+
+        public void SetText(string text, BufferType type)
+        {
+            Text = text;
+        }
+
+        public void SetTextColor(Android.Graphics.Color color)
+        {
+        }
+
+        public enum BufferType
+        {
+            Normal = 0,
+            Spannable = 1,
+            Editable = 2,
+        }
 
         internal override void Type(string text)
         {

@@ -24,15 +24,34 @@ namespace Android.Widget
                 image = layout.Resources.IdOf("drawable", src.Substring(10));
         }
 
+        Android.Graphics.Bitmap bitmap;
+
         public void SetImageResource(int resId)
         {
             image = resId;
+            bitmap = null;
         }
 
+        public void SetImageBitmap(Android.Graphics.Bitmap bm)
+        {
+            bitmap = bm;
+            image = 0;
+        }
+
+        public void SetImageDrawable(Android.Graphics.Drawables.Drawable drawable)
+        {
+            var shown = drawable as Android.Graphics.Drawables.BitmapDrawable;
+            SetImageBitmap(shown == null ? null : shown.Bitmap);
+        }
+
+        /// <summary>Its picture (a drawable's name, or a bitmap's size), and how far it is zoomed in, around which point.</summary>
         protected internal override string DescribeState()
         {
             var name = image == 0 ? null : AppResources.Of(Context.AppAssembly).NameOf("drawable", image);
-            return name == null ? null : "(drawable/" + name + ")";
+            var shown = name != null ? "drawable/" + name : bitmap != null ? "bitmap " + bitmap.Width + "x" + bitmap.Height : null;
+            if (ScaleX != 1)
+                shown = (shown == null ? "" : shown + ", ") + string.Format(System.Globalization.CultureInfo.InvariantCulture, "zoomed x{0} at {1},{2}", ScaleX, PivotX, PivotY);
+            return shown == null ? null : "(" + shown + ")";
         }
     }
 
@@ -80,8 +99,13 @@ namespace Android.Widget
         public override bool PerformClick()
         {
             if (Enabled)
-                Checked = !Checked;
+                Toggle();
             return base.PerformClick();
+        }
+
+        public virtual void Toggle()
+        {
+            Checked = !Checked;
         }
 
         protected internal override string DescribeState()

@@ -103,6 +103,9 @@ namespace StandIn
             Stop();
             App = activity.Assembly;
             Directory.CreateDirectory(DataDir);
+            // The app's own folder: what it keeps under a relative path (its Personal folder, which
+            // is empty on Linux) lands there, as in its files folder on a phone.
+            Directory.SetCurrentDirectory(DataDir);
             Run(() =>
             {
                 Application.Start(App);

@@ -1,0 +1,97 @@
+// Stand-in for the Android platform: more of android.app.Activity - its action bar and fragments,
+// views added over its content, the orientation it asks for, and the keys and state callbacks.
+using Android.Content.PM;
+using Android.OS;
+using Android.Views;
+using StandIn;
+
+namespace Android.App
+{
+    public partial class Activity
+    {
+        FragmentManager fragmentManager;
+        ActionBar actionBar;
+
+        public FragmentManager FragmentManager
+        {
+            get { return fragmentManager ?? (fragmentManager = new FragmentManager(this)); }
+        }
+
+        /// <summary>Null when the window has no title bar, as on Android.</summary>
+        public ActionBar ActionBar
+        {
+            get { return Window.Features.Contains(WindowFeatures.NoTitle) ? null : actionBar ?? (actionBar = new ActionBar()); }
+        }
+
+        public ScreenOrientation RequestedOrientation { get; set; }
+
+        public Android.Media.Stream VolumeControlStream { get; set; }
+
+        public IWindowManager WindowManager
+        {
+            get { return new WindowManagerService(); }
+        }
+
+        public virtual void SetContentView(View view, ViewGroup.LayoutParams @params)
+        {
+            SetContentView(view);
+        }
+
+        /// <summary>Adds a view over the content view.</summary>
+        public void AddContentView(View view, ViewGroup.LayoutParams @params)
+        {
+            ContentRoot.AddView(view);
+            ViewRoot.Schedule();
+        }
+
+        /// <summary>The device always lists the options menu with the screen.</summary>
+        public void OpenOptionsMenu()
+        {
+        }
+
+        public virtual bool OnKeyUp(Keycode keyCode, KeyEvent e)
+        {
+            return false;
+        }
+
+        protected virtual void OnSaveInstanceState(Bundle outState)
+        {
+        }
+
+        class WindowManagerService : Java.Lang.Object, IWindowManager
+        {
+            public Display DefaultDisplay
+            {
+                get { return new Display(); }
+            }
+        }
+    }
+
+    public enum ActionBarNavigationMode
+    {
+        Standard = 0,
+        List = 1,
+        Tabs = 2,
+    }
+
+    public class ActionBar : Java.Lang.Object
+    {
+        internal ActionBar()
+        {
+        }
+
+        public ActionBarNavigationMode NavigationMode { get; set; }
+
+        public void SetDisplayShowTitleEnabled(bool showTitle)
+        {
+        }
+
+        public void SetDisplayShowHomeEnabled(bool showHome)
+        {
+        }
+
+        public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp)
+        {
+        }
+    }
+}

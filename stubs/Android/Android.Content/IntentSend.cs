@@ -1,0 +1,78 @@
+// Stand-in for the Android platform: intents that hand something to another app (ACTION_SEND), and
+// the chooser that lets the person pick the app. The stand-in device has no other apps: it prints the
+// chooser with what would be sent.
+using System;
+using Android.OS;
+using StandIn;
+
+namespace Android.Content
+{
+    [Flags]
+    public enum ActivityFlags
+    {
+        GrantReadUriPermission = 1,
+    }
+
+    public class ActivityNotFoundException : Java.Lang.RuntimeException
+    {
+        public ActivityNotFoundException(string message) : base(message)
+        {
+        }
+    }
+
+    public partial class Intent : IParcelable
+    {
+        public const string ActionSend = "android.intent.action.SEND";
+        public const string ActionChooser = "android.intent.action.CHOOSER";
+        public const string ExtraText = "android.intent.extra.TEXT";
+        public const string ExtraStream = "android.intent.extra.STREAM";
+        public const string ExtraIntent = "android.intent.extra.INTENT";
+        public const string ExtraTitle = "android.intent.extra.TITLE";
+
+        static readonly bool choosing = Device.AddIntentHandler(ShowChooser);
+
+        // Sets the field above before the first intent is made (see Menu).
+        static Intent()
+        {
+        }
+
+        public string Type { get; private set; }
+
+        public ActivityFlags Flags { get; private set; }
+
+        public Intent SetType(string type)
+        {
+            Type = type;
+            return this;
+        }
+
+        public Intent AddFlags(ActivityFlags flags)
+        {
+            Flags |= flags;
+            return this;
+        }
+
+        public Intent PutExtra(string name, IParcelable value)
+        {
+            Put().PutParcelable(name, value);
+            return this;
+        }
+
+        public static Intent CreateChooser(Intent target, string title)
+        {
+            return new Intent(ActionChooser).PutExtra(ExtraIntent, target).PutExtra(ExtraTitle, title);
+        }
+
+        static bool ShowChooser(Intent intent, Android.App.Activity from, int requestCode)
+        {
+            if (intent.Action != ActionChooser)
+                return false;
+            var target = (Intent)intent.Extras.GetParcelable(ExtraIntent);
+            var sent = target.Extras;
+            Device.Report("chooser \"" + intent.GetStringExtra(ExtraTitle) + "\": " + target.Action + " " + target.Type
+                + (sent != null && sent.GetParcelable(ExtraStream) != null ? " " + sent.GetParcelable(ExtraStream) : "")
+                + (sent != null && sent.GetString(ExtraText) != null ? "\n" + sent.GetString(ExtraText) : ""));
+            return true;
+        }
+    }
+}
