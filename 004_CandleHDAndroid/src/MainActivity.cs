@@ -112,7 +112,7 @@ namespace CandleHDAndroid
 }
 
 // Helper class
-class CustomAdlistener: AdListener  {
+public class CustomAdlistener: AdListener  {
 
     // Custom delegates
     public delegate void AdLoadedEvent();

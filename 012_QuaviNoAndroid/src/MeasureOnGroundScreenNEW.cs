@@ -17,6 +17,7 @@ using Android.Media;
 
 using QuaviNo.Core;
 using Android.Gms.Ads;
+using CandleHDAndroid;
 
 namespace QuaviNoAndroid
 { 
@@ -62,13 +63,13 @@ namespace QuaviNoAndroid
         private int i_wallpoints = 0;
         private double[] d_normal = {0.0,1.0,0.0};
         private QuaviNo.Core.Point p_refpoint = new QuaviNo.Core.Point();
-        private MeasurementImage.MeasType mt_currtype = MeasurementImage.MeasType.Ground;
+        private MeasurementImage.MeasType mt_currtype = MeasurementImage.MeasType.ONGROUND;
         private IMenu mainmenu;
         private MeasurementListFragment mlf_list;
         private Android.Gms.Ads.AdView smallAd;
-        private AdListener intlistener;
-        private AdListener.AdClosedEvent ad_adfailedevent;
-        private AdListener.AdClosedEvent ad_adclsevent;
+        private CustomAdlistener intlistener;
+        private CustomAdlistener.AdClosedEvent ad_adfailedevent;
+        private CustomAdlistener.AdClosedEvent ad_adclsevent;
         private InterstitialAd FinalAd;
 
        	protected override void OnCreate (Bundle bundle)
@@ -100,13 +101,13 @@ namespace QuaviNoAndroid
             myView = inflater.Inflate(Resource.Layout.SingleLayout,null);
 
             //Create ad
-            FinalAd = AdWrapper.ConstructFullPageAd(this,"ca-app-pub-0000000000000000/0000000000");
-            intlistener = new AdListener();
-            ad_adclsevent = new AdListener.AdClosedEvent(CloseAd);
+            FinalAd = AdWrapper.ConstructFullPageAdd(this,"ca-app-pub-0000000000000000/0000000000");
+            intlistener = new CustomAdlistener();
+            ad_adclsevent = new CustomAdlistener.AdClosedEvent(CloseAd);
             intlistener.AdClosed += ad_adclsevent;
             FinalAd.AdListener = intlistener;
 
-            AdWrapper.CustomBuildFullPage(FinalAd,mi_measurement);
+            AdWrapper.CustomBuild(FinalAd);
 
             SetContentView (myView,new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent,ViewGroup.LayoutParams.MatchParent));
 
@@ -319,7 +320,7 @@ namespace QuaviNoAndroid
             i_wallpoints = 0;
 
             //for ground set default ground position
-            if(mt_currtype == MeasurementImage.MeasType.Ground)
+            if(mt_currtype == MeasurementImage.MeasType.ONGROUND)
             {
                 b_wallset = true;
                 d_normal[0] = 0;
@@ -667,7 +668,7 @@ namespace QuaviNoAndroid
 
                         switch(m_current.Geometry)
                         {
-                          case(Measurement.MeasurementGeometry.Line):
+                          case(Measurement.MeasurementGeometry.LINE):
                                 // Indexes are i_pointcnt-1 for the point just added and
                                 // i_pointcnt-2 for the one before. When the shape completes, at
                                 // least two points are in the list.
@@ -680,7 +681,7 @@ namespace QuaviNoAndroid
                                 }
                           break;
 
-                          case(Measurement.MeasurementGeometry.Height):
+                          case(Measurement.MeasurementGeometry.HEIGHT):
                                // The base point of a height is projected onto the plane, and the
                                // top point is solved vertically above it, so the order of taps is
                                // base first, then top.
@@ -694,7 +695,7 @@ namespace QuaviNoAndroid
                                 }
                           break;
 
-                          case(Measurement.MeasurementGeometry.Circumference):
+                          case(Measurement.MeasurementGeometry.CIRCLE):
                               m_current.PointXZCoord(mi_measurement,i_pointcnt-1);
                                if(i_currnrpoints == 0) 
                                {
@@ -708,7 +709,7 @@ namespace QuaviNoAndroid
                                 }
                           break;
 
-                          case(Measurement.MeasurementGeometry.Rectangle):
+                          case(Measurement.MeasurementGeometry.RECTANGLE):
                               m_current.PointXZCoord(mi_measurement,i_pointcnt-1);
                                // In a rectangle the value 2 means three points are taken, so the
                                // length runs from point 2 to point 3. The width runs from point 3
@@ -727,13 +728,14 @@ namespace QuaviNoAndroid
                                 }
                           break;
 
-                          case(Measurement.MeasurementGeometry.Cylinder):
-                               // In a cylinder points 1 to 3 lie on the plane and point 4 is
-                               // vertical. The diameter is from point 2 to point 3 and the height
-                               // from point 3 to point 4. The volume is (d/2)² × π × h. For d=2
+                          case(Measurement.MeasurementGeometry.CYLINDER):
+                               // In a cylinder points 1 and 2 lie on the plane and the last
+                               // point, 3 (i_currnrpoints back at 0), stands vertically over
+                               // point 2. The diameter is from point 1 to point 2 and the height
+                               // from point 2 to point 3. The volume is (d/2)² × π × h. For d=2
                                // and h=3 that is 9.42.
                                if(i_currnrpoints <= 2) m_current.PointXZCoord(mi_measurement,i_pointcnt-1);
-                               if(i_currnrpoints == 3) m_current.PointYCoord(mi_measurement,i_pointcnt-1);   
+                               if(i_currnrpoints == 0) m_current.PointYCoord(mi_measurement,i_pointcnt-1);   
                                if(i_currnrpoints == 2) 
                                {
                                    m_current.Length = m_current.CalculateLength(i_pointcnt-2,i_pointcnt-1);
@@ -748,13 +750,13 @@ namespace QuaviNoAndroid
                                }
                           break;
 
-                          case(Measurement.MeasurementGeometry.Box):
-                               // In a box the first four points lie on the plane and the fifth is
-                               // vertical. The length is from point 2 to 3, the width from point 3
-                               // to 4, and the height from point 4 to 5. All three are multiplied
-                               // for the volume.
+                          case(Measurement.MeasurementGeometry.BOX):
+                               // In a box the first three points lie on the plane and the last,
+                               // the fourth, is vertical. The length is from point 1 to 2, the
+                               // width from point 2 to 3, and the height from point 3 to 4. All
+                               // three are multiplied for the volume.
                                if(i_currnrpoints <=  3) m_current.PointXZCoord(mi_measurement,i_pointcnt-1);
-                               if(i_currnrpoints == 4) m_current.PointYCoord(mi_measurement,i_pointcnt-1);   
+                               if(i_currnrpoints == 0) m_current.PointYCoord(mi_measurement,i_pointcnt-1);   
                                if(i_currnrpoints == 2) 
                                {
                                    m_current.Length = m_current.CalculateLength(i_pointcnt-2,i_pointcnt-1);
@@ -774,7 +776,7 @@ namespace QuaviNoAndroid
                                }
                           break;
 
-                          case(Measurement.MeasurementGeometry.Pipe):
+                          case(Measurement.MeasurementGeometry.BOX2):
                               // In a pipe the points switch from the plane to vertical and back to
                               // the plane. The volume multiplies the three segments, which are
                               // measured in tap order: length, then height, then width.
@@ -847,7 +849,7 @@ namespace QuaviNoAndroid
                       // Tap 1 sets Plane1. Every tap after that overwrites Plane2 and rebuilds the
                       // plane from it.
                       i_wallpoints++;
-                      if(mt_currtype == MeasurementImage.MeasType.Wall)
+                      if(mt_currtype == MeasurementImage.MeasType.ONWALL)
                       {
                           if(i_wallpoints == 1)
                           {
@@ -898,7 +900,7 @@ namespace QuaviNoAndroid
                           }
                       }
 
-                      if(mt_currtype == MeasurementImage.MeasType.Plane)
+                      if(mt_currtype == MeasurementImage.MeasType.PARALLELGROUND)
                       {
                           if(i_wallpoints == 1)
                           {
@@ -969,10 +971,10 @@ namespace QuaviNoAndroid
             mainmenu = menu;
             // Creating the menu puts the type and geometry back to Ground and Line, so these
             // fields track the menu icons.
-            mt_currtype = MeasurementImage.MeasType.Ground;
+            mt_currtype = MeasurementImage.MeasType.ONGROUND;
             IMenuItem item = mainmenu.FindItem(Resource.Id.menuitegroundImage);
             item.SetIcon(Resource.Drawable.overwall);
-            mg_currgeom = Measurement.MeasurementGeometry.Line;
+            mg_currgeom = Measurement.MeasurementGeometry.LINE;
             item = mainmenu.FindItem(Resource.Id.submenuitemgeometry);
             item.SetIcon(Resource.Drawable.indicator);
 
@@ -1001,7 +1003,7 @@ namespace QuaviNoAndroid
                 // This item selects Ground. It puts back the default plane, removes the plane
                 // markers and resets zoom and point progress.
                 case(Resource.Id.menuitemWallImage):
-                    mt_currtype = MeasurementImage.MeasType.Ground;
+                    mt_currtype = MeasurementImage.MeasType.ONGROUND;
                     currtypeitem.SetIcon(Resource.Drawable.overwall);
 
                     IMenuItem submeasitem = mainmenu.FindItem(Resource.Id.menuitemLength);
@@ -1058,7 +1060,7 @@ namespace QuaviNoAndroid
                      break;
 
                 case(Resource.Id.menuitemWall):
-                    mt_currtype = MeasurementImage.MeasType.Wall;
+                    mt_currtype = MeasurementImage.MeasType.ONWALL;
                     currtypeitem.SetIcon(Resource.Drawable.sidewall);
 
                     IMenuItem submeitem = mainmenu.FindItem(Resource.Id.menuitemLength);
@@ -1103,7 +1105,7 @@ namespace QuaviNoAndroid
                     break;
 
                 case(Resource.Id.menuitemPlane):
-                    mt_currtype = MeasurementImage.MeasType.Plane;
+                    mt_currtype = MeasurementImage.MeasType.PARALLELGROUND;
                     currtypeitem.SetIcon(Resource.Drawable.selectplane);
 
                     IMenuItem subMeasitem = mainmenu.FindItem(Resource.Id.menuitemLength);
@@ -1156,45 +1158,45 @@ namespace QuaviNoAndroid
                     break;
 
                 case(Resource.Id.menuitemCylinder):
-                    mg_currgeom = Measurement.MeasurementGeometry.Cylinder;
+                    mg_currgeom = Measurement.MeasurementGeometry.CYLINDER;
                     geomitem.SetIcon(Resource.Drawable.cylin);
                     break;
 
                 case(Resource.Id.menuitemPipe):
-                    mg_currgeom = Measurement.MeasurementGeometry.Pipe;
+                    mg_currgeom = Measurement.MeasurementGeometry.BOX2;
                     geomitem.SetIcon(Resource.Drawable.selectprojectpipe);
                     break;
 
                 case(Resource.Id.menuitemCircumference):
-                    mg_currgeom = Measurement.MeasurementGeometry.Circumference;
+                    mg_currgeom = Measurement.MeasurementGeometry.CIRCLE;
                     geomitem.SetIcon(	Resource.Drawable.circumference);
                     break;
 
                 case(Resource.Id.menuitemSurface):
-                    mg_currgeom = Measurement.MeasurementGeometry.Rectangle;
+                    mg_currgeom = Measurement.MeasurementGeometry.RECTANGLE;
                     geomitem.SetIcon(Resource.Drawable.surface);
                     break;
 
                 case(Resource.Id.menuitemBox):
-                    mg_currgeom = Measurement.MeasurementGeometry.Box;
+                    mg_currgeom = Measurement.MeasurementGeometry.BOX;
                     geomitem.SetIcon(Resource.Drawable.box);
                     break;
 
                 case(Resource.Id.menuitemHeight):
-                    mg_currgeom = Measurement.MeasurementGeometry.Height;
+                    mg_currgeom = Measurement.MeasurementGeometry.HEIGHT;
                     geomitem.SetIcon(Resource.Drawable.doubleindicator);
                     break;
 
                 case(Resource.Id.menuitemLength):
-                    mg_currgeom = Measurement.MeasurementGeometry.Line;
+                    mg_currgeom = Measurement.MeasurementGeometry.LINE;
                     geomitem.SetIcon(Resource.Drawable.indicator);
-                    if(mt_currtype == MeasurementImage.MeasType.Wall)
+                    if(mt_currtype == MeasurementImage.MeasType.ONWALL)
                     {
                         geomitem.SetTitle(Resource.String.geolength);
                     }
                     else
                     {
-                        geomitem.SetTitle(Resource.String.geoheight);
+                        geomitem.SetTitle(Resource.String.geoline);
                     }
                     break;
 

@@ -1281,6 +1281,54 @@ namespace QuaviNoAndroid {
 			// aapt resource value: 0x7f0200c2
 			public const int zoom = 2130837698;
 			
+			// aapt resource value: 0x7f0200c3
+			public const int A4Paper = 2130837699;
+			
+			// aapt resource value: 0x7f0200c4
+			public const int box = 2130837700;
+			
+			// aapt resource value: 0x7f0200c5
+			public const int circumference = 2130837701;
+			
+			// aapt resource value: 0x7f0200c6
+			public const int CreditCard = 2130837702;
+			
+			// aapt resource value: 0x7f0200c7
+			public const int cylin = 2130837703;
+			
+			// aapt resource value: 0x7f0200c8
+			public const int doubleindicator = 2130837704;
+			
+			// aapt resource value: 0x7f0200c9
+			public const int help_custom = 2130837705;
+			
+			// aapt resource value: 0x7f0200ca
+			public const int indicator = 2130837706;
+			
+			// aapt resource value: 0x7f0200cb
+			public const int overwall = 2130837707;
+			
+			// aapt resource value: 0x7f0200cc
+			public const int papir_29_7 = 2130837708;
+			
+			// aapt resource value: 0x7f0200cd
+			public const int Refdist_A4Paper = 2130837709;
+			
+			// aapt resource value: 0x7f0200ce
+			public const int Refdist_CreditCard = 2130837710;
+			
+			// aapt resource value: 0x7f0200cf
+			public const int selectplane = 2130837711;
+			
+			// aapt resource value: 0x7f0200d0
+			public const int selectprojectpipe = 2130837712;
+			
+			// aapt resource value: 0x7f0200d1
+			public const int sidewall = 2130837713;
+			
+			// aapt resource value: 0x7f0200d2
+			public const int surface = 2130837714;
+			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -1951,6 +1999,150 @@ namespace QuaviNoAndroid {
 			// aapt resource value: 0x7f0c0025
 			public const int wrap_content = 2131492901;
 			
+			// aapt resource value: 0x7f0c00dc
+			public const int btn_undo = 2131493084;
+			
+			// aapt resource value: 0x7f0c00dd
+			public const int btnLensDistortion = 2131493085;
+			
+			// aapt resource value: 0x7f0c00de
+			public const int button_clear = 2131493086;
+			
+			// aapt resource value: 0x7f0c00df
+			public const int button_finish = 2131493087;
+			
+			// aapt resource value: 0x7f0c00e0
+			public const int buttonOK = 2131493088;
+			
+			// aapt resource value: 0x7f0c00e1
+			public const int finishBtn = 2131493089;
+			
+			// aapt resource value: 0x7f0c00e2
+			public const int finishButton = 2131493090;
+			
+			// aapt resource value: 0x7f0c00e3
+			public const int image_page5 = 2131493091;
+			
+			// aapt resource value: 0x7f0c00e4
+			public const int image_view = 2131493092;
+			
+			// aapt resource value: 0x7f0c00e5
+			public const int ivhelp = 2131493093;
+			
+			// aapt resource value: 0x7f0c00e6
+			public const int layRefLength = 2131493094;
+			
+			// aapt resource value: 0x7f0c00e7
+			public const int lblRefUnit = 2131493095;
+			
+			// aapt resource value: 0x7f0c00e8
+			public const int menuitegroundImage = 2131493096;
+			
+			// aapt resource value: 0x7f0c00e9
+			public const int menuitemBox = 2131493097;
+			
+			// aapt resource value: 0x7f0c00ea
+			public const int menuitemCircumference = 2131493098;
+			
+			// aapt resource value: 0x7f0c00eb
+			public const int menuitemCylinder = 2131493099;
+			
+			// aapt resource value: 0x7f0c00ec
+			public const int menuitemHeight = 2131493100;
+			
+			// aapt resource value: 0x7f0c00ed
+			public const int menuitemJobList = 2131493101;
+			
+			// aapt resource value: 0x7f0c00ee
+			public const int menuitemLength = 2131493102;
+			
+			// aapt resource value: 0x7f0c00ef
+			public const int menuitemPipe = 2131493103;
+			
+			// aapt resource value: 0x7f0c00f0
+			public const int menuitemPlane = 2131493104;
+			
+			// aapt resource value: 0x7f0c00f1
+			public const int menuitemSaveMeas = 2131493105;
+			
+			// aapt resource value: 0x7f0c00f2
+			public const int menuitemSurface = 2131493106;
+			
+			// aapt resource value: 0x7f0c00f3
+			public const int menuitemWall = 2131493107;
+			
+			// aapt resource value: 0x7f0c00f4
+			public const int menuitemWallImage = 2131493108;
+			
+			// aapt resource value: 0x7f0c00f5
+			public const int screenshot = 2131493109;
+			
+			// aapt resource value: 0x7f0c00f6
+			public const int sensorView = 2131493110;
+			
+			// aapt resource value: 0x7f0c00f7
+			public const int skipButton = 2131493111;
+			
+			// aapt resource value: 0x7f0c00f8
+			public const int SnapButton = 2131493112;
+			
+			// aapt resource value: 0x7f0c00f9
+			public const int sp_flash = 2131493113;
+			
+			// aapt resource value: 0x7f0c00fa
+			public const int spRefObject = 2131493114;
+			
+			// aapt resource value: 0x7f0c00fb
+			public const int submenuitemClearimage = 2131493115;
+			
+			// aapt resource value: 0x7f0c00fc
+			public const int submenuitemEmail = 2131493116;
+			
+			// aapt resource value: 0x7f0c00fd
+			public const int submenuitemgeometry = 2131493117;
+			
+			// aapt resource value: 0x7f0c00fe
+			public const int submenuitemLeaveMeasurement = 2131493118;
+			
+			// aapt resource value: 0x7f0c00ff
+			public const int submenuitemmeasurementEnlarge = 2131493119;
+			
+			// aapt resource value: 0x7f0c0100
+			public const int submenuitemNotes = 2131493120;
+			
+			// aapt resource value: 0x7f0c0101
+			public const int submenuitemSavejpg = 2131493121;
+			
+			// aapt resource value: 0x7f0c0102
+			public const int submenuitemSetupmeasurement = 2131493122;
+			
+			// aapt resource value: 0x7f0c0103
+			public const int taskListView = 2131493123;
+			
+			// aapt resource value: 0x7f0c0104
+			public const int text = 2131493124;
+			
+			// aapt resource value: 0x7f0c0105
+			public const int text1 = 2131493125;
+			
+			// aapt resource value: 0x7f0c0106
+			public const int text2 = 2131493126;
+			
+			// aapt resource value: 0x7f0c0107
+			public const int txt_date = 2131493127;
+			
+			// aapt resource value: 0x7f0c0108
+			public const int txt_name = 2131493128;
+			
+			// aapt resource value: 0x7f0c0109
+			public const int txtAngleX = 2131493129;
+			
+			// aapt resource value: 0x7f0c010a
+			public const int txtAngleZ = 2131493130;
+			
+			// aapt resource value: 0x7f0c010b
+			public const int txtLH = 2131493131;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -2157,6 +2349,36 @@ namespace QuaviNoAndroid {
 			// aapt resource value: 0x7f03003b
 			public const int ZoomFragment = 2130903099;
 			
+			// aapt resource value: 0x7f03003c
+			public const int CalibAngleXLayout = 2130903100;
+			
+			// aapt resource value: 0x7f03003d
+			public const int CalibAngleZ_Help_Screen = 2130903101;
+			
+			// aapt resource value: 0x7f03003e
+			public const int Calibration_Help_Screen = 2130903102;
+			
+			// aapt resource value: 0x7f03003f
+			public const int CalibRefCameraInfoLayout = 2130903103;
+			
+			// aapt resource value: 0x7f030040
+			public const int CalibSnapRefDist_Help_Screen = 2130903104;
+			
+			// aapt resource value: 0x7f030041
+			public const int Measure_Help_Screen = 2130903105;
+			
+			// aapt resource value: 0x7f030042
+			public const int MeasureLayout = 2130903106;
+			
+			// aapt resource value: 0x7f030043
+			public const int MeasurementListItems = 2130903107;
+			
+			// aapt resource value: 0x7f030044
+			public const int SingleLayout = 2130903108;
+			
+			// aapt resource value: 0x7f030045
+			public const int snapchess = 2130903109;
+			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -2169,6 +2391,9 @@ namespace QuaviNoAndroid {
 			
 			// aapt resource value: 0x7f0d0000
 			public const int MenuMeasure = 2131558400;
+			
+			// aapt resource value: 0x7f0d0001
+			public const int actionbarmenulist = 2131558401;
 			
 			static Menu() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -2188,6 +2413,15 @@ namespace QuaviNoAndroid {
 			
 			// aapt resource value: 0x7f050002
 			public const int shutter = 2131034114;
+			
+			// aapt resource value: 0x7f050003
+			public const int camera_click = 2131034115;
+			
+			// aapt resource value: 0x7f050004
+			public const int photoclick = 2131034116;
+			
+			// aapt resource value: 0x7f050005
+			public const int slidewhistle_ticket = 2131034117;
 			
 			static Raw() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -2945,6 +3179,84 @@ namespace QuaviNoAndroid {
 			
 			// aapt resource value: 0x7f06009f
 			public const int zf_tvTitle = 2131099807;
+			
+			// aapt resource value: 0x7f0600f9
+			public const int calib_title_angle_z = 2131099897;
+			
+			// aapt resource value: 0x7f0600fa
+			public const int calibration_help_ready_a4 = 2131099898;
+			
+			// aapt resource value: 0x7f0600fb
+			public const int calibration_help_ready_card = 2131099899;
+			
+			// aapt resource value: 0x7f0600fc
+			public const int calibration_help_ready_ref_dist_a4 = 2131099900;
+			
+			// aapt resource value: 0x7f0600fd
+			public const int calibration_help_ready_ref_dist_card_1 = 2131099901;
+			
+			// aapt resource value: 0x7f0600fe
+			public const int calibration_help_ready_ref_dist_card_2 = 2131099902;
+			
+			// aapt resource value: 0x7f0600ff
+			public const int CalibScreenCard = 2131099903;
+			
+			// aapt resource value: 0x7f060100
+			public const int CalibScreenLetter = 2131099904;
+			
+			// aapt resource value: 0x7f060101
+			public const int CalibScreenOtherObject = 2131099905;
+			
+			// aapt resource value: 0x7f060102
+			public const int calibstep2string = 2131099906;
+			
+			// aapt resource value: 0x7f060103
+			public const int calibstep3string = 2131099907;
+			
+			// aapt resource value: 0x7f060104
+			public const int calibstep4string = 2131099908;
+			
+			// aapt resource value: 0x7f060105
+			public const int flash_auto = 2131099909;
+			
+			// aapt resource value: 0x7f060106
+			public const int flash_off = 2131099910;
+			
+			// aapt resource value: 0x7f060107
+			public const int flash_on = 2131099911;
+			
+			// aapt resource value: 0x7f060108
+			public const int geoheight = 2131099912;
+			
+			// aapt resource value: 0x7f060109
+			public const int geolength = 2131099913;
+			
+			// aapt resource value: 0x7f06010a
+			public const int geoline = 2131099914;
+			
+			// aapt resource value: 0x7f06010b
+			public const int geowidth = 2131099915;
+			
+			// aapt resource value: 0x7f06010c
+			public const int help = 2131099916;
+			
+			// aapt resource value: 0x7f06010d
+			public const int help_ref_distance = 2131099917;
+			
+			// aapt resource value: 0x7f06010e
+			public const int mailheader_projectNo = 2131099918;
+			
+			// aapt resource value: 0x7f06010f
+			public const int message_attachement = 2131099919;
+			
+			// aapt resource value: 0x7f060110
+			public const int message_job_saved = 2131099920;
+			
+			// aapt resource value: 0x7f060111
+			public const int message_mailmeasurements = 2131099921;
+			
+			// aapt resource value: 0x7f060112
+			public const int RefLengthNoRefLength = 2131099922;
 			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

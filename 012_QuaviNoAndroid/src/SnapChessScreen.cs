@@ -125,7 +125,7 @@ namespace QuaviNoAndroid
 		    this.sp_flash = this.FindViewById<Spinner>(Resource.Id.sp_flash);
             if (this.sp_flash != null)
             {
-                List<string> items = new List<string> { this.GetString(Resource.String.flash_auto), this.GetString(Resource.String.flash_on), this.GetString(Resource.String.flash_off) };
+                List<string> items = new List<string> { this.GetString(Resource.String.flash_on), this.GetString(Resource.String.flash_off), this.GetString(Resource.String.flash_auto) };
                 ArrayAdapter<string> adapter = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleSpinnerDropDownItem, items);
                 // The handler is attached before the adapter and initial selection are set, so the
                 // SetSelection call below can already reach the camera through it.
@@ -369,8 +369,7 @@ namespace QuaviNoAndroid
                 {
                     parameters.FocusMode = "fixed";
                 }
-                // These flash index values differ from the spinner's, where 0 is on, 1 is off and
-                // 2 is auto; this branch maps 0 to on and 1 to off.
+                // The flash index values are the spinner's: 0 is on, 1 is off and 2 is auto.
                 if (Calibration.FlashType == 0)
                 {
                     parameters.FlashMode = "on";              

@@ -279,7 +279,7 @@ private readonly ScaleGestureDetector _scaleDetector;
             switch (action)
             {
                 case MotionEventActions.Move:  
-                    if ((m_measurement.Geometry == Measurement.MeasurementGeometry.Area) || (m_measurement.Geometry == Measurement.MeasurementGeometry.Cubic)) {
+                    if ((m_measurement.Geometry == Measurement.MeasurementGeometry.RECTANGLE) || (m_measurement.Geometry == Measurement.MeasurementGeometry.BOX)) {
 				        var pointerIndex = ev.FindPointerIndex(_activePointerId);
 				        var x = ev.GetX(pointerIndex);
 				        var y = ev.GetY(pointerIndex);
