@@ -111,7 +111,7 @@ namespace QuaviNoAndroid.Tests
             var file = Android.OS.Environment.ExternalStorageDirectory.AbsolutePath + "/QuaviNo/System/" + photo.ID + ".jpg";
             var picture = BitmapFactory.DecodeFile(file, null);
             Assert.Equal(2592, picture.Width);
-            Assert.Contains("TapImageView #image_page5 (bitmap", Device.Screen());
+            Assert.Contains("TapImageView #image_page5 (picture", Device.Screen());
         }
 
         [Fact]

@@ -1,4 +1,4 @@
-// Stand-in for the Android platform: more of android.app.Activity - its action bar and fragments,
+// Stand-in for the Android platform: more of android.app.Activity - its fragments,
 // views added over its content, the orientation it asks for, and the keys and state callbacks.
 using Android.Content.PM;
 using Android.OS;
@@ -10,17 +10,10 @@ namespace Android.App
     public partial class Activity
     {
         FragmentManager fragmentManager;
-        ActionBar actionBar;
 
         public FragmentManager FragmentManager
         {
             get { return fragmentManager ?? (fragmentManager = new FragmentManager(this)); }
-        }
-
-        /// <summary>Null when the window has no title bar, as on Android.</summary>
-        public ActionBar ActionBar
-        {
-            get { return Window.Features.Contains(WindowFeatures.NoTitle) ? null : actionBar ?? (actionBar = new ActionBar()); }
         }
 
         public ScreenOrientation RequestedOrientation { get; set; }
@@ -64,34 +57,6 @@ namespace Android.App
             {
                 get { return new Display(); }
             }
-        }
-    }
-
-    public enum ActionBarNavigationMode
-    {
-        Standard = 0,
-        List = 1,
-        Tabs = 2,
-    }
-
-    public class ActionBar : Java.Lang.Object
-    {
-        internal ActionBar()
-        {
-        }
-
-        public ActionBarNavigationMode NavigationMode { get; set; }
-
-        public void SetDisplayShowTitleEnabled(bool showTitle)
-        {
-        }
-
-        public void SetDisplayShowHomeEnabled(bool showHome)
-        {
-        }
-
-        public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp)
-        {
         }
     }
 }

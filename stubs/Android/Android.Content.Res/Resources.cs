@@ -18,6 +18,7 @@ namespace Android.Content.Res
             get { return new Configuration { Orientation = Orientation.Portrait }; }
         }
 
+        /// <summary>The stand-in screen's size and density.</summary>
         public Android.Util.DisplayMetrics DisplayMetrics
         {
             get { return new Android.Util.DisplayMetrics(); }

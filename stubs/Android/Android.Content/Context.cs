@@ -11,21 +11,8 @@ namespace Android.Content
     public class Context : Java.Lang.Object
     {
         public const string AudioService = "audio";
+        public const string LocationService = "location";
         public const string SensorService = "sensor";
-
-        /// <summary>The device's service of that name, or null when the stand-in device has none.</summary>
-        public Java.Lang.Object GetSystemService(string name)
-        {
-            switch (name)
-            {
-                case AudioService:
-                    return Android.Media.AudioManager.Service;
-                case SensorService:
-                    return Android.Hardware.SensorManager.Service;
-                default:
-                    return null;
-            }
-        }
 
         /// <summary>The assembly whose resources this context reads.</summary>
         internal virtual Assembly AppAssembly
@@ -51,6 +38,44 @@ namespace Android.Content
         public Res.Resources Resources
         {
             get { return new Res.Resources(AppResources); }
+        }
+
+        public PM.PackageManager PackageManager
+        {
+            get { return new PM.PackageManager(); }
+        }
+
+        /// <summary>The app's private files folder, files/ in its data folder.</summary>
+        public Java.IO.File FilesDir
+        {
+            get
+            {
+                var dir = new Java.IO.File(Path.Combine(Device.DataDir, "files"));
+                dir.Mkdirs();
+                return dir;
+            }
+        }
+
+        /// <summary>The device's service of that name, or null when the stand-in device has none.</summary>
+        public Java.Lang.Object GetSystemService(string name)
+        {
+            switch (name)
+            {
+                case AudioService:
+                    return Android.Media.AudioManager.Service;
+                case LocationService:
+                    return new Android.Locations.LocationManager();
+                case SensorService:
+                    return Android.Hardware.SensorManager.Service;
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>No other app listens here: the device shows the broadcast.</summary>
+        public void SendBroadcast(Intent intent)
+        {
+            Device.Report("broadcast: " + intent.Action + " " + intent.Data);
         }
 
         public string GetString(int resId)

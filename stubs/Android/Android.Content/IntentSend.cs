@@ -20,6 +20,7 @@ namespace Android.Content
         }
     }
 
+    [Hooks]
     public partial class Intent : IParcelable
     {
         public const string ActionSend = "android.intent.action.SEND";
@@ -30,11 +31,6 @@ namespace Android.Content
         public const string ExtraTitle = "android.intent.extra.TITLE";
 
         static readonly bool choosing = Device.AddIntentHandler(ShowChooser);
-
-        // Sets the field above before the first intent is made (see Menu).
-        static Intent()
-        {
-        }
 
         public string Type { get; private set; }
 
@@ -49,12 +45,6 @@ namespace Android.Content
         public Intent AddFlags(ActivityFlags flags)
         {
             Flags |= flags;
-            return this;
-        }
-
-        public Intent PutExtra(string name, IParcelable value)
-        {
-            Put().PutParcelable(name, value);
             return this;
         }
 

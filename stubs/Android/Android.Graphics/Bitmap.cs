@@ -1,24 +1,82 @@
-// Stand-in for the Android platform: bitmaps. The stand-in device has no renderer: a bitmap knows its
-// size and nothing of its pixels. Decoding reads a JPEG's or PNG's size from its header; compressing
-// writes a blank (mid-grey) JPEG of the bitmap's size, the picture the stand-in camera also takes.
+// Stand-in for the Android platform: bitmaps, decoded from and encoded to image files by SkiaSharp;
+// a turned copy; colours. A bitmap the stand-in makes itself (a view's picture, a camera's) is
+// blank grey: the device has no renderer.
 using System;
 using System.IO;
+using SkiaSharp;
 
 namespace Android.Graphics
 {
     public class Bitmap : Java.Lang.Object
     {
-        internal Bitmap(int width, int height)
+        internal SKBitmap Pixels;
+
+        internal Bitmap(SKBitmap pixels)
         {
-            Width = width;
-            Height = height;
+            Pixels = pixels;
         }
 
-        public int Width { get; private set; }
+        /// <summary>A blank bitmap of the size.</summary>
+        internal Bitmap(int width, int height) : this(new SKBitmap(Math.Max(1, width), Math.Max(1, height)))
+        {
+            Pixels.Erase(SKColors.Gray);
+        }
 
-        public int Height { get; private set; }
+        public int Width
+        {
+            get { return Pixels.Width; }
+        }
+
+        public int Height
+        {
+            get { return Pixels.Height; }
+        }
 
         public bool IsRecycled { get; private set; }
+
+        /// <summary>A part of the source turned by the matrix's angle, in a bitmap that holds all of it.</summary>
+        public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height, Matrix m, bool filter)
+        {
+            var degrees = m == null ? 0 : m.Degrees;
+            var turn = degrees * Math.PI / 180;
+            var across = (int)Math.Round(Math.Abs(width * Math.Cos(turn)) + Math.Abs(height * Math.Sin(turn)));
+            var down = (int)Math.Round(Math.Abs(width * Math.Sin(turn)) + Math.Abs(height * Math.Cos(turn)));
+            var turned = new SKBitmap(across, down);
+            using (var canvas = new SKCanvas(turned))
+            {
+                canvas.Translate(across / 2f, down / 2f);
+                canvas.RotateDegrees(degrees);
+                canvas.Translate(-width / 2f, -height / 2f);
+                canvas.DrawBitmap(source.Pixels, new SKRect(x, y, x + width, y + height), new SKRect(0, 0, width, height));
+            }
+            return new Bitmap(turned);
+        }
+
+        public bool Compress(CompressFormat format, int quality, Stream stream)
+        {
+            return Pixels.Encode(stream, format == CompressFormat.Png ? SKEncodedImageFormat.Png : SKEncodedImageFormat.Jpeg, quality);
+        }
+
+        public void Recycle()
+        {
+            IsRecycled = true;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            Pixels.Dispose();
+        }
+
+        /// <summary>A blank JPEG of the size, as the stand-in camera takes it.</summary>
+        internal static byte[] BlankJpeg(int width, int height)
+        {
+            using (var blank = new Bitmap(width, height))
+            using (var jpeg = new MemoryStream())
+            {
+                blank.Compress(CompressFormat.Jpeg, 90, jpeg);
+                return jpeg.ToArray();
+            }
+        }
 
         public enum Config
         {
@@ -31,88 +89,71 @@ namespace Android.Graphics
             Jpeg = 0,
             Png = 1,
         }
-
-        /// <summary>A copy of part of the source turned by the matrix: its size is the turned rectangle's.</summary>
-        public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height, Matrix m, bool filter)
-        {
-            var turned = m != null && Math.Abs(Math.Sin(m.Degrees * Math.PI / 180)) > 0.5;
-            return new Bitmap(turned ? height : width, turned ? width : height);
-        }
-
-        public bool Compress(CompressFormat format, int quality, Stream stream)
-        {
-            var jpeg = BlankJpeg(Width, Height);
-            stream.Write(jpeg, 0, jpeg.Length);
-            return true;
-        }
-
-        public void Recycle()
-        {
-            IsRecycled = true;
-        }
-
-        /// <summary>
-        /// A baseline greyscale JPEG of the size: every 8x8 block holds only a zero DC difference and
-        /// an end of block, each coded by a one-bit Huffman code.
-        /// </summary>
-        internal static byte[] BlankJpeg(int width, int height)
-        {
-            var o = new MemoryStream();
-            Action<int[]> put = bytes => { foreach (var b in bytes) o.WriteByte((byte)b); };
-            put(new[] { 0xFF, 0xD8 });
-            put(new[] { 0xFF, 0xDB, 0, 67, 0 });
-            for (var i = 0; i < 64; i++)
-                o.WriteByte(1);
-            put(new[] { 0xFF, 0xC0, 0, 11, 8, height >> 8, height & 255, width >> 8, width & 255, 1, 1, 0x11, 0 });
-            // One DC table and one AC table, each with a single code of one bit: DC size 0, AC end of block.
-            put(new[] { 0xFF, 0xC4, 0, 20, 0x00, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 });
-            put(new[] { 0xFF, 0xC4, 0, 20, 0x10, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 });
-            put(new[] { 0xFF, 0xDA, 0, 8, 1, 1, 0x00, 0, 63, 0 });
-            long bits = 2L * ((width + 7) / 8) * ((height + 7) / 8);
-            for (long i = 0; i < bits / 8; i++)
-                o.WriteByte(0);
-            if (bits % 8 != 0)
-                o.WriteByte((byte)(0xFF >> (int)(bits % 8)));
-            put(new[] { 0xFF, 0xD9 });
-            return o.ToArray();
-        }
     }
 
     public static class BitmapFactory
     {
-        public class Options : Java.Lang.Object
+        public static Bitmap DecodeFile(string pathName)
         {
-            public bool InMutable;
-            public bool InDither;
-            public bool InJustDecodeBounds;
-            public int InSampleSize;
-            public Bitmap.Config InPreferredConfig;
+            return DecodeFile(pathName, null);
         }
 
-        /// <summary>Null when the file can't be read as an image, as on Android.</summary>
+        /// <summary>With InJustDecodeBounds only the size is read; InSampleSize shrinks by its power of two.</summary>
         public static Bitmap DecodeFile(string pathName, Options opts)
         {
-            if (!File.Exists(pathName))
+            if (!System.IO.File.Exists(pathName))
                 return null;
-            var data = File.ReadAllBytes(pathName);
-            int width = 0, height = 0;
-            if (data.Length > 24 && data[0] == 0x89 && data[1] == (byte)'P')
+            using (var stream = System.IO.File.OpenRead(pathName))
+                return Decode(stream, opts);
+        }
+
+        public static Bitmap DecodeByteArray(byte[] data, int offset, int length)
+        {
+            using (var stream = new MemoryStream(data, offset, length))
+                return Decode(stream, null);
+        }
+
+        static Bitmap Decode(Stream stream, Options opts)
+        {
+            using (var codec = SKCodec.Create(stream))
             {
-                width = data[16] << 24 | data[17] << 16 | data[18] << 8 | data[19];
-                height = data[20] << 24 | data[21] << 16 | data[22] << 8 | data[23];
+                if (codec == null)
+                    return null;
+                if (opts != null)
+                {
+                    opts.OutWidth = codec.Info.Width;
+                    opts.OutHeight = codec.Info.Height;
+                    if (opts.InJustDecodeBounds)
+                        return null;
+                }
+                var pixels = SKBitmap.Decode(codec);
+                var sample = 1;
+                while (opts != null && sample * 2 <= opts.InSampleSize)
+                    sample *= 2;
+                if (sample > 1)
+                {
+                    var smaller = pixels.Resize(new SKImageInfo(Math.Max(1, pixels.Width / sample), Math.Max(1, pixels.Height / sample)), SKSamplingOptions.Default);
+                    pixels.Dispose();
+                    pixels = smaller;
+                }
+                if (opts != null)
+                {
+                    opts.OutWidth = pixels.Width;
+                    opts.OutHeight = pixels.Height;
+                }
+                return new Bitmap(pixels);
             }
-            else
-                for (var i = 2; i + 9 < data.Length && data[i] == 0xFF; i += 2 + (data[i + 2] << 8 | data[i + 3]))
-                    if (data[i + 1] >= 0xC0 && data[i + 1] <= 0xC3)
-                    {
-                        height = data[i + 5] << 8 | data[i + 6];
-                        width = data[i + 7] << 8 | data[i + 8];
-                        break;
-                    }
-            if (width == 0 || height == 0)
-                return null;
-            var sample = opts != null && opts.InSampleSize > 1 ? opts.InSampleSize : 1;
-            return new Bitmap(width / sample, height / sample);
+        }
+
+        public class Options : Java.Lang.Object
+        {
+            public bool InJustDecodeBounds { get; set; }
+            public int InSampleSize { get; set; }
+            public int OutWidth { get; set; }
+            public int OutHeight { get; set; }
+            public bool InMutable { get; set; }
+            public bool InDither { get; set; }
+            public Bitmap.Config InPreferredConfig { get; set; }
         }
     }
 
@@ -124,6 +165,46 @@ namespace Android.Graphics
         {
             Degrees += degrees;
             return true;
+        }
+    }
+
+    public struct Color
+    {
+        readonly int argb;
+
+        public Color(int argb)
+        {
+            this.argb = argb;
+        }
+
+        public static Color Argb(int alpha, int red, int green, int blue)
+        {
+            return new Color(alpha << 24 | red << 16 | green << 8 | blue);
+        }
+
+        public static Color White
+        {
+            get { return new Color(unchecked((int)0xFFFFFFFF)); }
+        }
+
+        public static Color Red
+        {
+            get { return new Color(unchecked((int)0xFFFF0000)); }
+        }
+
+        public static Color Green
+        {
+            get { return new Color(unchecked((int)0xFF00FF00)); }
+        }
+
+        public static Color LightGreen
+        {
+            get { return new Color(unchecked((int)0xFF90EE90)); }
+        }
+
+        public static implicit operator int(Color color)
+        {
+            return color.argb;
         }
     }
 }

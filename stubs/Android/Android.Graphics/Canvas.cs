@@ -153,20 +153,6 @@ namespace Android.Graphics
         }
     }
 
-    public struct Color
-    {
-        public byte A, R, G, B;
-
-        public static Color Argb(int a, int r, int g, int b)
-        {
-            return new Color { A = (byte)a, R = (byte)r, G = (byte)g, B = (byte)b };
-        }
-
-        public static Color Red { get { return Argb(255, 255, 0, 0); } }
-        public static Color Green { get { return Argb(255, 0, 255, 0); } }
-        public static Color LightGreen { get { return Argb(255, 144, 238, 144); } }
-    }
-
     public class SurfaceTexture : Java.Lang.Object
     {
         /// <summary>What the surface shows, as the device describes it (a camera's preview).</summary>

@@ -1,6 +1,7 @@
 // Stand-in for the Android platform: android.media.MediaPlayer. The stand-in device has no screen
-// or speaker: what plays is reported (its resource, and whether it loops).
-using System;
+// or speaker: what plays is reported (its resource, whether it loops, the volume set).
+using System.Globalization;
+using Android.Content;
 using StandIn;
 
 namespace Android.Media
@@ -9,6 +10,7 @@ namespace Android.Media
     {
         readonly string kind;
         readonly string source;
+        string volume;
 
         internal MediaPlayer(string kind, string source)
         {
@@ -25,13 +27,34 @@ namespace Android.Media
 
         public bool IsPlaying { get; private set; }
 
-        /// <summary>How long a sound made by Create plays, from its file; 0 when not known.</summary>
+        /// <summary>How long a sound made by Create plays, read from its WAV file; 0 when not known.</summary>
         int duration;
+
+        /// <summary>A player of a raw resource, or null when its file can't be opened, as on Android.</summary>
+        public static MediaPlayer Create(Context context, int resid)
+        {
+            var name = context.AppResources.NameOf("raw", resid, true);
+            using (var file = context.AppResources.OpenResource("raw", name))
+            {
+                if (file == null)
+                    return null;
+                var header = new byte[44];
+                var wav = file.Read(header, 0, 44) == 44 && header[0] == 'R' && header[8] == 'W';
+                var byteRate = System.BitConverter.ToInt32(header, 28);
+                return new MediaPlayer("sound", "raw/" + name) { duration = wav && byteRate > 0 ? (int)System.Math.Max(1, System.BitConverter.ToInt32(header, 40) * 1000L / byteRate) : 0 };
+            }
+        }
+
+        public void SetVolume(float leftVolume, float rightVolume)
+        {
+            volume = leftVolume == rightVolume ? leftVolume.ToString(CultureInfo.InvariantCulture)
+                : leftVolume.ToString(CultureInfo.InvariantCulture) + "/" + rightVolume.ToString(CultureInfo.InvariantCulture);
+        }
 
         public void Start()
         {
             IsPlaying = true;
-            Device.Report(kind + " plays: " + source + (Looping ? " (looping)" : " (once)"));
+            Device.Report(kind + " plays: " + source + (Looping ? " (looping)" : " (once)") + (volume == null ? "" : " at volume " + volume));
             if (duration > 0 && !Looping)
                 Loop.PostDelayed(() => IsPlaying = false, duration);
         }
@@ -39,22 +62,6 @@ namespace Android.Media
         public void Release()
         {
             IsPlaying = false;
-        }
-
-        /// <summary>A player for a raw resource (a WAV file's length is read from its header), or null when it can't be opened.</summary>
-        public static MediaPlayer Create(Android.Content.Context context, int resid)
-        {
-            var resources = AppResources.Of(context.AppAssembly);
-            var name = resources.NameOf("raw", resid);
-            using (var file = name == null ? null : resources.OpenResource("raw", name))
-            {
-                if (file == null)
-                    return null;
-                var header = new byte[44];
-                var wav = file.Read(header, 0, 44) == 44 && header[0] == 'R' && header[8] == 'W';
-                var byteRate = System.BitConverter.ToInt32(header, 28);
-                return new MediaPlayer("sound", "raw/" + name) { duration = wav && byteRate > 0 ? (int)Math.Max(1, System.BitConverter.ToInt32(header, 40) * 1000L / byteRate) : 0 };
-            }
         }
 
         /// <summary>A resource path as a person would read it: android.resource://pkg/id as raw/name.</summary>

@@ -17,7 +17,7 @@ namespace Android.Net
 
         public static Uri FromFile(Java.IO.File file)
         {
-            return new Uri("file://" + file.AbsolutePath);
+            return new Uri("file://" + file.Path);
         }
 
         public override string ToString()

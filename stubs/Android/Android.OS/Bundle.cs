@@ -3,9 +3,19 @@ using System.Collections.Generic;
 
 namespace Android.OS
 {
+    /// <summary>A value that an intent or a bundle can carry (android.os.Parcelable).</summary>
+    public interface IParcelable
+    {
+    }
+
     public sealed class Bundle : Java.Lang.Object
     {
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
+        public ICollection<string> KeySet()
+        {
+            return values.Keys;
+        }
 
         public bool ContainsKey(string key)
         {
@@ -23,14 +33,15 @@ namespace Android.OS
         public void PutBoolean(string key, bool value) { values[key] = value; }
         public void PutParcelable(string key, IParcelable value) { values[key] = value; }
 
+        public void PutAll(Bundle bundle)
+        {
+            foreach (var pair in bundle.values)
+                values[pair.Key] = pair.Value;
+        }
+
         public string GetString(string key) { return Get<string>(key, null); }
         public int GetInt(string key, int defaultValue) { return Get(key, defaultValue); }
         public bool GetBoolean(string key, bool defaultValue) { return Get(key, defaultValue); }
         public IParcelable GetParcelable(string key) { return Get<IParcelable>(key, null); }
-    }
-
-    /// <summary>What can travel in a bundle besides plain values.</summary>
-    public interface IParcelable
-    {
     }
 }

@@ -1,20 +1,24 @@
-// Stand-in for the Android platform: android.os.Environment. The stand-in device's shared (external)
-// storage is the folder "sdcard" beside the apps' data folders.
-using System.IO;
-using StandIn;
-
+// Stand-in for the Android platform: android.os.Environment. The shared external storage is the
+// folder sdcard/ under the stand-in device's data root.
 namespace Android.OS
 {
     public static class Environment
     {
+        public static string DirectoryPictures = "Pictures";
+
         public static Java.IO.File ExternalStorageDirectory
         {
             get
             {
-                var path = Path.Combine(Device.DataRoot, "sdcard");
-                Directory.CreateDirectory(path);
-                return new Java.IO.File(path);
+                var sdcard = new Java.IO.File(System.IO.Path.Combine(StandIn.Device.DataRoot, "sdcard"));
+                sdcard.Mkdirs();
+                return sdcard;
             }
+        }
+
+        public static Java.IO.File GetExternalStoragePublicDirectory(string type)
+        {
+            return new Java.IO.File(System.IO.Path.Combine(StandIn.Device.DataRoot, "sdcard", type));
         }
     }
 }

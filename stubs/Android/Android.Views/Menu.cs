@@ -33,16 +33,11 @@ namespace Android.Views
         None = 0,
     }
 
+    [Hooks]
     class Menu : Java.Lang.Object, IMenu
     {
         static readonly bool described = Device.AddOverlay(Describe);
         static readonly bool command = Device.AddCommand("menu", Select);
-
-        // With a static constructor the fields above are set before the first menu is made, not
-        // only when a static field is first read.
-        static Menu()
-        {
-        }
 
         internal readonly List<MenuItem> Items = new List<MenuItem>();
         internal readonly Context Context;

@@ -34,8 +34,6 @@ namespace Android.Views
         public float PivotX { get; set; }
         public float PivotY { get; set; }
 
-        public ViewGroup.LayoutParams LayoutParameters { get; set; }
-
         public bool DrawingCacheEnabled { get; set; }
 
         public View RootView
@@ -88,10 +86,6 @@ namespace Android.Views
         public Bitmap GetDrawingCache(bool autoScale)
         {
             return new Bitmap(Width, Height);
-        }
-
-        public void SetBackgroundColor(Color color)
-        {
         }
 
         public void SetLayerType(LayerTypes layerType, Paint paint)

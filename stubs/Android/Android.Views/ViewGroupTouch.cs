@@ -1,5 +1,4 @@
-// Stand-in for the Android platform: android.view.ViewGroup's layout parameters and the touches it
-// hands on: the child on top that takes a touch's first event gets the rest of it.
+// Stand-in for the Android platform: the touches android.view.ViewGroup hands on: the child on top that takes a touch's first event gets the rest of it.
 using Android.Content;
 
 namespace Android.Views
@@ -30,22 +29,6 @@ namespace Android.Views
                 return touchTarget != null || base.DispatchTouchEvent(e);
             }
             return touchTarget != null ? touchTarget.DispatchTouchEvent(e) : base.DispatchTouchEvent(e);
-        }
-
-        public class LayoutParams : Java.Lang.Object
-        {
-            public const int MatchParent = -1;
-            public const int FillParent = -1;
-            public const int WrapContent = -2;
-
-            public LayoutParams(int width, int height)
-            {
-                Width = width;
-                Height = height;
-            }
-
-            public int Width { get; set; }
-            public int Height { get; set; }
         }
     }
 }

@@ -11,6 +11,7 @@ namespace Android.Widget
     public class ImageView : View
     {
         int image;
+        string picture;
 
         public ImageView(Context context) : base(context)
         {
@@ -24,18 +25,17 @@ namespace Android.Widget
                 image = layout.Resources.IdOf("drawable", src.Substring(10));
         }
 
-        Android.Graphics.Bitmap bitmap;
-
         public void SetImageResource(int resId)
         {
             image = resId;
-            bitmap = null;
+            picture = null;
         }
 
+        /// <summary>The device shows the picture's size (the app may dispose of the bitmap once it is set).</summary>
         public void SetImageBitmap(Android.Graphics.Bitmap bm)
         {
-            bitmap = bm;
             image = 0;
+            picture = bm == null ? null : "picture " + bm.Width + "x" + bm.Height;
         }
 
         public void SetImageDrawable(Android.Graphics.Drawables.Drawable drawable)
@@ -48,7 +48,7 @@ namespace Android.Widget
         protected internal override string DescribeState()
         {
             var name = image == 0 ? null : AppResources.Of(Context.AppAssembly).NameOf("drawable", image);
-            var shown = name != null ? "drawable/" + name : bitmap != null ? "bitmap " + bitmap.Width + "x" + bitmap.Height : null;
+            var shown = name != null ? "drawable/" + name : picture;
             if (ScaleX != 1)
                 shown = (shown == null ? "" : shown + ", ") + string.Format(System.Globalization.CultureInfo.InvariantCulture, "zoomed x{0} at {1},{2}", ScaleX, PivotX, PivotY);
             return shown == null ? null : "(" + shown + ")";

@@ -1,4 +1,5 @@
-// Stand-in for the Android platform: java.io.File, a path on the stand-in device's disk.
+// Stand-in for the Android platform: java.io.File, a path on the device's disk (its folders lie
+// under the stand-in device's data root).
 using System.IO;
 
 namespace Java.IO
@@ -7,47 +8,51 @@ namespace Java.IO
     {
         public static readonly string Separator = "/";
 
-        readonly string path;
-
-        public File(string pathname)
+        public File(string path)
         {
-            path = pathname;
+            Path = path;
         }
 
-        public File(string parent, string child)
+        public File(File dir, string name) : this(System.IO.Path.Combine(dir.Path, name))
         {
-            path = System.IO.Path.Combine(parent, child);
         }
 
-        public File(File parent, string child) : this(parent.path, child)
+        public File(string dir, string name) : this(System.IO.Path.Combine(dir, name))
         {
         }
+
+        public string Path { get; private set; }
 
         public string AbsolutePath
         {
-            get { return System.IO.Path.GetFullPath(path); }
+            get { return System.IO.Path.GetFullPath(Path); }
         }
 
         public bool IsDirectory
         {
-            get { return Directory.Exists(path); }
+            get { return Directory.Exists(Path); }
+        }
+
+        public bool Exists()
+        {
+            return System.IO.File.Exists(Path) || Directory.Exists(Path);
         }
 
         public bool Mkdirs()
         {
-            if (Directory.Exists(path))
+            if (Exists())
                 return false;
-            Directory.CreateDirectory(path);
+            Directory.CreateDirectory(Path);
             return true;
         }
 
         /// <summary>Deletes the file, or the folder when it is empty; false when there is nothing to delete.</summary>
         public bool Delete()
         {
-            if (System.IO.File.Exists(path))
-                System.IO.File.Delete(path);
-            else if (Directory.Exists(path) && Directory.GetFileSystemEntries(path).Length == 0)
-                Directory.Delete(path);
+            if (System.IO.File.Exists(Path))
+                System.IO.File.Delete(Path);
+            else if (Directory.Exists(Path) && Directory.GetFileSystemEntries(Path).Length == 0)
+                Directory.Delete(Path);
             else
                 return false;
             return true;
@@ -58,7 +63,7 @@ namespace Java.IO
         {
             try
             {
-                System.IO.File.Move(path, dest.path, true);
+                System.IO.File.Move(Path, dest.Path, true);
                 return true;
             }
             catch (System.IO.IOException)
@@ -69,12 +74,12 @@ namespace Java.IO
 
         public bool SetReadable(bool readable, bool ownerOnly)
         {
-            return System.IO.File.Exists(path) || Directory.Exists(path);
+            return Exists();
         }
 
         public override string ToString()
         {
-            return path;
+            return Path;
         }
     }
 

@@ -102,6 +102,7 @@ namespace StandIn
         {
             Stop();
             App = activity.Assembly;
+            Hook(App);
             Directory.CreateDirectory(DataDir);
             // The app's own folder: what it keeps under a relative path (its Personal folder, which
             // is empty on Linux) lands there, as in its files folder on a phone.
@@ -134,6 +135,8 @@ namespace StandIn
             });
             WaitIdle();
             Loop.Clear();
+            lock (Dialog.Shown)
+                Dialog.Shown.Clear();
             App = null;
             TakeLog();
         }
@@ -178,6 +181,28 @@ namespace StandIn
             return result;
         }
 
+        static readonly HashSet<Assembly> hooked = new HashSet<Assembly>();
+
+        /// <summary>Runs the [Hooks] classes' initializers in an assembly and in every assembly it uses.</summary>
+        static void Hook(Assembly assembly)
+        {
+            lock (hooked)
+            {
+                if (!hooked.Add(assembly))
+                    return;
+            }
+            foreach (var type in assembly.GetTypes().Where(t => t.IsDefined(typeof(HooksAttribute), false)))
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(type.TypeHandle);
+            foreach (var name in assembly.GetReferencedAssemblies())
+            {
+                Assembly used;
+                try { used = Assembly.Load(name); }
+                catch (FileNotFoundException) { continue; }
+                if (used == typeof(Device).Assembly || used.GetReferencedAssemblies().Any(r => r.Name == typeof(Device).Assembly.GetName().Name))
+                    Hook(used);
+            }
+        }
+
         static Dictionary<string, Func<string[], string>> commands;
         static List<Action<StringBuilder>> overlays;
 
@@ -185,7 +210,7 @@ namespace StandIn
         /// Adds a runner command (its name, then the words typed after it). Other parts of the
         /// stand-in call this from a static field's initializer.
         /// </summary>
-        internal static bool AddCommand(string name, Func<string[], string> command)
+        public static bool AddCommand(string name, Func<string[], string> command)
         {
             (commands ?? (commands = new Dictionary<string, Func<string[], string>>()))[name] = command;
             return true;

@@ -1,12 +1,5 @@
 // Part of the Android stand-in: namespaces the apps import, of which they call nothing yet; each
 // holds only a name, so that the imports resolve.
-namespace Android.Provider
-{
-    static class MediaStore
-    {
-    }
-}
-
 namespace Android.Preferences
 {
     static class PreferenceManager
