@@ -68,6 +68,8 @@ namespace norretia.sevenminuteworkout.android {
             
             public const int abc_slide_out_top = 2130968581;
             
+            public const int circle_animation = 2130968583;
+            
             public const int pulse = 2130968582;
             
             static Animation() {
@@ -497,6 +499,12 @@ namespace norretia.sevenminuteworkout.android {
         /// </summary>
         public class Drawable {
             
+            public const int Icon = 2130837649;
+            
+            public const int StatusCircle = 2130837650;
+            
+            public const int StatusCircleRed = 2130837651;
+            
             public const int abc_ab_bottom_solid_dark_holo = 2130837504;
             
             public const int abc_ab_bottom_solid_light_holo = 2130837505;
@@ -745,6 +753,10 @@ namespace norretia.sevenminuteworkout.android {
             
             public const int common_signin_btn_text_pressed_light = 2130837627;
             
+            public const int exercise_done = 2130837652;
+            
+            public const int exercise_to_go = 2130837653;
+            
             public const int ic_errorstatus = 2130837628;
             
             public const int ic_launcher = 2130837629;
@@ -816,7 +828,11 @@ namespace norretia.sevenminuteworkout.android {
             
             public const int SettingsButton = 2131034206;
             
+            public const int ShowInstructionsButton = 2131034227;
+            
             public const int StartButton = 2131034204;
+            
+            public const int StartWorkoutButton = 2131034228;
             
             public const int action_bar = 2131034141;
             
@@ -846,9 +862,15 @@ namespace norretia.sevenminuteworkout.android {
             
             public const int activity_chooser_view_content = 2131034150;
             
+            public const int adView = 2131034229;
+            
             public const int always = 2131034123;
             
             public const int appirater_cancel_button = 2131034184;
+            
+            public const int appirater_decline_button = 2131034230;
+            
+            public const int appirater_message = 2131034231;
             
             public const int appirater_message_area = 2131034181;
             
@@ -860,13 +882,19 @@ namespace norretia.sevenminuteworkout.android {
             
             public const int beginning = 2131034129;
             
+            public const int buyButton = 2131034232;
+            
             public const int buy_premium_button = 2131034220;
             
             public const int checkbox = 2131034158;
             
             public const int collapseActionView = 2131034125;
             
+            public const int countdown_timer = 2131034233;
+            
             public const int default_activity_button = 2131034153;
+            
+            public const int details_layout = 2131034234;
             
             public const int dialog = 2131034126;
             
@@ -878,13 +906,23 @@ namespace norretia.sevenminuteworkout.android {
             
             public const int end = 2131034131;
             
+            public const int exerciseDurationTextView = 2131034235;
+            
+            public const int exerciseSlider = 2131034236;
+            
             public const int exercise_duration = 2131034213;
             
             public const int exercise_duration_slider = 2131034214;
             
+            public const int exercise_number = 2131034237;
+            
+            public const int exercise_title = 2131034238;
+            
             public const int expand_activities_button = 2131034151;
             
             public const int expanded_menu = 2131034157;
+            
+            public const int fontImageView = 2131034239;
             
             public const int frameLayout1 = 2131034194;
             
@@ -904,7 +942,13 @@ namespace norretia.sevenminuteworkout.android {
             
             public const int imageView1 = 2131034195;
             
+            public const int innerControls = 2131034240;
+            
             public const int instruction_rows = 2131034198;
+            
+            public const int instruction_video = 2131034241;
+            
+            public const int later_button = 2131034242;
             
             public const int left_icon = 2131034164;
             
@@ -930,9 +974,15 @@ namespace norretia.sevenminuteworkout.android {
             
             public const int middle = 2131034130;
             
+            public const int name = 2131034243;
+            
             public const int never = 2131034121;
             
             public const int nextUp = 2131034224;
+            
+            public const int next_button = 2131034244;
+            
+            public const int next_exercise_label = 2131034245;
             
             public const int none = 2131034128;
             
@@ -940,13 +990,29 @@ namespace norretia.sevenminuteworkout.android {
             
             public const int number = 2131034196;
             
+            public const int premiumHostLayout = 2131034246;
+            
+            public const int progressImage = 2131034247;
+            
             public const int progress_circular = 2131034167;
             
             public const int progress_horizontal = 2131034168;
             
+            public const int progress_indicator_left = 2131034248;
+            
+            public const int progress_indicator_right = 2131034249;
+            
+            public const int quit_button = 2131034250;
+            
             public const int radio = 2131034160;
             
+            public const int randomizeCheckBox = 2131034251;
+            
             public const int randomizeExercises = 2131034217;
+            
+            public const int restDurationTextView = 2131034252;
+            
+            public const int restSlider = 2131034253;
             
             public const int rest_duration = 2131034215;
             
@@ -1012,6 +1078,8 @@ namespace norretia.sevenminuteworkout.android {
             
             public const int title = 2131034156;
             
+            public const int title_bar = 2131034254;
+            
             public const int title_container = 2131034163;
             
             public const int title_icon = 2131034189;
@@ -1024,11 +1092,17 @@ namespace norretia.sevenminuteworkout.android {
             
             public const int up = 2131034146;
             
+            public const int upperLinearLayout = 2131034255;
+            
             public const int useLogo = 2131034115;
+            
+            public const int video_container = 2131034256;
             
             public const int webView = 2131034192;
             
             public const int withText = 2131034124;
+            
+            public const int workoutSuccessText = 2131034257;
             
             static Id() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1059,6 +1133,14 @@ namespace norretia.sevenminuteworkout.android {
         ///  Layout resource definitions
         /// </summary>
         public class Layout {
+            
+            public const int GridRow = 2130903077;
+            
+            public const int ProgressIndicatorItem = 2130903078;
+            
+            public const int VideoList = 2130903079;
+            
+            public const int VideoListItem = 2130903080;
             
             public const int abc_action_bar_decor = 2130903040;
             
@@ -1118,6 +1200,8 @@ namespace norretia.sevenminuteworkout.android {
             
             public const int Instructions = 2130903068;
             
+            public const int appirater_left = 2130903081;
+            
             public const int loading = 2130903069;
             
             public const int loadingimage = 2130903070;
@@ -1156,6 +1240,12 @@ namespace norretia.sevenminuteworkout.android {
             public const int APPIRATER_RATE_BUTTON = 2131361836;
             
             public const int APPIRATER_RATE_LATER = 2131361837;
+            
+            public const int AppirateMessage = 2131361841;
+            
+            public const int AppirateRateButtonLabel = 2131361842;
+            
+            public const int AppirateTitle = 2131361843;
             
             public const int abc_action_bar_home_description = 2131361793;
             

@@ -22,7 +22,7 @@ namespace norretia.sevenminuteworkout.android
 	/// rest phases alternating, ending on FinishedActivity.
 	/// </summary>
 	[Activity (Label = "Workout")]			
-	public class WorkoutActivity : Activity
+	public class WorkoutActivity : Android.App.Activity
 	{
 		private List<KeyValuePair<int, string>> _exercises;
 	    private int _exerciseNumber;

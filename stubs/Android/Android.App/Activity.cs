@@ -39,6 +39,8 @@ namespace Android.App
 
         public bool IsFinishing { get; internal set; }
 
+        public Android.Content.PM.ScreenOrientation RequestedOrientation { get; set; }
+
         public string Title
         {
             get { return title ?? Label; }

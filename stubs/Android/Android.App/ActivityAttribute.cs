@@ -28,4 +28,9 @@ namespace Android.App
         public string[] Actions { get; private set; }
         public string[] Categories { get; set; }
     }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ApplicationAttribute : Attribute
+    {
+    }
 }

@@ -4,6 +4,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using Android.Content;
+using Android.Runtime;
 
 namespace Android.App
 {
@@ -14,6 +15,15 @@ namespace Android.App
         public static Context Context
         {
             get { return current ?? (current = new Application()); }
+        }
+
+        public Application()
+        {
+        }
+
+        /// <summary>The constructor an app's own Application subclass calls, as Xamarin creates it.</summary>
+        protected Application(IntPtr javaReference, JniHandleOwnership transfer)
+        {
         }
 
         public virtual void OnCreate()

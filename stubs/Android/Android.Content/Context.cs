@@ -10,6 +10,10 @@ namespace Android.Content
 {
     public class Context : Java.Lang.Object
     {
+        public const string AlarmService = "alarm";
+        public const string ConnectivityService = "connectivity";
+        public const string NotificationService = "notification";
+
         /// <summary>The assembly whose resources this context reads.</summary>
         internal virtual Assembly AppAssembly
         {
@@ -34,6 +38,28 @@ namespace Android.Content
         public Res.Resources Resources
         {
             get { return new Res.Resources(AppResources); }
+        }
+
+        public Res.AssetManager Assets
+        {
+            get { return new Res.AssetManager(AppResources); }
+        }
+
+        public PM.PackageManager PackageManager
+        {
+            get { return new PM.PackageManager(); }
+        }
+
+        /// <summary>The device's services that the stand-in has; null for others.</summary>
+        public Java.Lang.Object GetSystemService(string name)
+        {
+            switch (name)
+            {
+                case AlarmService: return AlarmManager.Instance;
+                case ConnectivityService: return Android.Net.ConnectivityManager.Instance;
+                case NotificationService: return NotificationManager.Instance;
+                default: return null;
+            }
         }
 
         public string GetString(int resId)

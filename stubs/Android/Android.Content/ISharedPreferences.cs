@@ -10,9 +10,11 @@ namespace Android.Content
 {
     public interface ISharedPreferences
     {
+        bool Contains(string key);
         bool GetBoolean(string key, bool defValue);
         float GetFloat(string key, float defValue);
         int GetInt(string key, int defValue);
+        long GetLong(string key, long defValue);
         string GetString(string key, string defValue);
         ISharedPreferencesEditor Edit();
     }
@@ -22,6 +24,7 @@ namespace Android.Content
         ISharedPreferencesEditor PutBoolean(string key, bool value);
         ISharedPreferencesEditor PutFloat(string key, float value);
         ISharedPreferencesEditor PutInt(string key, int value);
+        ISharedPreferencesEditor PutLong(string key, long value);
         ISharedPreferencesEditor PutString(string key, string value);
         bool Commit();
     }
@@ -73,9 +76,11 @@ namespace Android.Content
             }
         }
 
+        public bool Contains(string key) { lock (values) return values.ContainsKey(key); }
         public bool GetBoolean(string key, bool defValue) { return Get(key, defValue); }
         public float GetFloat(string key, float defValue) { return Get(key, defValue); }
         public int GetInt(string key, int defValue) { return Get(key, defValue); }
+        public long GetLong(string key, long defValue) { return Get(key, defValue); }
         public string GetString(string key, string defValue) { return Get(key, defValue); }
 
         public ISharedPreferencesEditor Edit()
@@ -120,6 +125,7 @@ namespace Android.Content
             public ISharedPreferencesEditor PutBoolean(string key, bool value) { return Put(key, value); }
             public ISharedPreferencesEditor PutFloat(string key, float value) { return Put(key, value); }
             public ISharedPreferencesEditor PutInt(string key, int value) { return Put(key, value); }
+            public ISharedPreferencesEditor PutLong(string key, long value) { return Put(key, value); }
             public ISharedPreferencesEditor PutString(string key, string value) { return Put(key, value); }
 
             public bool Commit()

@@ -38,6 +38,12 @@ namespace Android.Content
 
         public Android.Net.Uri Data { get; set; }
 
+        public Intent SetData(Android.Net.Uri data)
+        {
+            Data = data;
+            return this;
+        }
+
         public Bundle Extras
         {
             get { return extras; }

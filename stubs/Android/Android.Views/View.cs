@@ -86,6 +86,13 @@ namespace Android.Views
             return e.Handled;
         }
 
+        /// <summary>Nothing moves on the stand-in device: it reports the animation.</summary>
+        public void StartAnimation(Animations.Animation animation)
+        {
+            var name = AppResources.Of(Context.AppAssembly).NameOf("id", Id);
+            Device.Report("animation plays: anim/" + animation.Name + " on " + (name ?? GetType().Name));
+        }
+
         public View FindViewById(int id)
         {
             return Flatten().FirstOrDefault(v => v.Id == id);

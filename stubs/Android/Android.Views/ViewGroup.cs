@@ -59,6 +59,11 @@ namespace Android.Views
             children.Clear();
         }
 
+        public void RemoveAllViewsInLayout()
+        {
+            RemoveAllViews();
+        }
+
         internal override IEnumerable<View> Flatten()
         {
             return new View[] { this }.Concat(children.ToList().SelectMany(c => c.Flatten()));

@@ -20,6 +20,13 @@ namespace Android.Widget
 
         public virtual string Text { get; set; }
 
+        Android.Graphics.Typeface typeface;
+
+        public void SetTypeface(Android.Graphics.Typeface tf, Android.Graphics.TypefaceStyle style)
+        {
+            typeface = tf;
+        }
+
         internal override void Type(string text)
         {
             Text = text;
@@ -27,7 +34,8 @@ namespace Android.Widget
 
         protected internal override string DescribeState()
         {
-            return string.IsNullOrEmpty(Text) ? null : "\"" + Text + "\"";
+            var font = typeface == null ? "" : " (font " + typeface.Name + ")";
+            return string.IsNullOrEmpty(Text) ? null : "\"" + Text + "\"" + font;
         }
     }
 

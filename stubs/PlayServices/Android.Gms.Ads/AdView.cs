@@ -31,8 +31,13 @@ namespace Android.Gms.Ads
         {
         }
 
+        /// <summary>A banner from a layout: its size and unit from the ads: attributes.</summary>
         public AdView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
+            const string ads = "http://schemas.android.com/apk/res-auto";
+            AdUnitId = attrs.GetAttributeValue(ads, "adUnitId");
+            if (attrs.GetAttributeValue(ads, "adSize") == "BANNER")
+                AdSize = AdSize.Banner;
         }
 
         public string AdUnitId { get; set; }
@@ -46,6 +51,11 @@ namespace Android.Gms.Ads
                 loaded = true;
                 Device.Report("ad loaded: " + AdSize + " " + AdUnitId);
             });
+        }
+
+        public void Destroy()
+        {
+            loaded = false;
         }
 
         protected override string DescribeState()
