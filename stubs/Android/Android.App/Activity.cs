@@ -231,6 +231,7 @@ namespace Android.App
             Stop();
             IsFinishing = true;
             OnDestroy();
+            Dialog.DismissAll(this);
         }
 
         internal void DeliverResult(int requestCode, Result resultCode, Intent data)

@@ -76,6 +76,13 @@ namespace Android.App
             Dismiss();
         }
 
+        /// <summary>A destroyed activity's dialogs go with it (Android reports them as leaked windows).</summary>
+        internal static void DismissAll(Context owner)
+        {
+            lock (Shown)
+                Shown.RemoveAll(d => d.context == owner);
+        }
+
         internal static Dialog Top
         {
             get { lock (Shown) return Shown.LastOrDefault(); }
