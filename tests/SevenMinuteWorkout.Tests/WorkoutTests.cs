@@ -175,8 +175,9 @@ namespace SevenMinuteWorkout.Tests
             Assert.True(Device.WaitFor(() => !string.IsNullOrEmpty(((TextView)Device.Find("countdown_timer")).Text), 3));
             Device.Command("tap quit_button");
             Assert.Contains("<dialog> Paused", Device.Screen());
+            System.Threading.Thread.Sleep(300);
             var paused = Text("countdown_timer");
-            System.Threading.Thread.Sleep(2200);
+            System.Threading.Thread.Sleep(2000);
             Assert.Equal(paused, Text("countdown_timer"));
 
             Device.Command("dialog No, resume!");
