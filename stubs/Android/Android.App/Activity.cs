@@ -66,6 +66,8 @@ namespace Android.App
 
         public Window Window { get; } = new Window();
 
+        public ActionBar ActionBar { get; } = new ActionBar();
+
         /// <summary>Features must be asked for before SetContentView, as on Android.</summary>
         public bool RequestWindowFeature(WindowFeatures featureId)
         {
@@ -231,7 +233,6 @@ namespace Android.App
             Stop();
             IsFinishing = true;
             OnDestroy();
-            Dialog.DismissAll(this);
         }
 
         internal void DeliverResult(int requestCode, Result resultCode, Intent data)

@@ -17,6 +17,7 @@ namespace Android.App
         ElapsedRealtime = 3,
     }
 
+    [Hooks]
     public class AlarmManager : Java.Lang.Object
     {
         static readonly List<(AlarmType type, long at, PendingIntent operation)> alarms = new List<(AlarmType, long, PendingIntent)>();

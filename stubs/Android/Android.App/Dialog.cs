@@ -12,6 +12,7 @@ using StandIn;
 
 namespace Android.App
 {
+    [Hooks]
     public class Dialog : Java.Lang.Object
     {
         internal static readonly List<Dialog> Shown = new List<Dialog>();
@@ -74,13 +75,6 @@ namespace Android.App
         public void Cancel()
         {
             Dismiss();
-        }
-
-        /// <summary>A destroyed activity's dialogs go with it (Android reports them as leaked windows).</summary>
-        internal static void DismissAll(Context owner)
-        {
-            lock (Shown)
-                Shown.RemoveAll(d => d.context == owner);
         }
 
         internal static Dialog Top

@@ -25,6 +25,7 @@ namespace Android.App
         }
     }
 
+    [Hooks]
     public class NotificationManager : Java.Lang.Object
     {
         static readonly List<(int id, Notification notification)> shown = new List<(int, Notification)>();

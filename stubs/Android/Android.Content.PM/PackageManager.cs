@@ -1,23 +1,37 @@
-// Stand-in for the Android platform: android.content.pm.PackageManager, answering about the running
-// app as its manifest would: its label is its launcher's, its version code its assembly's major version.
-using System;
+// Stand-in for the Android platform: the package manager, which tells what on the device answers
+// an intent: the app's own activities and the stand-in device's apps (the camera...); and about the
+// running app as its manifest would: its label is its launcher's, its version code its assembly's
+// major version.
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Android.App;
+using Android.Content;
 using StandIn;
 
 namespace Android.Content.PM
 {
-    [Flags]
     public enum PackageInfoFlags
     {
-        Activities = 1,
+        MatchDefaultOnly = 65536,
+    }
+
+    public class ResolveInfo : Java.Lang.Object
+    {
     }
 
     public class PackageManager : Java.Lang.Object
     {
         internal PackageManager()
         {
+        }
+
+        public IList<ResolveInfo> QueryIntentActivities(Intent intent, PackageInfoFlags flags)
+        {
+            var found = new List<ResolveInfo>();
+            if (intent.ActivityType != null || StandIn.Device.Answers(intent.Action))
+                found.Add(new ResolveInfo());
+            return found;
         }
 
         public ApplicationInfo GetApplicationInfo(string packageName, PackageInfoFlags flags)

@@ -12,6 +12,7 @@ namespace Android.Content
     {
         public const string AlarmService = "alarm";
         public const string ConnectivityService = "connectivity";
+        public const string LocationService = "location";
         public const string NotificationService = "notification";
 
         /// <summary>The assembly whose resources this context reads.</summary>
@@ -50,6 +51,17 @@ namespace Android.Content
             get { return new PM.PackageManager(); }
         }
 
+        /// <summary>The app's private files folder, files/ in its data folder.</summary>
+        public Java.IO.File FilesDir
+        {
+            get
+            {
+                var dir = new Java.IO.File(Path.Combine(Device.DataDir, "files"));
+                dir.Mkdirs();
+                return dir;
+            }
+        }
+
         /// <summary>The device's services that the stand-in has; null for others.</summary>
         public Java.Lang.Object GetSystemService(string name)
         {
@@ -57,9 +69,16 @@ namespace Android.Content
             {
                 case AlarmService: return AlarmManager.Instance;
                 case ConnectivityService: return Android.Net.ConnectivityManager.Instance;
+                case LocationService: return new Android.Locations.LocationManager();
                 case NotificationService: return NotificationManager.Instance;
                 default: return null;
             }
+        }
+
+        /// <summary>No other app listens here: the device shows the broadcast.</summary>
+        public void SendBroadcast(Intent intent)
+        {
+            Device.Report("broadcast: " + intent.Action + " " + intent.Data);
         }
 
         public string GetString(int resId)

@@ -1,7 +1,10 @@
 // Stand-in for the Android platform: android.media.MediaPlayer. The stand-in device has no screen
-// or speaker: what plays is reported (its resource, and whether it loops). A sound from a file
-// descriptor (an app's silent placeholder asset) ends at once: its Completion follows on the UI thread.
+// or speaker: what plays is reported (its resource, whether it loops, the volume set). A sound from
+// a file descriptor (an app's silent placeholder asset) ends at once: its Completion follows on the
+// UI thread.
 using System;
+using System.Globalization;
+using Android.Content;
 using StandIn;
 
 namespace Android.Media
@@ -10,33 +13,14 @@ namespace Android.Media
     {
         readonly string kind;
         string source;
+        string volume;
+        bool fromFile;
         bool released;
 
         internal MediaPlayer(string kind, string source)
         {
             this.kind = kind;
             this.source = source;
-        }
-
-        public MediaPlayer() : this("sound", null)
-        {
-        }
-
-        public event EventHandler Completion;
-
-        public void SetDataSource(Java.IO.FileDescriptor fd, long offset, long length)
-        {
-            source = fd.Path;
-        }
-
-        public void Prepare()
-        {
-        }
-
-        public void Release()
-        {
-            released = true;
-            IsPlaying = false;
         }
 
         internal string Source
@@ -48,11 +32,41 @@ namespace Android.Media
 
         public bool IsPlaying { get; private set; }
 
+        public MediaPlayer() : this("sound", null)
+        {
+        }
+
+        public event EventHandler Completion;
+
+        public void SetDataSource(Java.IO.FileDescriptor fd, long offset, long length)
+        {
+            source = fd.Path;
+            fromFile = true;
+        }
+
+        public void Prepare()
+        {
+        }
+
+        /// <summary>A player of a raw resource, or null when its file can't be opened, as on Android.</summary>
+        public static MediaPlayer Create(Context context, int resid)
+        {
+            var name = context.AppResources.NameOf("raw", resid, true);
+            using (var file = context.AppResources.OpenResource("raw", name))
+                return file == null ? null : new MediaPlayer("sound", "raw/" + name);
+        }
+
+        public void SetVolume(float leftVolume, float rightVolume)
+        {
+            volume = leftVolume == rightVolume ? leftVolume.ToString(CultureInfo.InvariantCulture)
+                : leftVolume.ToString(CultureInfo.InvariantCulture) + "/" + rightVolume.ToString(CultureInfo.InvariantCulture);
+        }
+
         public void Start()
         {
             IsPlaying = true;
-            Device.Report(kind + " plays: " + source + (Looping ? " (looping)" : " (once)"));
-            if (kind == "sound" && !Looping)
+            Device.Report(kind + " plays: " + source + (Looping ? " (looping)" : " (once)") + (volume == null ? "" : " at volume " + volume));
+            if (fromFile && !Looping)
                 Loop.Post(() =>
                 {
                     if (released || !IsPlaying)
@@ -62,6 +76,12 @@ namespace Android.Media
                     if (handler != null)
                         handler(this, EventArgs.Empty);
                 });
+        }
+
+        public void Release()
+        {
+            released = true;
+            IsPlaying = false;
         }
 
         /// <summary>A resource path as a person would read it: android.resource://pkg/id as raw/name.</summary>

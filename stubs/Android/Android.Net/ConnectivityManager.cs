@@ -4,6 +4,7 @@ using StandIn;
 
 namespace Android.Net
 {
+    [Hooks]
     public class ConnectivityManager : Java.Lang.Object
     {
         static bool connected = true;

@@ -8,7 +8,7 @@ namespace Android.OS
     {
         public static long ElapsedRealtime()
         {
-            return Environment.TickCount64;
+            return System.Environment.TickCount64;
         }
     }
 }

@@ -20,6 +20,10 @@ namespace Android.Widget
 
         public virtual string Text { get; set; }
 
+        public void SetTextColor(Android.Graphics.Color color)
+        {
+        }
+
         Android.Graphics.Typeface typeface;
 
         public void SetTypeface(Android.Graphics.Typeface tf, Android.Graphics.TypefaceStyle style)

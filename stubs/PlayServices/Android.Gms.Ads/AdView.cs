@@ -31,7 +31,7 @@ namespace Android.Gms.Ads
         {
         }
 
-        /// <summary>A banner from a layout: its size and unit from the ads: attributes.</summary>
+        /// <summary>From a layout: ads:adSize="BANNER" and ads:adUnitId.</summary>
         public AdView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
             const string ads = "http://schemas.android.com/apk/res-auto";
@@ -49,10 +49,19 @@ namespace Android.Gms.Ads
             Loop.Post(() =>
             {
                 loaded = true;
-                Device.Report("ad loaded: " + AdSize + " " + AdUnitId);
+                Device.Report("ad loaded: " + AdSize + " " + AdUnitId + request);
             });
         }
 
+        public void Pause()
+        {
+        }
+
+        public void Resume()
+        {
+        }
+
+        /// <summary>The ad goes; a destroyed banner shows nothing.</summary>
         public void Destroy()
         {
             loaded = false;
