@@ -66,6 +66,11 @@ namespace Android.App
 
         public Window Window { get; } = new Window();
 
+        public IWindowManager WindowManager
+        {
+            get { return Display.Manager; }
+        }
+
         public ActionBar ActionBar { get; } = new ActionBar();
 
         /// <summary>Features must be asked for before SetContentView, as on Android.</summary>
@@ -123,6 +128,11 @@ namespace Android.App
         }
 
         protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+        }
+
+        /// <summary>The window gains focus as the activity resumes, and loses it as it pauses.</summary>
+        public virtual void OnWindowFocusChanged(bool hasFocus)
         {
         }
 
@@ -204,6 +214,7 @@ namespace Android.App
             }
             Resumed = true;
             OnResume();
+            OnWindowFocusChanged(true);
             if (OptionsMenu == null && !IsFinishing)
             {
                 var menu = new Menu(this) { Selected = OnOptionsItemSelected };
@@ -217,6 +228,7 @@ namespace Android.App
                 return;
             Resumed = false;
             OnPause();
+            OnWindowFocusChanged(false);
         }
 
         internal void Stop()
