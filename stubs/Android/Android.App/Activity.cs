@@ -39,6 +39,8 @@ namespace Android.App
 
         public bool IsFinishing { get; internal set; }
 
+        public Android.Content.PM.ScreenOrientation RequestedOrientation { get; set; }
+
         public string Title
         {
             get { return title ?? Label; }
@@ -63,6 +65,11 @@ namespace Android.App
         }
 
         public Window Window { get; } = new Window();
+
+        public IWindowManager WindowManager
+        {
+            get { return Display.Manager; }
+        }
 
         public ActionBar ActionBar { get; } = new ActionBar();
 
@@ -121,6 +128,11 @@ namespace Android.App
         }
 
         protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+        }
+
+        /// <summary>The window gains focus as the activity resumes, and loses it as it pauses.</summary>
+        public virtual void OnWindowFocusChanged(bool hasFocus)
         {
         }
 
@@ -202,6 +214,7 @@ namespace Android.App
             }
             Resumed = true;
             OnResume();
+            OnWindowFocusChanged(true);
             ViewRoot.Schedule();
             if (OptionsMenu == null && !IsFinishing)
             {
@@ -216,6 +229,7 @@ namespace Android.App
                 return;
             Resumed = false;
             OnPause();
+            OnWindowFocusChanged(false);
         }
 
         internal void Stop()

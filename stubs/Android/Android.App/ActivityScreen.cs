@@ -1,6 +1,5 @@
 // Stand-in for the Android platform: more of android.app.Activity - its fragments,
-// views added over its content, the orientation it asks for, and the keys and state callbacks.
-using Android.Content.PM;
+// views added over its content, its volume keys' stream, and the keys and state callbacks.
 using Android.OS;
 using Android.Views;
 using StandIn;
@@ -16,14 +15,7 @@ namespace Android.App
             get { return fragmentManager ?? (fragmentManager = new FragmentManager(this)); }
         }
 
-        public ScreenOrientation RequestedOrientation { get; set; }
-
         public Android.Media.Stream VolumeControlStream { get; set; }
-
-        public IWindowManager WindowManager
-        {
-            get { return new WindowManagerService(); }
-        }
 
         public virtual void SetContentView(View view, ViewGroup.LayoutParams @params)
         {
@@ -51,12 +43,5 @@ namespace Android.App
         {
         }
 
-        class WindowManagerService : Java.Lang.Object, IWindowManager
-        {
-            public Display DefaultDisplay
-            {
-                get { return new Display(); }
-            }
-        }
     }
 }

@@ -10,8 +10,11 @@ namespace Android.Content
 {
     public class Context : Java.Lang.Object
     {
+        public const string AlarmService = "alarm";
         public const string AudioService = "audio";
+        public const string ConnectivityService = "connectivity";
         public const string LocationService = "location";
+        public const string NotificationService = "notification";
         public const string SensorService = "sensor";
 
         /// <summary>The assembly whose resources this context reads.</summary>
@@ -40,6 +43,11 @@ namespace Android.Content
             get { return new Res.Resources(AppResources); }
         }
 
+        public Res.AssetManager Assets
+        {
+            get { return new Res.AssetManager(AppResources); }
+        }
+
         public PM.PackageManager PackageManager
         {
             get { return new PM.PackageManager(); }
@@ -56,19 +64,18 @@ namespace Android.Content
             }
         }
 
-        /// <summary>The device's service of that name, or null when the stand-in device has none.</summary>
+        /// <summary>The device's services that the stand-in has; null for others.</summary>
         public Java.Lang.Object GetSystemService(string name)
         {
             switch (name)
             {
-                case AudioService:
-                    return Android.Media.AudioManager.Service;
-                case LocationService:
-                    return new Android.Locations.LocationManager();
-                case SensorService:
-                    return Android.Hardware.SensorManager.Service;
-                default:
-                    return null;
+                case AlarmService: return AlarmManager.Instance;
+                case AudioService: return Android.Media.AudioManager.Service;
+                case ConnectivityService: return Android.Net.ConnectivityManager.Instance;
+                case LocationService: return new Android.Locations.LocationManager();
+                case NotificationService: return NotificationManager.Instance;
+                case SensorService: return Android.Hardware.SensorManager.Service;
+                default: return null;
             }
         }
 

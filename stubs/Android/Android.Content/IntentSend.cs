@@ -2,7 +2,6 @@
 // the chooser that lets the person pick the app. The stand-in device has no other apps: it prints the
 // chooser with what would be sent.
 using System;
-using Android.OS;
 using StandIn;
 
 namespace Android.Content
@@ -21,14 +20,11 @@ namespace Android.Content
     }
 
     [Hooks]
-    public partial class Intent : IParcelable
+    public partial class Intent
     {
         public const string ActionSend = "android.intent.action.SEND";
-        public const string ActionChooser = "android.intent.action.CHOOSER";
         public const string ExtraText = "android.intent.extra.TEXT";
         public const string ExtraStream = "android.intent.extra.STREAM";
-        public const string ExtraIntent = "android.intent.extra.INTENT";
-        public const string ExtraTitle = "android.intent.extra.TITLE";
 
         static readonly bool choosing = Device.AddIntentHandler(ShowChooser);
 
@@ -48,18 +44,13 @@ namespace Android.Content
             return this;
         }
 
-        public static Intent CreateChooser(Intent target, string title)
-        {
-            return new Intent(ActionChooser).PutExtra(ExtraIntent, target).PutExtra(ExtraTitle, title);
-        }
-
         static bool ShowChooser(Intent intent, Android.App.Activity from, int requestCode)
         {
             if (intent.Action != ActionChooser)
                 return false;
-            var target = (Intent)intent.Extras.GetParcelable(ExtraIntent);
+            var target = intent.ChooserTarget;
             var sent = target.Extras;
-            Device.Report("chooser \"" + intent.GetStringExtra(ExtraTitle) + "\": " + target.Action + " " + target.Type
+            Device.Report("chooser \"" + intent.ChooserTitle + "\": " + target.Action + " " + target.Type
                 + (sent != null && sent.GetParcelable(ExtraStream) != null ? " " + sent.GetParcelable(ExtraStream) : "")
                 + (sent != null && sent.GetString(ExtraText) != null ? "\n" + sent.GetString(ExtraText) : ""));
             return true;

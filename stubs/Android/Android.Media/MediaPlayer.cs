@@ -1,5 +1,8 @@
 // Stand-in for the Android platform: android.media.MediaPlayer. The stand-in device has no screen
-// or speaker: what plays is reported (its resource, whether it loops, the volume set).
+// or speaker: what plays is reported (its resource, whether it loops, the volume set). A sound from
+// a file descriptor or a raw resource (an app's silent placeholder) ends at once: its Completion
+// follows on the UI thread.
+using System;
 using System.Globalization;
 using Android.Content;
 using StandIn;
@@ -9,8 +12,10 @@ namespace Android.Media
     public class MediaPlayer : Java.Lang.Object
     {
         readonly string kind;
-        readonly string source;
+        string source;
         string volume;
+        bool fromFile;
+        bool released;
 
         internal MediaPlayer(string kind, string source)
         {
@@ -27,22 +32,28 @@ namespace Android.Media
 
         public bool IsPlaying { get; private set; }
 
-        /// <summary>How long a sound made by Create plays, read from its WAV file; 0 when not known.</summary>
-        int duration;
+        public MediaPlayer() : this("sound", null)
+        {
+        }
+
+        public event EventHandler Completion;
+
+        public void SetDataSource(Java.IO.FileDescriptor fd, long offset, long length)
+        {
+            source = fd.Path;
+            fromFile = true;
+        }
+
+        public void Prepare()
+        {
+        }
 
         /// <summary>A player of a raw resource, or null when its file can't be opened, as on Android.</summary>
         public static MediaPlayer Create(Context context, int resid)
         {
             var name = context.AppResources.NameOf("raw", resid, true);
             using (var file = context.AppResources.OpenResource("raw", name))
-            {
-                if (file == null)
-                    return null;
-                var header = new byte[44];
-                var wav = file.Read(header, 0, 44) == 44 && header[0] == 'R' && header[8] == 'W';
-                var byteRate = System.BitConverter.ToInt32(header, 28);
-                return new MediaPlayer("sound", "raw/" + name) { duration = wav && byteRate > 0 ? (int)System.Math.Max(1, System.BitConverter.ToInt32(header, 40) * 1000L / byteRate) : 0 };
-            }
+                return file == null ? null : new MediaPlayer("sound", "raw/" + name) { fromFile = true };
         }
 
         public void SetVolume(float leftVolume, float rightVolume)
@@ -55,12 +66,21 @@ namespace Android.Media
         {
             IsPlaying = true;
             Device.Report(kind + " plays: " + source + (Looping ? " (looping)" : " (once)") + (volume == null ? "" : " at volume " + volume));
-            if (duration > 0 && !Looping)
-                Loop.PostDelayed(() => IsPlaying = false, duration);
+            if (fromFile && !Looping)
+                Loop.Post(() =>
+                {
+                    if (released || !IsPlaying)
+                        return;
+                    IsPlaying = false;
+                    var handler = Completion;
+                    if (handler != null)
+                        handler(this, EventArgs.Empty);
+                });
         }
 
         public void Release()
         {
+            released = true;
             IsPlaying = false;
         }
 

@@ -69,18 +69,4 @@ namespace Android.Views
         Rotation180 = 2,
         Rotation270 = 3,
     }
-
-    /// <summary>The stand-in screen stays in its natural (portrait) rotation.</summary>
-    public class Display : Java.Lang.Object
-    {
-        public SurfaceOrientation Rotation
-        {
-            get { return SurfaceOrientation.Rotation0; }
-        }
-    }
-
-    public interface IWindowManager
-    {
-        Display DefaultDisplay { get; }
-    }
 }

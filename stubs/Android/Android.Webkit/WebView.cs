@@ -22,11 +22,24 @@ namespace Android.Webkit
 {
     public class WebSettings : Java.Lang.Object
     {
+        public enum PluginState
+        {
+            On = 0,
+            OnDemand = 1,
+            Off = 2,
+        }
+
         internal WebSettings()
         {
         }
 
         public bool JavaScriptEnabled { get; set; }
+
+        public bool PluginsEnabled { get; set; }
+
+        public void SetPluginState(PluginState state)
+        {
+        }
 
         public bool AllowFileAccessFromFileURLs { get; set; }
 
@@ -65,6 +78,13 @@ namespace Android.Webkit
             if (url.StartsWith(AssetUrl))
                 using (var page = AppResources.Of(Context.AppAssembly).Open("Assets/" + url.Substring(AssetUrl.Length)))
                     notAvailable = page == null;
+        }
+
+        /// <summary>A page given as text: shown as its data: address.</summary>
+        public void LoadData(string data, string mimeType, string encoding)
+        {
+            Url = "data:" + mimeType;
+            notAvailable = false;
         }
 
         protected internal override string DescribeState()
@@ -168,6 +188,14 @@ namespace Android.Webkit
                 if (text[i++] != ',')
                     throw new ArgumentException("Uncaught SyntaxError: missing , after argument");
             }
+        }
+    }
+
+    public class WebViewClient : Java.Lang.Object
+    {
+        public virtual bool ShouldOverrideUrlLoading(WebView view, string url)
+        {
+            return false;
         }
     }
 }

@@ -258,6 +258,7 @@ namespace StandIn
         {
             lock (Crashes)
                 Crashes.Add(e);
+            Android.Runtime.AndroidEnvironment.Raise(e);
             Report("FATAL EXCEPTION: " + e);
         }
 
