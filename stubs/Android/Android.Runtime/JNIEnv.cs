@@ -4,6 +4,7 @@
 // names a member by name and signature, and a call runs the member the object's class holds.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using StandIn;
 
@@ -88,9 +89,29 @@ namespace Android.Runtime
             JavaClass javaClass;
             lock (gate)
                 classes.TryGetValue(classname, out javaClass);
-            if (javaClass == null)
+            if ((javaClass ??= Missing(classname)) == null)
                 throw new Java.Lang.NoClassDefFoundError(classname);
             return HandleOf(javaClass);
+        }
+
+        /// <summary>
+        /// A class not registered yet: the stand-ins register theirs from [Hooks] classes, which a library
+        /// run with no device has not started; a managed class's own Java side is found by its [Register] name.
+        /// </summary>
+        static JavaClass Missing(string classname)
+        {
+            var assemblies = AppDomain.CurrentDomain.GetAssemblies()
+                .Where(a => a.GetReferencedAssemblies().Any(r => r.Name == typeof(JNIEnv).Assembly.GetName().Name)).ToList();
+            foreach (var assembly in assemblies)
+                Device.Hook(assembly);
+            lock (gate)
+            {
+                if (classes.TryGetValue(classname, out JavaClass javaClass))
+                    return javaClass;
+            }
+            Type type = assemblies.SelectMany(a => a.GetTypes())
+                .FirstOrDefault(t => t.GetCustomAttribute<RegisterAttribute>(false) is RegisterAttribute r && r.Name == classname && !r.DoNotGenerateAcw);
+            return type == null ? null : CallableWrappers.Of(type).Register();
         }
 
         public static IntPtr FindClass(string classname, ref IntPtr cachedJniClassHandle)
@@ -170,14 +191,22 @@ namespace Android.Runtime
             return javaClass.Members[Key(id)](self, Values(args));
         }
 
+        /// <summary>The class an object was made by; a managed object handed to Java has its callable wrapper.</summary>
+        internal static JavaClass ClassOf(IntPtr jobject)
+        {
+            lock (gate)
+            {
+                if (classOf.TryGetValue(jobject, out JavaClass javaClass))
+                    return javaClass;
+            }
+            if (Peer(jobject) is IJavaObject managed)
+                return CallableWrappers.Of(managed.GetType());
+            throw new ArgumentException("JNI DETECTED ERROR: no stand-in Java class for object " + jobject);
+        }
+
         static object Invoke(IntPtr jobject, IntPtr jmethod, JValue[] args)
         {
-            JavaClass javaClass;
-            lock (gate)
-                classOf.TryGetValue(jobject, out javaClass);
-            if (javaClass == null)
-                throw new ArgumentException("JNI DETECTED ERROR: no stand-in Java class for object " + jobject);
-            return Invoke(javaClass, Peer(jobject), jmethod, args);
+            return Invoke(ClassOf(jobject), Peer(jobject), jmethod, args);
         }
 
         public static IntPtr StartCreateInstance(IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters)
@@ -189,6 +218,12 @@ namespace Android.Runtime
         public static IntPtr StartCreateInstance(Type type, string jniCtorSignature, params JValue[] constructorParameters)
         {
             IntPtr jclass = FindClass(GetJniName(type));
+            return StartCreateInstance(jclass, GetMethodID(jclass, "<init>", jniCtorSignature), constructorParameters);
+        }
+
+        public static IntPtr StartCreateInstance(string jniClassName, string jniCtorSignature, params JValue[] constructorParameters)
+        {
+            IntPtr jclass = FindClass(jniClassName);
             return StartCreateInstance(jclass, GetMethodID(jclass, "<init>", jniCtorSignature), constructorParameters);
         }
 
@@ -237,6 +272,17 @@ namespace Android.Runtime
             return (bool)Invoke(Class(jclass), null, jmethod, parms);
         }
 
+        /// <summary>An object the method makes, and no constructor made, is taken to be of the method's class.</summary>
+        public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms)
+        {
+            JavaClass javaClass = Class(jclass);
+            object value = Invoke(javaClass, null, jmethod, parms);
+            if (value is IJavaObject managed)
+                return managed.Handle;
+            lock (gate)
+                return value == null || handles.ContainsKey(value) ? HandleOf(value) : HandleOf(value, javaClass);
+        }
+
         public static IntPtr GetStaticObjectField(IntPtr jclass, IntPtr jfieldID)
         {
             JavaClass javaClass = Class(jclass);
@@ -255,8 +301,33 @@ namespace Android.Runtime
             return value == null ? IntPtr.Zero : value.Handle;
         }
 
+        public static IntPtr GetObjectClass(IntPtr jobject)
+        {
+            return HandleOf(ClassOf(jobject));
+        }
+
+        public static bool IsInstanceOf(IntPtr jobject, IntPtr jclass)
+        {
+            JavaClass javaClass = ClassOf(jobject);
+            return javaClass == Class(jclass) || javaClass.Supertypes.Contains(Class(jclass).Name);
+        }
+
+        public static string GetClassNameFromInstance(IntPtr jobject)
+        {
+            return ClassOf(jobject).Name.Replace('/', '.');
+        }
+
         /// <summary>References are not counted here: a handle stays valid while the stand-in runs.</summary>
         public static void DeleteLocalRef(IntPtr jobject)
+        {
+        }
+
+        public static IntPtr NewGlobalRef(IntPtr jobject)
+        {
+            return jobject;
+        }
+
+        public static void DeleteGlobalRef(IntPtr jobject)
         {
         }
     }

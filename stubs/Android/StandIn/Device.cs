@@ -181,7 +181,7 @@ namespace StandIn
         static readonly HashSet<Assembly> hooked = new HashSet<Assembly>();
 
         /// <summary>Runs the [Hooks] classes' initializers in an assembly and in every assembly it uses.</summary>
-        static void Hook(Assembly assembly)
+        internal static void Hook(Assembly assembly)
         {
             lock (hooked)
             {

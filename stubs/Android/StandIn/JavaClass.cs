@@ -12,6 +12,9 @@ namespace StandIn
         /// <summary>Members by name + signature; each gets the object (null for a static member) and the arguments.</summary>
         internal readonly Dictionary<string, Func<object, object[], object>> Members = new Dictionary<string, Func<object, object[], object>>();
 
+        /// <summary>The JNI names of the interfaces the class implements.</summary>
+        internal readonly HashSet<string> Supertypes = new HashSet<string>();
+
         public JavaClass(string name)
         {
             Name = name;
@@ -49,6 +52,12 @@ namespace StandIn
         {
             Members[name + signature] = (self, args) => value;
             return this;
+        }
+
+        /// <summary>A Java-side call: runs the method of the class a Java-side object belongs to (as a listener is called back).</summary>
+        public static object Call(object javaObject, string name, string signature, params object[] args)
+        {
+            return JNIEnv.ClassOf(JNIEnv.HandleOf(javaObject)).Members[name + signature](javaObject, args);
         }
 
         /// <summary>The managed object that stands for a Java-side object (for calling back into the app).</summary>
