@@ -1,10 +1,13 @@
 // Stand-in for the Android platform: fragments. A transaction's fragments are added when it is
 // committed, on the UI thread after the caller returns; a dialog fragment then shows its view in a
 // dialog, which the device describes and taps like any other. A fragment ends with its dialog or
-// with its activity.
+// with its activity. A bound fragment (the wallet fragment) is a wrapper of the JNI handle of its
+// Java side.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.OS;
+using Android.Runtime;
 using Android.Views;
 using StandIn;
 
@@ -12,6 +15,14 @@ namespace Android.App
 {
     public class Fragment : Java.Lang.Object
     {
+        public Fragment()
+        {
+        }
+
+        protected Fragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
         public Activity Activity { get; internal set; }
 
         public Bundle Arguments { get; set; }
