@@ -16,9 +16,19 @@ namespace Android.App
         {
         }
 
+        public ActionBarNavigationMode NavigationMode { get; set; }
+
         public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp)
         {
             HomeAsUp = showHomeAsUp;
+        }
+
+        public void SetDisplayShowTitleEnabled(bool showTitle)
+        {
+        }
+
+        public void SetDisplayShowHomeEnabled(bool showHome)
+        {
         }
     }
 }

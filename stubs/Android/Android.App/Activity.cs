@@ -17,7 +17,7 @@ namespace Android.App
         FirstUser = 1,
     }
 
-    public class Activity : Context
+    public partial class Activity : Context
     {
         /// <summary>android.R.id.content, the frame that holds the content view.</summary>
         const int ContentId = 0x01020002;
@@ -38,6 +38,8 @@ namespace Android.App
         public Intent Intent { get; set; }
 
         public bool IsFinishing { get; internal set; }
+
+        public Android.Content.PM.ScreenOrientation RequestedOrientation { get; set; }
 
         public string Title
         {
@@ -213,6 +215,7 @@ namespace Android.App
             Resumed = true;
             OnResume();
             OnWindowFocusChanged(true);
+            ViewRoot.Schedule();
             if (OptionsMenu == null && !IsFinishing)
             {
                 var menu = new Menu(this) { Selected = OnOptionsItemSelected };
@@ -243,6 +246,8 @@ namespace Android.App
             Stop();
             IsFinishing = true;
             OnDestroy();
+            if (fragmentManager != null)
+                fragmentManager.DismissAll();
         }
 
         internal void DeliverResult(int requestCode, Result resultCode, Intent data)

@@ -10,7 +10,12 @@ namespace Android.Content
 {
     public class Context : Java.Lang.Object
     {
+        public const string AlarmService = "alarm";
+        public const string AudioService = "audio";
+        public const string ConnectivityService = "connectivity";
         public const string LocationService = "location";
+        public const string NotificationService = "notification";
+        public const string SensorService = "sensor";
 
         /// <summary>The assembly whose resources this context reads.</summary>
         internal virtual Assembly AppAssembly
@@ -38,6 +43,11 @@ namespace Android.Content
             get { return new Res.Resources(AppResources); }
         }
 
+        public Res.AssetManager Assets
+        {
+            get { return new Res.AssetManager(AppResources); }
+        }
+
         public PM.PackageManager PackageManager
         {
             get { return new PM.PackageManager(); }
@@ -54,9 +64,19 @@ namespace Android.Content
             }
         }
 
+        /// <summary>The device's services that the stand-in has; null for others.</summary>
         public Java.Lang.Object GetSystemService(string name)
         {
-            return name == LocationService ? new Android.Locations.LocationManager() : null;
+            switch (name)
+            {
+                case AlarmService: return AlarmManager.Instance;
+                case AudioService: return Android.Media.AudioManager.Service;
+                case ConnectivityService: return Android.Net.ConnectivityManager.Instance;
+                case LocationService: return new Android.Locations.LocationManager();
+                case NotificationService: return NotificationManager.Instance;
+                case SensorService: return Android.Hardware.SensorManager.Service;
+                default: return null;
+            }
         }
 
         /// <summary>No other app listens here: the device shows the broadcast.</summary>

@@ -1,5 +1,8 @@
 // Stand-in for the Android platform: android.media.MediaPlayer. The stand-in device has no screen
-// or speaker: what plays is reported (its resource, whether it loops, the volume set).
+// or speaker: what plays is reported (its resource, whether it loops, the volume set). A sound from
+// a file descriptor or a raw resource (an app's silent placeholder) ends at once: its Completion
+// follows on the UI thread.
+using System;
 using System.Globalization;
 using Android.Content;
 using StandIn;
@@ -9,8 +12,10 @@ namespace Android.Media
     public class MediaPlayer : Java.Lang.Object
     {
         readonly string kind;
-        readonly string source;
+        string source;
         string volume;
+        bool fromFile;
+        bool released;
 
         internal MediaPlayer(string kind, string source)
         {
@@ -27,12 +32,28 @@ namespace Android.Media
 
         public bool IsPlaying { get; private set; }
 
+        public MediaPlayer() : this("sound", null)
+        {
+        }
+
+        public event EventHandler Completion;
+
+        public void SetDataSource(Java.IO.FileDescriptor fd, long offset, long length)
+        {
+            source = fd.Path;
+            fromFile = true;
+        }
+
+        public void Prepare()
+        {
+        }
+
         /// <summary>A player of a raw resource, or null when its file can't be opened, as on Android.</summary>
         public static MediaPlayer Create(Context context, int resid)
         {
             var name = context.AppResources.NameOf("raw", resid, true);
             using (var file = context.AppResources.OpenResource("raw", name))
-                return file == null ? null : new MediaPlayer("sound", "raw/" + name);
+                return file == null ? null : new MediaPlayer("sound", "raw/" + name) { fromFile = true };
         }
 
         public void SetVolume(float leftVolume, float rightVolume)
@@ -45,10 +66,21 @@ namespace Android.Media
         {
             IsPlaying = true;
             Device.Report(kind + " plays: " + source + (Looping ? " (looping)" : " (once)") + (volume == null ? "" : " at volume " + volume));
+            if (fromFile && !Looping)
+                Loop.Post(() =>
+                {
+                    if (released || !IsPlaying)
+                        return;
+                    IsPlaying = false;
+                    var handler = Completion;
+                    if (handler != null)
+                        handler(this, EventArgs.Empty);
+                });
         }
 
         public void Release()
         {
+            released = true;
             IsPlaying = false;
         }
 

@@ -6,6 +6,16 @@ namespace Android.OS
     {
         public static string DirectoryPictures = "Pictures";
 
+        public static Java.IO.File ExternalStorageDirectory
+        {
+            get
+            {
+                var sdcard = new Java.IO.File(System.IO.Path.Combine(StandIn.Device.DataRoot, "sdcard"));
+                sdcard.Mkdirs();
+                return sdcard;
+            }
+        }
+
         public static Java.IO.File GetExternalStoragePublicDirectory(string type)
         {
             return new Java.IO.File(System.IO.Path.Combine(StandIn.Device.DataRoot, "sdcard", type));

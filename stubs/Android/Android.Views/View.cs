@@ -34,7 +34,7 @@ namespace Android.Views
         Hidden = 1,
     }
 
-    public class View : Java.Lang.Object
+    public partial class View : Java.Lang.Object
     {
         IOnClickListener onClick;
 
@@ -69,12 +69,6 @@ namespace Android.Views
         public virtual bool Enabled { get; set; }
 
         public ViewGroup Parent { get; internal set; }
-
-        /// <summary>Where a view stands is not computed: it has no size.</summary>
-        public int Height
-        {
-            get { return 0; }
-        }
 
         public bool Selected { get; set; }
 
@@ -138,6 +132,13 @@ namespace Android.Views
             return e.Handled;
         }
 
+        /// <summary>Nothing moves on the stand-in device: it reports the animation.</summary>
+        public void StartAnimation(Animations.Animation animation)
+        {
+            var name = AppResources.Of(Context.AppAssembly).NameOf("id", Id);
+            Device.Report("animation plays: anim/" + animation.Name + " on " + (name ?? GetType().Name));
+        }
+
         public View FindViewById(int id)
         {
             return Flatten().FirstOrDefault(v => v.Id == id);
@@ -180,7 +181,7 @@ namespace Android.Views
         /// <summary>What this view shows beside its type and id: its text, its progress...</summary>
         protected internal virtual string DescribeState()
         {
-            return null;
+            return Drawing == null ? null : "[drew " + string.Join(", ", Drawing.Drawn) + "]";
         }
 
         public interface IOnClickListener

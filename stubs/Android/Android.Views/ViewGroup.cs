@@ -8,7 +8,7 @@ using StandIn;
 
 namespace Android.Views
 {
-    public class ViewGroup : View
+    public partial class ViewGroup : View
     {
         readonly List<View> children = new List<View>();
 
@@ -59,6 +59,11 @@ namespace Android.Views
             children.Clear();
         }
 
+        public void RemoveAllViewsInLayout()
+        {
+            RemoveAllViews();
+        }
+
         internal override IEnumerable<View> Flatten()
         {
             return new View[] { this }.Concat(children.ToList().SelectMany(c => c.Flatten()));
@@ -77,6 +82,7 @@ namespace Android.Views
         public class LayoutParams : Java.Lang.Object
         {
             public const int MatchParent = -1;
+            public const int FillParent = -1;
             public const int WrapContent = -2;
 
             public LayoutParams(int width, int height)

@@ -18,10 +18,44 @@ namespace Android.Widget
                 Text = layout.Text("text");
         }
 
-        public virtual string Text { get; set; }
+        string text;
+
+        public virtual string Text
+        {
+            get { return text; }
+            set
+            {
+                var before = text ?? "";
+                text = value;
+                var handler = TextChanged;
+                if (handler != null && before != (value ?? ""))
+                    handler(this, new Android.Text.TextChangedEventArgs(value ?? "", 0, before.Length, (value ?? "").Length));
+            }
+        }
+
+        public event System.EventHandler<Android.Text.TextChangedEventArgs> TextChanged;
+
+        public void SetText(string text, BufferType type)
+        {
+            Text = text;
+        }
 
         public void SetTextColor(Android.Graphics.Color color)
         {
+        }
+
+        public enum BufferType
+        {
+            Normal = 0,
+            Spannable = 1,
+            Editable = 2,
+        }
+
+        Android.Graphics.Typeface typeface;
+
+        public void SetTypeface(Android.Graphics.Typeface tf, Android.Graphics.TypefaceStyle style)
+        {
+            typeface = tf;
         }
 
         internal override void Type(string text)
@@ -31,7 +65,8 @@ namespace Android.Widget
 
         protected internal override string DescribeState()
         {
-            return string.IsNullOrEmpty(Text) ? null : "\"" + Text + "\"";
+            var font = typeface == null ? "" : " (font " + typeface.Name + ")";
+            return string.IsNullOrEmpty(Text) ? null : "\"" + Text + "\"" + font;
         }
     }
 

@@ -17,6 +17,13 @@ namespace Java.Lang
         }
     }
 
+    public class RuntimeException : Throwable
+    {
+        public RuntimeException(string message) : base(message)
+        {
+        }
+    }
+
     public class NoClassDefFoundError : Throwable
     {
         public NoClassDefFoundError(string message) : base(message)

@@ -104,6 +104,9 @@ namespace StandIn
             App = activity.Assembly;
             Hook(App);
             Directory.CreateDirectory(DataDir);
+            // The app's own folder: what it keeps under a relative path (its Personal folder, which
+            // is empty on Linux) lands there, as in its files folder on a phone.
+            Directory.SetCurrentDirectory(DataDir);
             // As on Xamarin.Android, the app's own folders (its isolated storage among them) lie in its data folder.
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(DataDir, "files"));
             Run(() =>
@@ -183,7 +186,7 @@ namespace StandIn
         static readonly HashSet<Assembly> hooked = new HashSet<Assembly>();
 
         /// <summary>Runs the [Hooks] classes' initializers in an assembly and in every assembly it uses.</summary>
-        static void Hook(Assembly assembly)
+        internal static void Hook(Assembly assembly)
         {
             lock (hooked)
             {
