@@ -32,7 +32,8 @@ namespace Microsoft.Xna.Framework
                     exited = true;
                     if (!IsFinishing)
                         Finish();
-                    game.Dispose();
+                    // The window closes once Run has returned.
+                    Loop.Post(game.Dispose);
                 };
             }
             base.SetContentView(view);
@@ -41,7 +42,10 @@ namespace Microsoft.Xna.Framework
         protected override void OnDestroy()
         {
             if (game != null && !exited)
+            {
                 game.Exit();
+                Loop.EndNested();
+            }
             base.OnDestroy();
         }
 

@@ -1,4 +1,9 @@
+using System.IO;
+using System.IO.IsolatedStorage;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using System.Xml.Serialization;
 using Microsoft.Xna.Framework;
 using Xunit;
 
@@ -6,6 +11,56 @@ namespace Ice.Tests
 {
     public class SaveTests
     {
+        static IsolatedStorageFile Store()
+        {
+            return IsolatedStorageFile.GetUserStoreForApplication();
+        }
+
+        static void Delete(params string[] files)
+        {
+            using (var store = Store())
+                foreach (var file in files.Where(store.FileExists))
+                    store.DeleteFile(file);
+        }
+
+        [Fact]
+        public void TheSettingsAreSavedAndLoadedBack()
+        {
+            Delete("ice.savedata", "ice-v2.savedata");
+            var saved = new SaveManager { HelpShown = true, MuteSound = true, IsRated = true, TimesPlayed = 12, Victories = 5, Loses = 3, TotalGameTime = 61.5f, RecentGameVersion = 5 };
+            saved.AchievementsData["First_Victory"] = new IceAchievementData { Progress = 1000, Unlocked = true };
+            saved.Save();
+
+            var loaded = SaveManager.Load();
+            Assert.Equal((saved.UserGUID, true, true, true, 12, 5, 3, 61.5f, 5), (loaded.UserGUID, loaded.HelpShown, loaded.MuteSound, loaded.IsRated, loaded.TimesPlayed, loaded.Victories, loaded.Loses, loaded.TotalGameTime, loaded.RecentGameVersion));
+            Assert.True(loaded.AchievementsData["First_Victory"].Unlocked);
+        }
+
+        [Fact]
+        public void TheOldEncryptedSettingsAreReadOnceAndKeptInTheNewFile()
+        {
+            Delete("ice.savedata", "ice-v2.savedata");
+            var old = new SaveManager { TimesPlayed = 40, Victories = 9, IsPremium = true };
+            // The old file's format, as LoadCrypto reads it: a 16-byte IV, then the settings' XML
+            // encrypted with AES under the SHA-256 of the game's key.
+            using (var store = Store())
+            using (var file = store.CreateFile("ice.savedata"))
+            using (var aes = Aes.Create())
+            {
+                aes.Key = SHA256.HashData(Encoding.UTF8.GetBytes("SAVE_KEY_PLACEHOLDER"));
+                file.Write(aes.IV, 0, 16);
+                using (var encrypted = new CryptoStream(file, aes.CreateEncryptor(), CryptoStreamMode.Write))
+                    new XmlSerializer(typeof(SaveManager)).Serialize(encrypted, old);
+            }
+
+            var loaded = SaveManager.Load();
+            Assert.Equal((old.UserGUID, 40, 9, true), (loaded.UserGUID, loaded.TimesPlayed, loaded.Victories, loaded.IsPremium));
+            using (var store = Store())
+                Assert.False(store.FileExists("ice.savedata"));
+            loaded.Save();
+            Assert.Equal(old.UserGUID, SaveManager.Load().UserGUID);
+        }
+
         [Fact]
         public void ARecentGameComesBackWithEveryReferenceRelinkedById()
         {

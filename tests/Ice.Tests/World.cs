@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using BlueTween;
 using Microsoft.Xna.Framework;
 using Xunit;
@@ -13,9 +14,10 @@ namespace Ice.Tests
     /// <summary>A match set up as IceGame.Initialize does, less its sprite batches and interface, which need a window.</summary>
     static class World
     {
-        static World()
+        /// <summary>The game keeps its files in isolated storage, under the user's data folder: a fresh one per run.</summary>
+        [ModuleInitializer]
+        internal static void Isolate()
         {
-            // The game keeps its recent game in isolated storage, under the user's data folder: a fresh one per run.
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "ice-tests-" + Guid.NewGuid().ToString("N")));
         }
 

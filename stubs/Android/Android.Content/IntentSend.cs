@@ -50,7 +50,8 @@ namespace Android.Content
                 return false;
             var target = intent.ChooserTarget;
             var sent = target.Extras;
-            Device.Report("chooser \"" + intent.ChooserTitle + "\": " + target.Action + " " + target.Type
+            Device.Report("chooser \"" + intent.ChooserTitle + "\": " + target.Action + " " + (target.Data ?? (object)target.Type)
+                + (sent != null && sent.GetString(ExtraSubject) != null ? " subject \"" + sent.GetString(ExtraSubject) + "\"" : "")
                 + (sent != null && sent.GetParcelable(ExtraStream) != null ? " " + sent.GetParcelable(ExtraStream) : "")
                 + (sent != null && sent.GetString(ExtraText) != null ? "\n" + sent.GetString(ExtraText) : ""));
             return true;

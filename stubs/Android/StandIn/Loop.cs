@@ -14,6 +14,7 @@ namespace StandIn
         static readonly Stopwatch clock = Stopwatch.StartNew();
         static long seq;
         static bool running;
+        static bool ending;
         static Thread thread;
 
         public static bool IsUiThread
@@ -120,7 +121,7 @@ namespace StandIn
                 {
                     if (queue.Count == 0 || queue[0].due > clock.ElapsedMilliseconds)
                     {
-                        running = false;
+                        running = ending;
                         Monitor.PulseAll(gate);
                         return;
                     }
@@ -139,6 +140,16 @@ namespace StandIn
             }
         }
 
+        /// <summary>
+        /// The loop that serves the queue through RunDue ends: the UI thread counts as busy until
+        /// the action that ran it returns.
+        /// </summary>
+        public static void EndNested()
+        {
+            lock (gate)
+                ending = true;
+        }
+
         static void Run()
         {
             SynchronizationContext.SetSynchronizationContext(new LoopContext());
@@ -147,7 +158,7 @@ namespace StandIn
                 Action action;
                 lock (gate)
                 {
-                    running = false;
+                    running = ending = false;
                     Monitor.PulseAll(gate);
                     while (queue.Count == 0 || queue[0].due > clock.ElapsedMilliseconds)
                         Monitor.Wait(gate, queue.Count == 0 ? 1000 : (int)Math.Max(1, queue[0].due - clock.ElapsedMilliseconds));
