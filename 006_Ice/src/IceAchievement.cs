@@ -30,8 +30,9 @@ namespace Ice
 
 		public void Update ()
 		{
-			// Tick must be set before the first update.
-			Tick (this);
+			// Tick must be set before the first update; an unlocked achievement is done.
+			if (!Data.Unlocked)
+				Tick (this);
 		}
 	}
 }
