@@ -3,10 +3,18 @@ namespace Android
 {
     public sealed class Resource
     {
+        public sealed class Attribute
+        {
+            public const int StatePressed = 16842919;
+        }
+
         public sealed class Id
         {
             public const int Empty = 16908292;
             public const int List = 16908298;
+            public const int Tabcontent = 16908305;
+            public const int Tabhost = 16908306;
+            public const int Tabs = 16908307;
             public const int Text1 = 16908308;
         }
 

@@ -450,7 +450,7 @@ namespace MagnuM.Core.Objects
             int val = 0;
             // A parse failure leaves val at 0, so the text is looked up as "EngineStartFail_0".
             int.TryParse(startFail, out val);
-            string text = Resources.Default.GetText(string.Format("EngineStartFail_%i", val));
+            string text = Resources.Default.GetText(string.Format("EngineStartFail_{0}", val));
             string title = Resources.Default.GetText("EngineStartFail_Title");
             PublishAlertInfo(title, text);
         }

@@ -44,7 +44,7 @@ namespace MagnuM.Core.ViewModels
 		}
 
 
-		public virtual object LogOutCommand
+		public virtual IMvxCommand LogOutCommand
 		{
 			// Presentation hints are handled by the view presenter, not by this view model.
 			get{ return new MvxCommand (() => {

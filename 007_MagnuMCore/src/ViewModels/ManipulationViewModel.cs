@@ -585,7 +585,7 @@ namespace MagnuM.Core.ViewModels
         /// <summary>
         /// A new command object is built on each read.
         /// </summary>
-        public override object LogOutCommand
+        public override IMvxCommand LogOutCommand
         {
             get
             {

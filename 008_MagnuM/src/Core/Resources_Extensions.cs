@@ -1,7 +1,6 @@
 using System.Resources;
 using System.Collections.Generic;
 using Cirrious.CrossCore;
-using MagnuM.Core.Diagnostic;
 using Android.Graphics;
 #if MONOANDROID
 using Android.Content;

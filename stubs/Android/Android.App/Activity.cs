@@ -17,7 +17,7 @@ namespace Android.App
         FirstUser = 1,
     }
 
-    public class Activity : Context
+    public partial class Activity : Context
     {
         /// <summary>android.R.id.content, the frame that holds the content view.</summary>
         const int ContentId = 0x01020002;
@@ -38,6 +38,15 @@ namespace Android.App
         public Intent Intent { get; set; }
 
         public bool IsFinishing { get; internal set; }
+
+        /// <summary>The activity group (a tab activity) this activity is shown in, or null.</summary>
+        public Activity Parent { get; internal set; }
+
+        /// <summary>The activity the keys reach: this one, or the group's current child.</summary>
+        internal virtual Activity Focused
+        {
+            get { return this; }
+        }
 
         public string Title
         {
@@ -129,8 +138,14 @@ namespace Android.App
             Finish();
         }
 
+        /// <summary>A child of a group finishes the group, as Android's finishFromChild does.</summary>
         public virtual void Finish()
         {
+            if (Parent != null)
+            {
+                Parent.Finish();
+                return;
+            }
             if (IsFinishing)
                 return;
             IsFinishing = true;

@@ -50,6 +50,11 @@ namespace Android.App
             return Content == null ? null : Content.FindViewById(id);
         }
 
+        public T FindViewById<T>(int id) where T : View
+        {
+            return (T)FindViewById(id);
+        }
+
         public void SetCancelable(bool flag)
         {
             Cancelable = flag;

@@ -11,6 +11,7 @@ namespace Android.Content
     public class Context : Java.Lang.Object
     {
         public const string LocationService = "location";
+        public const string VibratorService = "vibrator";
 
         /// <summary>The assembly whose resources this context reads.</summary>
         internal virtual Assembly AppAssembly
@@ -54,9 +55,20 @@ namespace Android.Content
             }
         }
 
+        public Res.AssetManager Assets
+        {
+            get { return new Res.AssetManager(AppResources); }
+        }
+
+        /// <summary>The device's services that the stand-in has; null for others.</summary>
         public Java.Lang.Object GetSystemService(string name)
         {
-            return name == LocationService ? new Android.Locations.LocationManager() : null;
+            switch (name)
+            {
+                case LocationService: return new Android.Locations.LocationManager();
+                case VibratorService: return new Android.OS.Vibrator();
+                default: return null;
+            }
         }
 
         /// <summary>No other app listens here: the device shows the broadcast.</summary>

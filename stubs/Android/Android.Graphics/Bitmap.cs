@@ -15,6 +15,14 @@ namespace Android.Graphics
             Pixels = pixels;
         }
 
+        /// <summary>The app's file it was decoded from (its asset path), when known: what the device shows of it.</summary>
+        internal string Source;
+
+        public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter)
+        {
+            return new Bitmap(src.Pixels.Resize(new SKImageInfo(Math.Max(1, dstWidth), Math.Max(1, dstHeight)), SKSamplingOptions.Default)) { Source = src.Source };
+        }
+
         public int Width
         {
             get { return Pixels.Width; }
@@ -56,6 +64,17 @@ namespace Android.Graphics
                 return null;
             using (var stream = System.IO.File.OpenRead(pathName))
                 return Decode(stream, opts);
+        }
+
+        /// <summary>Null for no stream or no image, as on Android.</summary>
+        public static Bitmap DecodeStream(Stream stream)
+        {
+            if (stream == null)
+                return null;
+            var bitmap = Decode(stream, null);
+            if (bitmap != null)
+                bitmap.Source = StandIn.AppResources.PathOf(stream);
+            return bitmap;
         }
 
         public static Bitmap DecodeByteArray(byte[] data, int offset, int length)
@@ -112,6 +131,25 @@ namespace Android.Graphics
         public Color(int argb)
         {
             this.argb = argb;
+        }
+
+        public Color(int r, int g, int b) : this(r, g, b, 255)
+        {
+        }
+
+        public Color(int r, int g, int b, int a)
+        {
+            argb = (a & 255) << 24 | (r & 255) << 16 | (g & 255) << 8 | (b & 255);
+        }
+
+        public static Color Transparent
+        {
+            get { return new Color(0); }
+        }
+
+        public static Color Gray
+        {
+            get { return new Color(unchecked((int)0xFF888888)); }
         }
 
         public static Color White

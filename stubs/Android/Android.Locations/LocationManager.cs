@@ -23,6 +23,12 @@ namespace Android.Locations
             return current != null && (provider == GpsProvider || provider == NetworkProvider);
         }
 
+        /// <summary>The GPS, the one provider the stand-in device has.</summary>
+        public string GetBestProvider(Criteria criteria, bool enabledOnly)
+        {
+            return enabledOnly && !IsProviderEnabled(GpsProvider) ? null : GpsProvider;
+        }
+
         public Location GetLastKnownLocation(string provider)
         {
             var fix = current;

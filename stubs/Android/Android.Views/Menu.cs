@@ -16,6 +16,7 @@ namespace Android.Views
     {
         IMenuItem FindItem(int id);
         IMenuItem Add(string title);
+        IMenuItem Add(int groupId, int itemId, int order, string title);
         bool PerformIdentifierAction(int id, MenuPerformFlags flags);
     }
 
@@ -60,10 +61,18 @@ namespace Android.Views
 
         public IMenuItem Add(string title)
         {
-            var item = new MenuItem(this, 0) { Title = title };
+            return Add(0, 0, 0, title);
+        }
+
+        public IMenuItem Add(int groupId, int itemId, int order, string title)
+        {
+            var item = new MenuItem(this, itemId) { Title = title };
             Items.Add(item);
             return item;
         }
+
+        /// <summary>A popup menu open over the screen, which the device lists and `menu` selects from first.</summary>
+        internal static Menu Popup;
 
         public bool PerformIdentifierAction(int id, MenuPerformFlags flags)
         {
@@ -74,6 +83,13 @@ namespace Android.Views
         static void Describe(StringBuilder screen)
         {
             var top = Device.Current;
+            var popup = Popup;
+            if (popup != null && top != null)
+            {
+                screen.Append("  <popup menu>");
+                popup.DescribeItems(screen, AppResources.Of(top.GetType().Assembly));
+                screen.AppendLine();
+            }
             if (top == null || top.OptionsMenu == null || top.OptionsMenu.Items.Count == 0)
                 return;
             screen.Append("  <menu>");
@@ -102,7 +118,7 @@ namespace Android.Views
             Device.Run(() =>
             {
                 var top = Device.Current;
-                var menu = top == null ? null : top.OptionsMenu;
+                var menu = Popup ?? (top == null ? null : top.OptionsMenu);
                 if (menu == null)
                     throw new ArgumentException("no menu on the screen");
                 var id = AppResources.Of(top.GetType().Assembly).IdOf("id", name);

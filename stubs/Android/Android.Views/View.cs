@@ -17,7 +17,7 @@ namespace Android.Views
         Gone = 8,
     }
 
-    public class View : Java.Lang.Object
+    public partial class View : Java.Lang.Object
     {
         IOnClickListener onClick;
 

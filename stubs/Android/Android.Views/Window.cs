@@ -28,6 +28,9 @@ namespace Android.Views
 
         internal WindowManagerFlags Flags { get; private set; }
 
+        /// <summary>The window's top view, behind the content.</summary>
+        public View DecorView { get; } = new View(null);
+
         public void AddFlags(WindowManagerFlags flags)
         {
             Flags |= flags;

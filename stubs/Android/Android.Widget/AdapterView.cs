@@ -185,6 +185,12 @@ namespace Android.Widget
         {
         }
 
+        /// <summary>Its rows are made again.</summary>
+        public void InvalidateViews()
+        {
+            MakeRows();
+        }
+
         /// <summary>Defers a remote views adapter's change until it connects; other adapters are not touched, as on Android.</summary>
         public void DeferNotifyDataSetChanged()
         {
@@ -256,6 +262,16 @@ namespace Android.Widget
             public View GetView(int position, View convertView, ViewGroup parent)
             {
                 return position < headers.Count ? headers[position] : rows.GetView(position - headers.Count, convertView, parent);
+            }
+
+            public int ViewTypeCount
+            {
+                get { return rows.ViewTypeCount + 1; }
+            }
+
+            public int GetItemViewType(int position)
+            {
+                return position < headers.Count ? rows.ViewTypeCount : rows.GetItemViewType(position - headers.Count);
             }
         }
     }

@@ -12,6 +12,8 @@ namespace Android.Widget
         Java.Lang.Object GetItem(int position);
         long GetItemId(int position);
         View GetView(int position, View convertView, ViewGroup parent);
+        int ViewTypeCount { get; }
+        int GetItemViewType(int position);
     }
 
     public interface IListAdapter : IAdapter

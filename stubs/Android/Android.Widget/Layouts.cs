@@ -28,6 +28,11 @@ namespace Android.Widget
         }
     }
 
+    public enum LayoutRules
+    {
+        CenterHorizontal = 14,
+    }
+
     public class RelativeLayout : ViewGroup
     {
         public RelativeLayout(Context context) : base(context)
@@ -36,6 +41,22 @@ namespace Android.Widget
 
         public RelativeLayout(Context context, IAttributeSet attrs) : base(context, attrs)
         {
+        }
+
+        /// <summary>A child's size, margins and rules; where it stands is not computed.</summary>
+        public new class LayoutParams : ViewGroup.LayoutParams
+        {
+            public LayoutParams(int width, int height) : base(width, height)
+            {
+            }
+
+            public int LeftMargin { get; set; }
+            public int TopMargin { get; set; }
+            public int RightMargin { get; set; }
+
+            public void AddRule(LayoutRules verb)
+            {
+            }
         }
     }
 }

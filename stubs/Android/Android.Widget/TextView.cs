@@ -18,10 +18,56 @@ namespace Android.Widget
                 Text = layout.Text("text");
         }
 
-        public virtual string Text { get; set; }
+        string text;
+
+        /// <summary>A change of text is heard by TextChanged, then AfterTextChanged, as Android's text watchers hear it.</summary>
+        public virtual string Text
+        {
+            get { return text; }
+            set
+            {
+                var before = text ?? "";
+                text = value;
+                if (before == (value ?? ""))
+                    return;
+                var handler = TextChanged;
+                if (handler != null)
+                    handler(this, new Android.Text.TextChangedEventArgs(value ?? "", 0, before.Length, (value ?? "").Length));
+                var after = AfterTextChanged;
+                if (after != null)
+                    after(this, new Android.Text.AfterTextChangedEventArgs(value ?? ""));
+            }
+        }
+
+        public event System.EventHandler<Android.Text.TextChangedEventArgs> TextChanged;
+
+        public event System.EventHandler<Android.Text.AfterTextChangedEventArgs> AfterTextChanged;
+
+        public void SetText(string text, BufferType type)
+        {
+            Text = text;
+        }
+
+        public string Hint { get; set; }
+
+        public float TextSize { get; set; }
+
+        public void SetTextSize(ComplexUnitType unit, float size)
+        {
+            TextSize = size;
+        }
+
+        public Android.Views.GravityFlags Gravity { get; set; }
 
         public void SetTextColor(Android.Graphics.Color color)
         {
+        }
+
+        public enum BufferType
+        {
+            Normal = 0,
+            Spannable = 1,
+            Editable = 2,
         }
 
         internal override void Type(string text)

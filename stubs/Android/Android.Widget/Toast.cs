@@ -23,6 +23,10 @@ namespace Android.Widget
             return new Toast(context.GetString(resId));
         }
 
+        public void SetGravity(Android.Views.GravityFlags gravity, int xOffset, int yOffset)
+        {
+        }
+
         public void Show()
         {
             Device.Report("toast: " + text);

@@ -31,17 +31,53 @@ namespace Android.Widget
             picture = null;
         }
 
-        /// <summary>The device shows the picture's size (the app may dispose of the bitmap once it is set).</summary>
+        /// <summary>
+        /// The device shows the picture's name, the app's file it came from, else its size (the app may
+        /// dispose of the bitmap once it is set).
+        /// </summary>
         public void SetImageBitmap(Android.Graphics.Bitmap bm)
         {
             image = 0;
-            picture = bm == null ? null : "(picture " + bm.Width + "x" + bm.Height + ")";
+            picture = bm == null ? null : bm.Source != null ? System.IO.Path.GetFileNameWithoutExtension(bm.Source) : bm.Width + "x" + bm.Height;
+        }
+
+        public void SetImageDrawable(Android.Graphics.Drawables.Drawable drawable)
+        {
+            SetImageBitmap(drawable == null ? null : drawable.Shown);
+        }
+
+        public void SetScaleType(ScaleType scaleType)
+        {
+        }
+
+        int alpha = 255;
+
+        public void SetAlpha(int alpha)
+        {
+            this.alpha = alpha;
+        }
+
+        /// <summary>The name of the picture shown: its own, else its background's.</summary>
+        internal string PictureName
+        {
+            get
+            {
+                var background = Background == null ? null : Background.Shown;
+                return picture ?? (background == null || background.Source == null ? null : System.IO.Path.GetFileNameWithoutExtension(background.Source));
+            }
+        }
+
+        public enum ScaleType
+        {
+            CenterCrop = 6,
         }
 
         protected internal override string DescribeState()
         {
-            if (picture != null)
-                return picture;
+            if (alpha == 0)
+                return "(transparent)";
+            if (PictureName != null)
+                return "(picture " + PictureName + ")";
             var name = image == 0 ? null : AppResources.Of(Context.AppAssembly).NameOf("drawable", image);
             return name == null ? null : "(drawable/" + name + ")";
         }

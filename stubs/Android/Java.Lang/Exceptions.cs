@@ -16,4 +16,11 @@ namespace Java.Lang
         {
         }
     }
+
+    public class RuntimeException : Throwable
+    {
+        public RuntimeException(string message) : base(message)
+        {
+        }
+    }
 }

@@ -15,6 +15,12 @@ namespace Java.Lang
         {
         }
 
+        /// <summary>A text handed to the Java side, as Xamarin converts it.</summary>
+        public static implicit operator Object(string value)
+        {
+            return value == null ? null : new String(value);
+        }
+
         public void Dispose()
         {
             Dispose(true);

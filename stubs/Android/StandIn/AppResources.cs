@@ -91,11 +91,24 @@ namespace StandIn
             return name;
         }
 
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Stream, string> opened = new System.Runtime.CompilerServices.ConditionalWeakTable<Stream, string>();
+
         /// <summary>An embedded file (path as in the project: Resources/layout/Main.axml, Assets/x.mp3), or null.</summary>
         public Stream Open(string path)
         {
             var name = Assembly.GetManifestResourceNames().FirstOrDefault(n => string.Equals(n.Replace('\\', '/'), path, StringComparison.OrdinalIgnoreCase));
-            return name == null ? null : Assembly.GetManifestResourceStream(name);
+            if (name == null)
+                return null;
+            var stream = Assembly.GetManifestResourceStream(name);
+            opened.AddOrUpdate(stream, path);
+            return stream;
+        }
+
+        /// <summary>The path of a file that Open gave, or null.</summary>
+        internal static string PathOf(Stream stream)
+        {
+            string path;
+            return opened.TryGetValue(stream, out path) ? path : null;
         }
 
         /// <summary>The file of a resource of a folder (layout, menu, raw, drawable...) by its name, whatever its extension.</summary>

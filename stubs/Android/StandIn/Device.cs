@@ -134,6 +134,7 @@ namespace StandIn
             Loop.Clear();
             lock (Dialog.Shown)
                 Dialog.Shown.Clear();
+            Menu.Popup = null;
             App = null;
             TakeLog();
         }
@@ -268,14 +269,19 @@ namespace StandIn
                     dialog.Cancel();
                 return;
             }
+            if (Menu.Popup != null)
+            {
+                Menu.Popup = null;
+                return;
+            }
             var top = Current;
             if (top != null)
-                top.OnBackPressed();
+                top.Focused.OnBackPressed();
         }
 
         /// <summary>
         /// A view of the current screen (the top dialog's first) by its id name, or else by its
-        /// text; the index picks among several, as in the rows of a list.
+        /// text, its picture's name or its type; the index picks among several, as in the rows of a list.
         /// </summary>
         public static View Find(string name, int index = 0)
         {
@@ -289,6 +295,10 @@ namespace StandIn
             var matches = shown.Where(v => id != 0 && v.Id == id).ToList();
             if (matches.Count == 0)
                 matches = shown.Where(v => v is TextView && ((TextView)v).Text == name).ToList();
+            if (matches.Count == 0)
+                matches = shown.Where(v => v is ImageView && ((ImageView)v).PictureName == name).ToList();
+            if (matches.Count == 0)
+                matches = shown.Where(v => v.GetType().Name == name).ToList();
             if (matches.Count <= index)
                 throw new ArgumentException("no view " + name + (index > 0 ? " " + index : "") + " on the screen");
             return matches[index];

@@ -113,3 +113,11 @@ namespace Cirrious.CrossCore.Plugins
         }
     }
 }
+
+namespace Cirrious.CrossCore.IoC
+{
+    /// <summary>Fills a made object's properties from the container; the app only names it for the linker.</summary>
+    public class MvxPropertyInjector
+    {
+    }
+}

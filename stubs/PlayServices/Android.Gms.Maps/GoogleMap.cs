@@ -67,9 +67,14 @@ namespace Android.Gms.Maps
                 Loop.PostDelayed(callback.OnFinish, durationMs);
         }
 
+        public void AnimateCamera(CameraUpdate update)
+        {
+            Camera = update;
+        }
+
         public Marker AddMarker(MarkerOptions options)
         {
-            var marker = new Marker("m" + Markers.Count, options);
+            var marker = new Marker("m" + Markers.Count, options) { Map = this };
             Markers.Add(marker);
             return marker;
         }

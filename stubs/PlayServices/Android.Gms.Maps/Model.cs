@@ -63,6 +63,13 @@ namespace Android.Gms.Maps.Model
         public string Title { get; private set; }
 
         public string Snippet { get; private set; }
+
+        internal GoogleMap Map;
+
+        public void Remove()
+        {
+            Map.Markers.Remove(this);
+        }
     }
 
     public sealed class PolylineOptions : Java.Lang.Object

@@ -3,7 +3,7 @@ using Android.Widget;
 using Android.Views;
 
 using MagnuM.Core.ViewModels;
-using MagnuM.Core.Resources;
+using static MagnuM.Core.Resources;
 
 using MagnuM.Core.Drawing;
 using MagnuM.Core.Helpers;

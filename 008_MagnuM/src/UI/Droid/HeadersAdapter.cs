@@ -4,6 +4,7 @@ using Android.Widget;
 using Android.Graphics;
 using Android.Content;
 using Android.Views;
+using MagnuM.Core;
 using MagnuM.Core.ViewModels;
 
 namespace MagnuM.UI.Droid

@@ -40,7 +40,7 @@ namespace MagnuM.UI.Droid
             sections.Clear();
             headers.Clear();
 
-            if (vm.Type == ECarHistoryType.Events)
+            if (vm.Type == ECarHistoryType.TimedList)
             {
                 m_ShowSection = true;
                 foreach (HistoryViewModel.TableSection section in vm.Sections)

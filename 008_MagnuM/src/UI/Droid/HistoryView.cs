@@ -82,7 +82,7 @@ namespace MagnuM.UI.Droid
 			HistoryViewModel viewModel = this.ViewModel;
 			// NoData shows the empty placeholder; any other type shows the list and redraws its
 			// rows.
-			if (viewModel.Type == ECarHistoryType.NoData) {
+			if (viewModel.Type == ECarHistoryType.Undefined) {
 				m_historyListView.Visibility = ViewStates.Invisible;
 				m_emptyListImgView.Visibility = ViewStates.Visible;
 				m_emptyListTextView.Visibility = ViewStates.Visible;
@@ -90,6 +90,7 @@ namespace MagnuM.UI.Droid
 				m_historyListView.Visibility = ViewStates.Visible;
 				m_emptyListImgView.Visibility = ViewStates.Invisible;
 				m_emptyListTextView.Visibility = ViewStates.Invisible;
+				((HistoryAdapter)m_historyListView.Adapter).ReloadData (this, viewModel);
 				m_historyListView.InvalidateViews ();
 			}
 		}

@@ -510,7 +510,7 @@ namespace MagnuM.UI.Droid
 					// Command None hides the slot but keeps its place in the grid, because
 					// Invisible, unlike Gone, still takes layout space. Disabling it also stops
 					// taps on the invisible button.
-					if (helper.Param == ECarExecuteCommand.None)
+					if (helper.Param == ECarExecuteCommand.Empty)
 					{
 						btn.Enabled = false;
 						btn.Visibility = ViewStates.Invisible;

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using MagnuM.Core.ViewModels;
-using MagnuM.Core.Resources;
+using static MagnuM.Core.Resources;
 
 using MagnuM.Core.Drawing;
 using MagnuM.Core.Helpers;
@@ -94,11 +94,11 @@ namespace MagnuM.UI.Droid
 		{
 			var zone = m_helper.Zones[position];
 
-			if (zone == Core.Enums.ECarSensorZone.MainZone)
+			if (zone == Core.Enums.ECarSensorZone.Main)
 			{
 				m_helper.Sensor.DisableMainZone = value;
 			}
-			else if (zone == Core.Enums.ECarSensorZone.WarningZone)
+			else if (zone == Core.Enums.ECarSensorZone.Warning)
 			{
 				m_helper.Sensor.DisableWarningZone = value;
 			}
@@ -113,7 +113,7 @@ namespace MagnuM.UI.Droid
 		{
 			var zone = m_helper.Zones[position];
 			bool isDisabled = false;
-			if (zone == Core.Enums.ECarSensorZone.WarningZone)
+			if (zone == Core.Enums.ECarSensorZone.Warning)
 			{
 				isDisabled = m_helper.Sensor.DisableWarningZone;
 			}
@@ -132,15 +132,15 @@ namespace MagnuM.UI.Droid
 		{
 			var zone = m_helper.Zones[position];
 			int value = 0;
-			if (zone == Core.Enums.ECarSensorZone.MainZone)
+			if (zone == Core.Enums.ECarSensorZone.Main)
 			{
 				value = m_helper.Sensor.MainZoneSensitivity;
 			}
-			else if (zone == Core.Enums.ECarSensorZone.MainZoneWithTheEngineRunning)
+			else if (zone == Core.Enums.ECarSensorZone.WithTheEngineRunning)
 			{
 				value = m_helper.Sensor.MainZoneWithTheEngineRunningSensitivity;
 			}
-			else if (zone == Core.Enums.ECarSensorZone.WarningZone)
+			else if (zone == Core.Enums.ECarSensorZone.Warning)
 			{
 				value = m_helper.Sensor.WarningZoneSensitivity;
 			}
@@ -151,15 +151,15 @@ namespace MagnuM.UI.Droid
 		void SetSensetivity(int position, int sensetivity)
 		{
 			var zone = m_helper.Zones[position];
-			if (zone == Core.Enums.ECarSensorZone.MainZone)
+			if (zone == Core.Enums.ECarSensorZone.Main)
 			{
 				m_helper.Sensor.MainZoneSensitivity = sensetivity;
 			}
-			else if (zone == Core.Enums.ECarSensorZone.MainZoneWithTheEngineRunning)
+			else if (zone == Core.Enums.ECarSensorZone.WithTheEngineRunning)
 			{
 				m_helper.Sensor.MainZoneWithTheEngineRunningSensitivity = sensetivity;
 			}
-			else if (zone == Core.Enums.ECarSensorZone.WarningZone)
+			else if (zone == Core.Enums.ECarSensorZone.Warning)
 			{
 				m_helper.Sensor.WarningZoneSensitivity = sensetivity;
 			}
@@ -175,7 +175,7 @@ namespace MagnuM.UI.Droid
 			UpdateSensetivity (position, view);
 
 			// The checkbox shows "enabled", so it is the inverse of the stored disable flag.
-			check.Checked = zone == Core.Enums.ECarSensorZone.MainZone ? !m_helper.Sensor.DisableMainZone : !m_helper.Sensor.DisableWarningZone;
+			check.Checked = zone == Core.Enums.ECarSensorZone.Main ? !m_helper.Sensor.DisableMainZone : !m_helper.Sensor.DisableWarningZone;
 			var isDisabled = GetDisable(position);
 			SetSetSensetivityViewColor(sensetivity, isDisabled);
 
@@ -290,13 +290,13 @@ namespace MagnuM.UI.Droid
 				};
 			}
 
-			if (zone == Core.Enums.ECarSensorZone.MainZoneWithTheEngineRunning)
+			if (zone == Core.Enums.ECarSensorZone.WithTheEngineRunning)
 			{
 				_withEngineRunningSensetivity = sensetivity;
 			}
 			var check = view.FindViewById<CheckBox>(Resource.Id.AppSettingsItem_CheckBox);
 			UpdateValues(position, view);
-			if (zone == Core.Enums.ECarSensorZone.MainZoneWithTheEngineRunning)
+			if (zone == Core.Enums.ECarSensorZone.WithTheEngineRunning)
 			{
 				// The engine-running zone has no disable flag of its own, so its checkbox is
 				// hidden but still takes up space.
@@ -380,7 +380,7 @@ namespace MagnuM.UI.Droid
 
 		public override Core.Enums.ECarSensorZone this[int index]
 		{
-			get { return Core.Enums.ECarSensorZone.MainZone; }
+			get { return Core.Enums.ECarSensorZone.Main; }
 		}
 
 		public override Java.Lang.Object GetItem(int position)

@@ -60,7 +60,7 @@ namespace MagnuM.UI.Droid
 
 		private void OnAlertMessage(AlertMessage message)
 		{
-			var toast = Toast.MakeText(ApplicationContext, message.Title, ToastLength.Long);
+			var toast = Toast.MakeText(ApplicationContext, string.IsNullOrEmpty(message.Title) ? message.Text : message.Title, ToastLength.Long);
 			toast.SetGravity(GravityFlags.Top, 0, 100);
 			toast.Show();
 		}
@@ -92,7 +92,7 @@ namespace MagnuM.UI.Droid
 
 		private void OnAudioMessage(AudioMessage message)
 		{
-			if (message.Audio == AudioMessage.EAudio.RaiseWindow)
+			if (message.Audio == AudioMessage.EAudio.Panik)
 			{
 				StartPanikVibrate();
 				return;

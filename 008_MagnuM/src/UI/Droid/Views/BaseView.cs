@@ -12,7 +12,6 @@ using Cirrious.MvvmCross.Droid.Views;
 using MagnuM.Core.ViewModels;
 using MagnuM.Core.PresentationHints;
 using Cirrious.CrossCore;
-using MagnuM.Core.Diagnostic;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using MagnuM.Core.Drawing;

@@ -1,0 +1,51 @@
+// Stand-in for the Android platform: more of android.app.Activity - the dialogs it manages by id
+// (made once by OnCreateDialog, prepared each time they are shown), its fragments, views added over
+// its content and the orientation it asks for.
+using System.Collections.Generic;
+using Android.Content.PM;
+using Android.Views;
+
+namespace Android.App
+{
+    public partial class Activity
+    {
+        readonly Dictionary<int, Dialog> managedDialogs = new Dictionary<int, Dialog>();
+        FragmentManager fragmentManager;
+
+        public FragmentManager FragmentManager
+        {
+            get { return fragmentManager ?? (fragmentManager = new FragmentManager(this)); }
+        }
+
+        public ScreenOrientation RequestedOrientation { get; set; }
+
+        /// <summary>Adds a view over the content view.</summary>
+        public void AddContentView(View view, ViewGroup.LayoutParams @params)
+        {
+            ContentRoot.AddView(view);
+        }
+
+        public void ShowDialog(int id)
+        {
+            Dialog dialog;
+            if (!managedDialogs.TryGetValue(id, out dialog))
+            {
+                dialog = OnCreateDialog(id);
+                if (dialog == null)
+                    throw new System.ArgumentException("Activity#onCreateDialog did not create a dialog for id " + id);
+                managedDialogs[id] = dialog;
+            }
+            OnPrepareDialog(id, dialog);
+            dialog.Show();
+        }
+
+        protected virtual Dialog OnCreateDialog(int id)
+        {
+            return null;
+        }
+
+        protected virtual void OnPrepareDialog(int id, Dialog dialog)
+        {
+        }
+    }
+}

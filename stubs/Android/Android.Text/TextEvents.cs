@@ -1,0 +1,32 @@
+// Stand-in for the Android platform: what a text view's text events give.
+using System;
+using System.Collections.Generic;
+
+namespace Android.Text
+{
+    public class TextChangedEventArgs : EventArgs
+    {
+        public TextChangedEventArgs(IEnumerable<char> text, int start, int before, int after)
+        {
+            Text = text;
+            Start = start;
+            BeforeCount = before;
+            AfterCount = after;
+        }
+
+        public IEnumerable<char> Text { get; private set; }
+        public int Start { get; private set; }
+        public int BeforeCount { get; private set; }
+        public int AfterCount { get; private set; }
+    }
+
+    public class AfterTextChangedEventArgs : EventArgs
+    {
+        public AfterTextChangedEventArgs(string editable)
+        {
+            Editable = editable;
+        }
+
+        public string Editable { get; private set; }
+    }
+}
