@@ -48,6 +48,8 @@ namespace Android.App
             get { return this; }
         }
 
+        public Android.Content.PM.ScreenOrientation RequestedOrientation { get; set; }
+
         public string Title
         {
             get { return title ?? Label; }
@@ -72,6 +74,11 @@ namespace Android.App
         }
 
         public Window Window { get; } = new Window();
+
+        public IWindowManager WindowManager
+        {
+            get { return Display.Manager; }
+        }
 
         public ActionBar ActionBar { get; } = new ActionBar();
 
@@ -130,6 +137,11 @@ namespace Android.App
         }
 
         protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+        }
+
+        /// <summary>The window gains focus as the activity resumes, and loses it as it pauses.</summary>
+        public virtual void OnWindowFocusChanged(bool hasFocus)
         {
         }
 
@@ -217,6 +229,7 @@ namespace Android.App
             }
             Resumed = true;
             OnResume();
+            OnWindowFocusChanged(true);
             if (OptionsMenu == null && !IsFinishing)
             {
                 var menu = new Menu(this) { Selected = OnOptionsItemSelected };
@@ -230,6 +243,7 @@ namespace Android.App
                 return;
             Resumed = false;
             OnPause();
+            OnWindowFocusChanged(false);
         }
 
         internal void Stop()

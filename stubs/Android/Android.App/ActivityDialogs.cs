@@ -1,8 +1,7 @@
 // Stand-in for the Android platform: more of android.app.Activity - the dialogs it manages by id
-// (made once by OnCreateDialog, prepared each time they are shown), its fragments, views added over
-// its content and the orientation it asks for.
+// (made once by OnCreateDialog, prepared each time they are shown), its fragments and views added
+// over its content.
 using System.Collections.Generic;
-using Android.Content.PM;
 using Android.Views;
 
 namespace Android.App
@@ -16,8 +15,6 @@ namespace Android.App
         {
             get { return fragmentManager ?? (fragmentManager = new FragmentManager(this)); }
         }
-
-        public ScreenOrientation RequestedOrientation { get; set; }
 
         /// <summary>Adds a view over the content view.</summary>
         public void AddContentView(View view, ViewGroup.LayoutParams @params)

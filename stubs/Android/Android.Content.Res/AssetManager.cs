@@ -20,5 +20,30 @@ namespace Android.Content.Res
                 throw new FileNotFoundException(fileName);
             return stream;
         }
+
+        /// <summary>A descriptor of the asset's bytes, as a media player takes it.</summary>
+        public AssetFileDescriptor OpenFd(string fileName)
+        {
+            using (var stream = Open(fileName))
+                return new AssetFileDescriptor(new Java.IO.FileDescriptor(fileName), stream.Length);
+        }
+    }
+
+    public class AssetFileDescriptor : Java.Lang.Object
+    {
+        internal AssetFileDescriptor(Java.IO.FileDescriptor fd, long length)
+        {
+            FileDescriptor = fd;
+            Length = length;
+        }
+
+        public Java.IO.FileDescriptor FileDescriptor { get; private set; }
+
+        public long StartOffset
+        {
+            get { return 0; }
+        }
+
+        public long Length { get; private set; }
     }
 }

@@ -10,8 +10,11 @@ namespace Android.Content
 {
     public class Context : Java.Lang.Object
     {
+        public const string AlarmService = "alarm";
+        public const string ConnectivityService = "connectivity";
         public const string LocationService = "location";
         public const string VibratorService = "vibrator";
+        public const string NotificationService = "notification";
 
         /// <summary>The assembly whose resources this context reads.</summary>
         internal virtual Assembly AppAssembly
@@ -39,6 +42,11 @@ namespace Android.Content
             get { return new Res.Resources(AppResources); }
         }
 
+        public Res.AssetManager Assets
+        {
+            get { return new Res.AssetManager(AppResources); }
+        }
+
         public PM.PackageManager PackageManager
         {
             get { return new PM.PackageManager(); }
@@ -55,17 +63,15 @@ namespace Android.Content
             }
         }
 
-        public Res.AssetManager Assets
-        {
-            get { return new Res.AssetManager(AppResources); }
-        }
-
         /// <summary>The device's services that the stand-in has; null for others.</summary>
         public Java.Lang.Object GetSystemService(string name)
         {
             switch (name)
             {
+                case AlarmService: return AlarmManager.Instance;
+                case ConnectivityService: return Android.Net.ConnectivityManager.Instance;
                 case LocationService: return new Android.Locations.LocationManager();
+                case NotificationService: return NotificationManager.Instance;
                 case VibratorService: return new Android.OS.Vibrator();
                 default: return null;
             }

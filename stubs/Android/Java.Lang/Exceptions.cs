@@ -23,4 +23,11 @@ namespace Java.Lang
         {
         }
     }
+
+    public class NoClassDefFoundError : Throwable
+    {
+        public NoClassDefFoundError(string message) : base(message)
+        {
+        }
+    }
 }
