@@ -257,12 +257,12 @@ namespace MagnuM.UI.Droid
 
 		public void StopConnectionAnimation()
 		{
-			// The value is set to true and then back to false, which leaves m_connectedStarted
-			// true.
+			// The connect is over, so back leaves the list again; the hide is done here, so none
+			// stays pending for OnStop.
 			NeedHideAnimation = true;
 			RelativeLayout connectLayout = FindViewById<RelativeLayout>(Resource.Id.connectLayout);
 			connectLayout.Visibility = ViewStates.Invisible;
-			NeedHideAnimation = false;
+			_needHideAnimation = false;
 		}
 
 		#endregion
