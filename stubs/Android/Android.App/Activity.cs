@@ -230,6 +230,7 @@ namespace Android.App
             Resumed = true;
             OnResume();
             OnWindowFocusChanged(true);
+            ViewRoot.Schedule();
             if (OptionsMenu == null && !IsFinishing)
             {
                 var menu = new Menu(this) { Selected = OnOptionsItemSelected };
@@ -260,6 +261,8 @@ namespace Android.App
             Stop();
             IsFinishing = true;
             OnDestroy();
+            if (fragmentManager != null)
+                fragmentManager.DismissAll();
         }
 
         internal void DeliverResult(int requestCode, Result resultCode, Intent data)

@@ -1,26 +1,12 @@
 // Stand-in for the Android platform: more of android.app.Activity - the dialogs it manages by id
-// (made once by OnCreateDialog, prepared each time they are shown), its fragments and views added
-// over its content.
+// (made once by OnCreateDialog, prepared each time they are shown).
 using System.Collections.Generic;
-using Android.Views;
 
 namespace Android.App
 {
     public partial class Activity
     {
         readonly Dictionary<int, Dialog> managedDialogs = new Dictionary<int, Dialog>();
-        FragmentManager fragmentManager;
-
-        public FragmentManager FragmentManager
-        {
-            get { return fragmentManager ?? (fragmentManager = new FragmentManager(this)); }
-        }
-
-        /// <summary>Adds a view over the content view.</summary>
-        public void AddContentView(View view, ViewGroup.LayoutParams @params)
-        {
-            ContentRoot.AddView(view);
-        }
 
         public void ShowDialog(int id)
         {

@@ -13,6 +13,11 @@ namespace Android.Content.Res
             this.app = app;
         }
 
+        public Configuration Configuration
+        {
+            get { return new Configuration { Orientation = Orientation.Portrait }; }
+        }
+
         /// <summary>The stand-in screen's size and density.</summary>
         public Android.Util.DisplayMetrics DisplayMetrics
         {

@@ -11,10 +11,12 @@ namespace Android.Content
     public class Context : Java.Lang.Object
     {
         public const string AlarmService = "alarm";
+        public const string AudioService = "audio";
         public const string ConnectivityService = "connectivity";
         public const string LocationService = "location";
         public const string VibratorService = "vibrator";
         public const string NotificationService = "notification";
+        public const string SensorService = "sensor";
 
         /// <summary>The assembly whose resources this context reads.</summary>
         internal virtual Assembly AppAssembly
@@ -69,9 +71,11 @@ namespace Android.Content
             switch (name)
             {
                 case AlarmService: return AlarmManager.Instance;
+                case AudioService: return Android.Media.AudioManager.Service;
                 case ConnectivityService: return Android.Net.ConnectivityManager.Instance;
                 case LocationService: return new Android.Locations.LocationManager();
                 case NotificationService: return NotificationManager.Instance;
+                case SensorService: return Android.Hardware.SensorManager.Service;
                 case VibratorService: return new Android.OS.Vibrator();
                 default: return null;
             }

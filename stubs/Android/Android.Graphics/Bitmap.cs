@@ -1,5 +1,6 @@
 // Stand-in for the Android platform: bitmaps, decoded from and encoded to image files by SkiaSharp;
-// colours.
+// a turned copy; colours. A bitmap the stand-in makes itself (a view's picture, a camera's) is
+// blank grey: the device has no renderer.
 using System;
 using System.IO;
 using SkiaSharp;
@@ -23,6 +24,12 @@ namespace Android.Graphics
             return new Bitmap(src.Pixels.Resize(new SKImageInfo(Math.Max(1, dstWidth), Math.Max(1, dstHeight)), SKSamplingOptions.Default)) { Source = src.Source };
         }
 
+        /// <summary>A blank bitmap of the size.</summary>
+        internal Bitmap(int width, int height) : this(new SKBitmap(Math.Max(1, width), Math.Max(1, height)))
+        {
+            Pixels.Erase(SKColors.Gray);
+        }
+
         public int Width
         {
             get { return Pixels.Width; }
@@ -33,14 +40,56 @@ namespace Android.Graphics
             get { return Pixels.Height; }
         }
 
+        public bool IsRecycled { get; private set; }
+
+        /// <summary>A part of the source turned by the matrix's angle, in a bitmap that holds all of it.</summary>
+        public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height, Matrix m, bool filter)
+        {
+            var degrees = m == null ? 0 : m.Degrees;
+            var turn = degrees * Math.PI / 180;
+            var across = (int)Math.Round(Math.Abs(width * Math.Cos(turn)) + Math.Abs(height * Math.Sin(turn)));
+            var down = (int)Math.Round(Math.Abs(width * Math.Sin(turn)) + Math.Abs(height * Math.Cos(turn)));
+            var turned = new SKBitmap(across, down);
+            using (var canvas = new SKCanvas(turned))
+            {
+                canvas.Translate(across / 2f, down / 2f);
+                canvas.RotateDegrees(degrees);
+                canvas.Translate(-width / 2f, -height / 2f);
+                canvas.DrawBitmap(source.Pixels, new SKRect(x, y, x + width, y + height), new SKRect(0, 0, width, height));
+            }
+            return new Bitmap(turned);
+        }
+
         public bool Compress(CompressFormat format, int quality, Stream stream)
         {
             return Pixels.Encode(stream, format == CompressFormat.Png ? SKEncodedImageFormat.Png : SKEncodedImageFormat.Jpeg, quality);
         }
 
+        public void Recycle()
+        {
+            IsRecycled = true;
+        }
+
         protected override void Dispose(bool disposing)
         {
             Pixels.Dispose();
+        }
+
+        /// <summary>A blank JPEG of the size, as the stand-in camera takes it.</summary>
+        internal static byte[] BlankJpeg(int width, int height)
+        {
+            using (var blank = new Bitmap(width, height))
+            using (var jpeg = new MemoryStream())
+            {
+                blank.Compress(CompressFormat.Jpeg, 90, jpeg);
+                return jpeg.ToArray();
+            }
+        }
+
+        public enum Config
+        {
+            Rgb565 = 3,
+            Argb8888 = 5,
         }
 
         public enum CompressFormat
@@ -121,6 +170,20 @@ namespace Android.Graphics
             public int InSampleSize { get; set; }
             public int OutWidth { get; set; }
             public int OutHeight { get; set; }
+            public bool InMutable { get; set; }
+            public bool InDither { get; set; }
+            public Bitmap.Config InPreferredConfig { get; set; }
+        }
+    }
+
+    public class Matrix : Java.Lang.Object
+    {
+        internal float Degrees;
+
+        public bool PostRotate(float degrees)
+        {
+            Degrees += degrees;
+            return true;
         }
     }
 
@@ -152,6 +215,11 @@ namespace Android.Graphics
             get { return new Color(unchecked((int)0xFF888888)); }
         }
 
+        public static Color Argb(int alpha, int red, int green, int blue)
+        {
+            return new Color(alpha << 24 | red << 16 | green << 8 | blue);
+        }
+
         public static Color White
         {
             get { return new Color(unchecked((int)0xFFFFFFFF)); }
@@ -162,17 +230,19 @@ namespace Android.Graphics
             get { return new Color(unchecked((int)0xFFFF0000)); }
         }
 
+        public static Color Green
+        {
+            get { return new Color(unchecked((int)0xFF00FF00)); }
+        }
+
+        public static Color LightGreen
+        {
+            get { return new Color(unchecked((int)0xFF90EE90)); }
+        }
+
         public static implicit operator int(Color color)
         {
             return color.argb;
         }
-    }
-}
-
-namespace Android.Graphics.Drawables
-{
-    // The apps import this namespace without naming a type of it.
-    class Imported
-    {
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the Android platform: android.media.MediaPlayer. The stand-in device has no screen
 // or speaker: what plays is reported (its resource, whether it loops, the volume set). A sound from
-// a file descriptor (an app's silent placeholder asset) ends at once: its Completion follows on the
-// UI thread.
+// a file descriptor or a raw resource (an app's silent placeholder) ends at once: its Completion
+// follows on the UI thread.
 using System;
 using System.Globalization;
 using Android.Content;
@@ -53,7 +53,7 @@ namespace Android.Media
         {
             var name = context.AppResources.NameOf("raw", resid, true);
             using (var file = context.AppResources.OpenResource("raw", name))
-                return file == null ? null : new MediaPlayer("sound", "raw/" + name);
+                return file == null ? null : new MediaPlayer("sound", "raw/" + name) { fromFile = true };
         }
 
         public void SetVolume(float leftVolume, float rightVolume)

@@ -12,6 +12,12 @@ namespace Android.Views
     {
         internal static readonly IWindowManager Manager = new WindowManager();
 
+        /// <summary>The stand-in screen stays in its natural (portrait) rotation.</summary>
+        public SurfaceOrientation Rotation
+        {
+            get { return SurfaceOrientation.Rotation0; }
+        }
+
         /// <summary>Fills in the size and density of the stand-in screen (as DisplayMetrics describes it).</summary>
         public void GetMetrics(DisplayMetrics outMetrics)
         {

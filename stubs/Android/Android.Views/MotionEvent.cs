@@ -1,5 +1,5 @@
 // Stand-in for the Android platform: android.view.MotionEvent, one touch of the stand-in device's
-// finger, at a point of the screen.
+// single finger (the runner's `tapat` and `drag`).
 using System;
 
 namespace Android.Views
@@ -47,6 +47,36 @@ namespace Android.Views
         public float RawY
         {
             get { return y; }
+        }
+
+        public float GetX()
+        {
+            return x;
+        }
+
+        public float GetY()
+        {
+            return y;
+        }
+
+        public float GetX(int pointerIndex)
+        {
+            return x;
+        }
+
+        public float GetY(int pointerIndex)
+        {
+            return y;
+        }
+
+        public int GetPointerId(int pointerIndex)
+        {
+            return 0;
+        }
+
+        public int FindPointerIndex(int pointerId)
+        {
+            return pointerId == 0 ? 0 : -1;
         }
     }
 }

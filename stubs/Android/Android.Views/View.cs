@@ -70,12 +70,6 @@ namespace Android.Views
 
         public ViewGroup Parent { get; internal set; }
 
-        /// <summary>Where a view stands is not computed: it has no size.</summary>
-        public int Height
-        {
-            get { return 0; }
-        }
-
         public bool Selected { get; set; }
 
         public void SetBackgroundColor(Android.Graphics.Color color)
@@ -187,7 +181,7 @@ namespace Android.Views
         /// <summary>What this view shows beside its type and id: its text, its progress...</summary>
         protected internal virtual string DescribeState()
         {
-            return null;
+            return Drawing == null ? null : "[drew " + string.Join(", ", Drawing.Drawn) + "]";
         }
 
         public interface IOnClickListener

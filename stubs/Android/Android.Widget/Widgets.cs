@@ -72,14 +72,16 @@ namespace Android.Widget
             CenterCrop = 6,
         }
 
+        /// <summary>Its picture (a drawable's name, or a bitmap's file or size), and how far it is zoomed in, around which point.</summary>
         protected internal override string DescribeState()
         {
             if (alpha == 0)
                 return "(transparent)";
-            if (PictureName != null)
-                return "(picture " + PictureName + ")";
             var name = image == 0 ? null : AppResources.Of(Context.AppAssembly).NameOf("drawable", image);
-            return name == null ? null : "(drawable/" + name + ")";
+            var shown = name != null ? "drawable/" + name : PictureName == null ? null : "picture " + PictureName;
+            if (ScaleX != 1)
+                shown = (shown == null ? "" : shown + ", ") + string.Format(System.Globalization.CultureInfo.InvariantCulture, "zoomed x{0} at {1},{2}", ScaleX, PivotX, PivotY);
+            return shown == null ? null : "(" + shown + ")";
         }
     }
 
@@ -127,8 +129,13 @@ namespace Android.Widget
         public override bool PerformClick()
         {
             if (Enabled)
-                Checked = !Checked;
+                Toggle();
             return base.PerformClick();
+        }
+
+        public virtual void Toggle()
+        {
+            Checked = !Checked;
         }
 
         protected internal override string DescribeState()
