@@ -1,6 +1,7 @@
 // Stand-in for the Android platform: fragments. A transaction's fragments are added when it is
 // committed, on the UI thread after the caller returns; one added to a container puts its view there,
-// in the activity's content; a dialog fragment shows its view in a dialog, which the device describes and taps like any other. A fragment ends with its dialog or
+// in the activity's content; a dialog fragment shows its view in a dialog, which the device describes
+// and taps like any other. A fragment ends with its dialog or
 // with its activity. A bound fragment (the wallet fragment) is a wrapper of the JNI handle of its
 // Java side.
 using System;
