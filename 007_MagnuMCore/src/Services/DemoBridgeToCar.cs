@@ -112,6 +112,7 @@ namespace MagnuM.Core.Services
 			// The state is set before the callback runs, so the callback already sees a connected
 			// car.
 			m_car.ConnectionState = ECarConnectionState.Connected;
+			StartUpdateState();
 
 			if (callback != null)
 				callback(EProtoconConnectionState.Connected);
@@ -271,10 +272,9 @@ namespace MagnuM.Core.Services
 		{
 			_changeStateCancelationTokenSource = new CancellationTokenSource();
 			Task task = Task.Delay(1 * 60 * 1000, _changeStateCancelationTokenSource.Token);
-			// A cancelled delay throws TaskCanceledException at this await, so the IsCompleted
-			// branch runs only on a normal timeout.
-			await task;
-			if (task.IsCompleted)
+			// A cancelled delay ends the updates here instead of throwing at this await.
+			await task.ContinueWith(t => { });
+			if (!task.IsCanceled)
 			{
 				OnChangeStateTimeTick(null);
 				await Task.Factory.StartNew(StartUpdateState);
