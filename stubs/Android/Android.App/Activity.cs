@@ -39,6 +39,15 @@ namespace Android.App
 
         public bool IsFinishing { get; internal set; }
 
+        /// <summary>The activity group (a tab activity) this activity is shown in, or null.</summary>
+        public Activity Parent { get; internal set; }
+
+        /// <summary>The activity the keys reach: this one, or the group's current child.</summary>
+        internal virtual Activity Focused
+        {
+            get { return this; }
+        }
+
         public Android.Content.PM.ScreenOrientation RequestedOrientation { get; set; }
 
         public string Title
@@ -141,8 +150,14 @@ namespace Android.App
             Finish();
         }
 
+        /// <summary>A child of a group finishes the group, as Android's finishFromChild does.</summary>
         public virtual void Finish()
         {
+            if (Parent != null)
+            {
+                Parent.Finish();
+                return;
+            }
             if (IsFinishing)
                 return;
             IsFinishing = true;

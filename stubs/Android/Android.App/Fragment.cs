@@ -1,6 +1,7 @@
 // Stand-in for the Android platform: fragments. A transaction's fragments are added when it is
-// committed, on the UI thread after the caller returns; a dialog fragment then shows its view in a
-// dialog, which the device describes and taps like any other. A fragment ends with its dialog or
+// committed, on the UI thread after the caller returns; one added to a container puts its view there,
+// in the activity's content; a dialog fragment shows its view in a dialog, which the device describes
+// and taps like any other. A fragment ends with its dialog or
 // with its activity. A bound fragment (the wallet fragment) is a wrapper of the JNI handle of its
 // Java side.
 using System;
@@ -120,6 +121,7 @@ namespace Android.App
     {
         readonly Activity activity;
         readonly List<Fragment> adding = new List<Fragment>();
+        readonly Dictionary<Fragment, int> containers = new Dictionary<Fragment, int>();
 
         internal FragmentTransaction(Activity activity)
         {
@@ -133,6 +135,12 @@ namespace Android.App
             return this;
         }
 
+        public FragmentTransaction Add(int containerViewId, Fragment fragment)
+        {
+            containers[fragment] = containerViewId;
+            return Add(fragment, null);
+        }
+
         public int Commit()
         {
             Loop.Post(() =>
@@ -141,9 +149,16 @@ namespace Android.App
                     return;
                 foreach (var fragment in adding)
                 {
+                    int containerId;
+                    var container = containers.TryGetValue(fragment, out containerId) ? activity.FindViewById<ViewGroup>(containerId) : null;
+                    if (containerId != 0 && container == null)
+                        throw new ArgumentException("No view found for id 0x" + containerId.ToString("x") + " for fragment " + fragment.GetType().Name);
                     fragment.Activity = activity;
                     activity.FragmentManager.Added.Add(fragment);
                     fragment.Added();
+                    var view = container == null ? null : fragment.OnCreateView(LayoutInflater.From(activity), container, null);
+                    if (view != null)
+                        container.AddView(view);
                 }
             });
             return 0;

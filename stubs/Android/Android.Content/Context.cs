@@ -14,6 +14,7 @@ namespace Android.Content
         public const string AudioService = "audio";
         public const string ConnectivityService = "connectivity";
         public const string LocationService = "location";
+        public const string VibratorService = "vibrator";
         public const string NotificationService = "notification";
         public const string SensorService = "sensor";
 
@@ -75,6 +76,7 @@ namespace Android.Content
                 case LocationService: return new Android.Locations.LocationManager();
                 case NotificationService: return NotificationManager.Instance;
                 case SensorService: return Android.Hardware.SensorManager.Service;
+                case VibratorService: return new Android.OS.Vibrator();
                 default: return null;
             }
         }

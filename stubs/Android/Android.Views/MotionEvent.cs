@@ -11,6 +11,7 @@ namespace Android.Views
         Up = 1,
         Move = 2,
         Cancel = 3,
+        PointerUp = 6,
         Mask = 255,
     }
 
@@ -37,6 +38,16 @@ namespace Android.Views
         public long DownTime { get; private set; }
 
         public long EventTime { get; private set; }
+
+        public float RawX
+        {
+            get { return x; }
+        }
+
+        public float RawY
+        {
+            get { return y; }
+        }
 
         public float GetX()
         {

@@ -57,9 +57,13 @@ namespace Android.Views
     {
     }
 
+    [System.Flags]
     public enum GravityFlags
     {
+        CenterHorizontal = 1,
+        Right = 5,
         Center = 17,
+        Top = 48,
     }
 
     public enum SurfaceOrientation

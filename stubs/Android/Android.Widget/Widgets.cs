@@ -31,24 +31,54 @@ namespace Android.Widget
             picture = null;
         }
 
-        /// <summary>The device shows the picture's size (the app may dispose of the bitmap once it is set).</summary>
+        /// <summary>
+        /// The device shows the picture's name, the app's file it came from, else its size (the app may
+        /// dispose of the bitmap once it is set).
+        /// </summary>
         public void SetImageBitmap(Android.Graphics.Bitmap bm)
         {
             image = 0;
-            picture = bm == null ? null : "picture " + bm.Width + "x" + bm.Height;
+            picture = bm == null ? null : bm.Source != null ? System.IO.Path.GetFileNameWithoutExtension(bm.Source) : bm.Width + "x" + bm.Height;
         }
 
         public void SetImageDrawable(Android.Graphics.Drawables.Drawable drawable)
         {
-            var shown = drawable as Android.Graphics.Drawables.BitmapDrawable;
-            SetImageBitmap(shown == null ? null : shown.Bitmap);
+            SetImageBitmap(drawable == null ? null : drawable.Shown);
         }
 
-        /// <summary>Its picture (a drawable's name, or a bitmap's size), and how far it is zoomed in, around which point.</summary>
+        public void SetScaleType(ScaleType scaleType)
+        {
+        }
+
+        int alpha = 255;
+
+        public void SetAlpha(int alpha)
+        {
+            this.alpha = alpha;
+        }
+
+        /// <summary>The name of the picture shown: its own, else its background's.</summary>
+        internal string PictureName
+        {
+            get
+            {
+                var background = Background == null ? null : Background.Shown;
+                return picture ?? (background == null || background.Source == null ? null : System.IO.Path.GetFileNameWithoutExtension(background.Source));
+            }
+        }
+
+        public enum ScaleType
+        {
+            CenterCrop = 6,
+        }
+
+        /// <summary>Its picture (a drawable's name, or a bitmap's file or size), and how far it is zoomed in, around which point.</summary>
         protected internal override string DescribeState()
         {
+            if (alpha == 0)
+                return "(transparent)";
             var name = image == 0 ? null : AppResources.Of(Context.AppAssembly).NameOf("drawable", image);
-            var shown = name != null ? "drawable/" + name : picture;
+            var shown = name != null ? "drawable/" + name : PictureName == null ? null : "picture " + PictureName;
             if (ScaleX != 1)
                 shown = (shown == null ? "" : shown + ", ") + string.Format(System.Globalization.CultureInfo.InvariantCulture, "zoomed x{0} at {1},{2}", ScaleX, PivotX, PivotY);
             return shown == null ? null : "(" + shown + ")";
