@@ -17,7 +17,10 @@ namespace Microsoft.Xna.Framework
         Game game;
         bool exited;
 
-        /// <summary>The game asks for no view of its own: its window takes the place of the view it hands on.</summary>
+        /// <summary>
+        /// OnCreate hands on the view its game registered; a desktop game registers none, and its
+        /// window takes the view's place.
+        /// </summary>
         public override void SetContentView(View view)
         {
             if (view == null && game == null)
