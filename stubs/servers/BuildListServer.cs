@@ -14,28 +14,17 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 
 [Server("buildlist")]
-public sealed class BuildListServer : IDisposable
+public sealed class BuildListServer : HttpServer
 {
     readonly string dataFile;
-    readonly TcpListener listener;
 
-    public BuildListServer(string dataFile, int port)
+    public BuildListServer(string dataFile, int port) : base(port)
     {
         this.dataFile = dataFile;
-        listener = new TcpListener(IPAddress.Loopback, port);
-        listener.Start();
-        new Thread(Serve) { IsBackground = true, Name = "buildlist" }.Start();
-    }
-
-    public int Port
-    {
-        get { return ((IPEndPoint)listener.LocalEndpoint).Port; }
     }
 
     public static void Run(string[] args)
@@ -50,58 +39,23 @@ public sealed class BuildListServer : IDisposable
         Thread.Sleep(Timeout.Infinite);
     }
 
-    public void Dispose()
+    protected override (int status, string reply) Answer(string method, Uri url, string body)
     {
-        listener.Stop();
+        var page = Page(url);
+        return page == null ? (404, "not found\n") : (200, page);
     }
 
-    void Serve()
+    protected override string ContentType(Uri url)
     {
-        while (true)
-        {
-            TcpClient client;
-            try
-            {
-                client = listener.AcceptTcpClient();
-            }
-            catch (Exception e) when (e is SocketException || e is ObjectDisposedException)
-            {
-                return;
-            }
-            ThreadPool.QueueUserWorkItem(_ => Answer(client));
-        }
+        return url.AbsolutePath == "/ppsspp/index.php" ? "text/html" : "text/plain";
     }
 
-    /// <summary>One GET: its request line names the address (whole, as a proxy is asked, or its path).</summary>
-    void Answer(TcpClient client)
-    {
-        using (client)
-        using (var stream = client.GetStream())
-        {
-            var reader = new StreamReader(stream, Encoding.ASCII);
-            var request = (reader.ReadLine() ?? "").Split(' ');
-            while (!string.IsNullOrEmpty(reader.ReadLine()))
-            {
-            }
-            var type = "text/plain";
-            var body = request.Length > 1 ? Page(new Uri(new Uri("http://127.0.0.1/"), request[1]), out type) : null;
-            var content = Encoding.UTF8.GetBytes(body ?? "not found\n");
-            var head = (body == null ? "HTTP/1.1 404 Not Found" : "HTTP/1.1 200 OK") + "\r\nContent-Type: " + (body == null ? "text/plain" : type)
-                + "; charset=utf-8\r\nContent-Length: " + content.Length + "\r\nConnection: close\r\n\r\n";
-            var bytes = Encoding.ASCII.GetBytes(head);
-            stream.Write(bytes, 0, bytes.Length);
-            stream.Write(content, 0, content.Length);
-        }
-    }
-
-    string Page(Uri address, out string type)
+    string Page(Uri address)
     {
         var data = Read();
-        type = "text/html";
         switch (address.AbsolutePath)
         {
             case "/applications/buildbot/settings.txt":
-                type = "text/plain";
                 return string.Concat(data["[settings]"].Select(line => line + "\n"));
             case "/ppsspp/index.php":
                 var full = address.Query.TrimStart('?').Split('&').Contains("m=fulllist");

@@ -20,7 +20,7 @@ public sealed class DirectionsService : HttpServer
         new DirectionsService(args.Length > 0 ? int.Parse(args[0]) : 9019).Wait();
     }
 
-    protected override (int status, string json) Answer(string method, Uri url, string body)
+    protected override (int status, string reply) Answer(string method, Uri url, string body)
     {
         if (url.AbsolutePath != "/maps/api/directions/json")
             return (404, "{\"error\":\"no such resource\"}");

@@ -6,31 +6,18 @@
 //   dotnet run --project stubs/servers -- stats [port; 8006 if none, 0 for a free one]
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 using System.Xml;
 using System.Xml.Linq;
 
 [Server("stats")]
-public sealed class StatsServer : IDisposable
+public sealed class StatsServer : HttpServer
 {
-    readonly TcpListener listener;
     readonly List<Dictionary<string, string>> uploads = new List<Dictionary<string, string>>();
 
-    public StatsServer(int port)
+    public StatsServer(int port) : base(port)
     {
-        listener = new TcpListener(IPAddress.Loopback, port);
-        listener.Start();
-        new Thread(Serve) { IsBackground = true, Name = "stats" }.Start();
-    }
-
-    public int Port
-    {
-        get { return ((IPEndPoint)listener.LocalEndpoint).Port; }
     }
 
     public static void Run(string[] args)
@@ -46,58 +33,19 @@ public sealed class StatsServer : IDisposable
         get { lock (uploads) return uploads.ToList(); }
     }
 
-    public void Dispose()
+    protected override (int status, string reply) Answer(string method, Uri url, string body)
     {
-        listener.Stop();
+        return url.AbsolutePath != "/ice/uplstats" ? (404, "")
+            : method != "POST" ? (405, "")
+            : Store(body) ? (200, "") : (400, "");
     }
 
-    void Serve()
-    {
-        while (true)
-        {
-            TcpClient client;
-            try
-            {
-                client = listener.AcceptTcpClient();
-            }
-            catch (Exception e) when (e is SocketException || e is ObjectDisposedException)
-            {
-                return;
-            }
-            ThreadPool.QueueUserWorkItem(_ => Answer(client));
-        }
-    }
-
-    /// <summary>One request: its request line names the address (whole, as a proxy is asked, or its path).</summary>
-    void Answer(TcpClient client)
-    {
-        using (client)
-        using (var stream = client.GetStream())
-        {
-            var request = Line(stream).Split(' ');
-            var headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-            for (var line = Line(stream); line.Length > 0; line = Line(stream))
-                headers[line.Substring(0, Math.Max(0, line.IndexOf(':')))] = line.Substring(line.IndexOf(':') + 1).Trim();
-            if (headers.TryGetValue("Expect", out string expect) && expect == "100-continue")
-                Write(stream, "HTTP/1.1 100 Continue\r\n\r\n");
-            var body = new byte[headers.TryGetValue("Content-Length", out string length) ? int.Parse(length) : 0];
-            for (int read = 0, n = 1; read < body.Length && n > 0; read += n)
-                n = stream.Read(body, read, body.Length - read);
-            var status = request.Length < 2 ? "400 Bad Request"
-                : new Uri(new Uri("http://127.0.0.1/"), request[1]).AbsolutePath != "/ice/uplstats" ? "404 Not Found"
-                : request[0] != "POST" ? "405 Method Not Allowed"
-                : Store(body) ? "200 OK" : "400 Bad Request";
-            Write(stream, "HTTP/1.1 " + status + "\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
-        }
-    }
-
-    bool Store(byte[] body)
+    bool Store(string body)
     {
         XElement statistics;
         try
         {
-            using (var reader = new StreamReader(new MemoryStream(body), Encoding.UTF8))
-                statistics = XDocument.Load(reader).Root;
+            statistics = XDocument.Parse(body).Root;
         }
         catch (XmlException)
         {
@@ -108,20 +56,5 @@ public sealed class StatsServer : IDisposable
             uploads.Add(upload);
         Console.WriteLine("statistics: " + string.Join(", ", upload.Select(pair => pair.Key + "=" + pair.Value)));
         return true;
-    }
-
-    static string Line(Stream stream)
-    {
-        var line = new StringBuilder();
-        for (var b = stream.ReadByte(); b >= 0 && b != '\n'; b = stream.ReadByte())
-            if (b != '\r')
-                line.Append((char)b);
-        return line.ToString();
-    }
-
-    static void Write(Stream stream, string text)
-    {
-        var bytes = Encoding.ASCII.GetBytes(text);
-        stream.Write(bytes, 0, bytes.Length);
     }
 }

@@ -27,7 +27,7 @@ public sealed class TaskService : HttpServer
         get { lock (histories) return new List<JsonObject>(histories); }
     }
 
-    protected override (int status, string json) Answer(string method, Uri url, string body)
+    protected override (int status, string reply) Answer(string method, Uri url, string body)
     {
         if (url.AbsolutePath != "/api/taskhistory")
             return (404, "{\"error\":\"no such resource\"}");
