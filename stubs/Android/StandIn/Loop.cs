@@ -155,25 +155,14 @@ namespace StandIn
             SynchronizationContext.SetSynchronizationContext(new LoopContext());
             while (true)
             {
-                Action action;
                 lock (gate)
                 {
                     running = ending = false;
                     Monitor.PulseAll(gate);
                     while (queue.Count == 0 || queue[0].due > clock.ElapsedMilliseconds)
                         Monitor.Wait(gate, queue.Count == 0 ? 1000 : (int)Math.Max(1, queue[0].due - clock.ElapsedMilliseconds));
-                    action = queue[0].action;
-                    queue.RemoveAt(0);
-                    running = true;
                 }
-                try
-                {
-                    action();
-                }
-                catch (Exception e)
-                {
-                    Device.Crash(e);
-                }
+                RunDue();
             }
         }
     }
