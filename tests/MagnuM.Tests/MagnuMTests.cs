@@ -22,7 +22,8 @@ namespace MagnuM.Tests
     /// </summary>
     public class MagnuMTests
     {
-        private static readonly StringWriter RelayLog = new StringWriter();
+        private static readonly StringWriter RelayText = new StringWriter();
+        private static readonly TextWriter RelayOut = TextWriter.Synchronized(RelayText);
         private static readonly int Port;
 
         static MagnuMTests()
@@ -31,7 +32,7 @@ namespace MagnuM.Tests
             listener.Start();
             Port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
-            Console.SetOut(TextWriter.Synchronized(RelayLog));
+            Console.SetOut(RelayOut);
             var args = new[] { Port.ToString(), "1001:S3cret:1234", "1002:S3cret:1234", "1003:S3cret:1234",
                 "MODEL=M8", "BALANCE=120.5", "GPS=48.5136325,34.5959727", "PANIC=0F01020381828384858604050102030405" };
             new Thread(() => Relay.Run(args)) { IsBackground = true }.Start();
@@ -45,6 +46,13 @@ namespace MagnuM.Tests
             Constants.MagnuM8_Port = Port;
             lock (Device.Crashes)
                 Device.Crashes.Clear();
+        }
+
+        /// <summary>What the relay printed, read under the lock its writes take.</summary>
+        private static string RelayLog()
+        {
+            lock (RelayOut)
+                return RelayText.ToString();
         }
 
         private static void Do(params string[] commands)
@@ -170,10 +178,10 @@ namespace MagnuM.Tests
             Assert.True(Shows("ImageButton (picture Unforce)"));
             Do("tap OpenTrunk");
             Assert.Contains("<dialog> Open the trunk?", Device.Screen());
-            Assert.DoesNotContain("1002 CMD=12", RelayLog.ToString());
+            Assert.DoesNotContain("1002 CMD=12", RelayLog());
             Do("dialog Yes");
             Assert.True(Shows("(picture indicator_trunk_active_"));
-            Assert.Contains("1002 CMD=12", RelayLog.ToString());
+            Assert.Contains("1002 CMD=12", RelayLog());
             Do("tap Unforce");
             Assert.True(Shows("ImageButton (picture Force)"));
             Assert.Empty(Device.Crashes);
@@ -187,7 +195,7 @@ namespace MagnuM.Tests
             Assert.True(Shows("marker m0 \"Mine\" at 48.5136325,34.5959727"));
             Assert.Contains("camera at 48.5136325,34.5959727 zoom 14", Device.Screen());
             Do("tap settings", "menu Coordinates by GPS");
-            Assert.True(Device.WaitFor(() => RelayLog.ToString().Contains("1001 CMD=24 -> GPS:48.5136325,34.5959727")));
+            Assert.True(Device.WaitFor(() => RelayLog().Contains("1001 CMD=24 -> GPS:48.5136325,34.5959727")));
             Assert.True(Shows("marker m0 \"Mine\" at 48.5136325,34.5959727"));
         }
 
@@ -208,9 +216,9 @@ namespace MagnuM.Tests
         {
             Connect("1001");
             Do("tap Settings", "item settingsList 0", "type number 5551234", "back");
-            Assert.True(Device.WaitFor(() => RelayLog.ToString().Contains("1001 PHONE1=5551234")));
+            Assert.True(Device.WaitFor(() => RelayLog().Contains("1001 PHONE1=5551234")));
             Do("item settingsList 1", "tap AppSettingsItem_CheckBox");
-            Assert.True(Device.WaitFor(() => RelayLog.ToString().Contains("1001 SENSORS=sDdAaMmZz")));
+            Assert.True(Device.WaitFor(() => RelayLog().Contains("1001 SENSORS=sDdAaMmZz")));
             Do("back", "item settingsList 2", "tap AppSettingsItem_CheckBox", "back", "back");
             Assert.Equal("CarsView", Top);
 
