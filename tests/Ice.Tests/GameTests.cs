@@ -39,6 +39,7 @@ namespace Ice.Tests
                 new SaveManager { TimesPlayed = 7, Victories = 2 }.Save();
                 Device.Start(typeof(AndroidActivity));
                 Assert.True(Device.WaitFor(() => Screen is ScreenMain, 30));
+                Device.Run(() => IceCore.XnaGame.Components.Add(new FrameCounter(IceCore.XnaGame)));
                 lock (Analytics.Records)
                     LaunchRecords = Analytics.Records.ToArray();
             }
@@ -132,18 +133,47 @@ namespace Ice.Tests
                 run.WaitForExit();
         }
 
-        /// <summary>A person's click at a point of the window: the button goes down, and comes up a moment later.</summary>
+        /// <summary>
+        /// Waits for frames of the game's loop, which serves the UI thread once a frame: the game reads
+        /// the input once a frame, so a press held for less than a frame may never be seen.
+        /// </summary>
+        static void Frames()
+        {
+            var seen = FrameCounter.Count;
+            Assert.True(Device.WaitFor(() => FrameCounter.Count >= seen + 3));
+        }
+
+        sealed class FrameCounter : GameComponent
+        {
+            public static int Count;
+
+            public FrameCounter(Microsoft.Xna.Framework.Game game) : base(game)
+            {
+            }
+
+            public override void Update(GameTime gameTime)
+            {
+                Count++;
+            }
+        }
+
+        /// <summary>A person's click at a point of the window: the button goes down, and comes up some frames later.</summary>
         static void Click(Vector2 at)
         {
-            Xdotool("mousemove --window WINDOW " + (int)at.X + " " + (int)at.Y + " mousedown 1 sleep 0.1 mouseup 1");
+            Xdotool("mousemove --window WINDOW " + (int)at.X + " " + (int)at.Y + " mousedown 1");
+            Frames();
+            Xdotool("mouseup 1");
+            Frames();
         }
 
         static void Key(string key)
         {
-            Xdotool("mousemove --window WINDOW 400 240 key " + key);
+            Xdotool("mousemove --window WINDOW 400 240 keydown " + key);
+            Frames();
+            Xdotool("keyup " + key);
+            Frames();
         }
 
-        /// <summary>From the menu through a new game's choices (with their defaults) to the running match.</summary>
         /// <summary>From the menu through a new game's choices (with their defaults) to the running match.</summary>
         static void Play()
         {
