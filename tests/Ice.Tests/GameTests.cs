@@ -258,10 +258,10 @@ namespace Ice.Tests
                 at = target == null ? at : onScreen(target);
                 return target != null;
             }), "another station is in view");
+            var ships = Read(() => IceCore.Game.Ships.Where(s => s.Team == IceCore.Game.PlayerTeam).ToList());
             Click(at);
 
-            Assert.True(Device.WaitFor(() => IceCore.Game.Ships.Where(s => s.Team == IceCore.Game.PlayerTeam)
-                .All(s => s.TargetPosition.HasValue && (s.TargetPosition.Value - target.Position).Length() < 150)));
+            Assert.True(Device.WaitFor(() => ships.All(s => s.TargetPosition.HasValue && (s.TargetPosition.Value - target.Position).Length() < 150)));
         }
 
         [Fact]

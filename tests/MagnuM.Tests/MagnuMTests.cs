@@ -234,6 +234,7 @@ namespace MagnuM.Tests
             Device.TakeLog();
             Do("tap AlarmOn");
             Assert.True(Device.WaitFor(() => Device.Log.Contains("toast: Alarm!") && Device.Log.Contains("vibrates 300 ms")));
+            Assert.True(Shows("ImageButton (picture AlarmOff)"));
             Do("tap AlarmOff");
             Assert.True(Shows("ImageButton (picture AlarmOn)"));
         }
