@@ -133,16 +133,7 @@ namespace Ice.Tests
                 run.WaitForExit();
         }
 
-        /// <summary>
-        /// Waits for frames of the game's loop, which serves the UI thread once a frame: the game reads
-        /// the input once a frame, so a press held for less than a frame may never be seen.
-        /// </summary>
-        static void Frames()
-        {
-            var seen = FrameCounter.Count;
-            Assert.True(Device.WaitFor(() => FrameCounter.Count >= seen + 3));
-        }
-
+        /// <summary>Counts the turns of the game's loop.</summary>
         sealed class FrameCounter : GameComponent
         {
             public static int Count;
@@ -157,21 +148,29 @@ namespace Ice.Tests
             }
         }
 
-        /// <summary>A person's click at a point of the window: the button goes down, and comes up some frames later.</summary>
+        /// <summary>
+        /// Sends the press, holds it three frames and lets go: the game reads the input once a
+        /// frame, so a press held for less than a frame may never be seen.
+        /// </summary>
+        static void Press(string down, string up)
+        {
+            foreach (var action in new[] { down, up })
+            {
+                Xdotool(action);
+                var seen = FrameCounter.Count;
+                Assert.True(Device.WaitFor(() => FrameCounter.Count >= seen + 3));
+            }
+        }
+
+        /// <summary>A person's click at a point of the window.</summary>
         static void Click(Vector2 at)
         {
-            Xdotool("mousemove --window WINDOW " + (int)at.X + " " + (int)at.Y + " mousedown 1");
-            Frames();
-            Xdotool("mouseup 1");
-            Frames();
+            Press("mousemove --window WINDOW " + (int)at.X + " " + (int)at.Y + " mousedown 1", "mouseup 1");
         }
 
         static void Key(string key)
         {
-            Xdotool("mousemove --window WINDOW 400 240 keydown " + key);
-            Frames();
-            Xdotool("keyup " + key);
-            Frames();
+            Press("mousemove --window WINDOW 400 240 keydown " + key, "keyup " + key);
         }
 
         /// <summary>From the menu through a new game's choices (with their defaults) to the running match.</summary>
@@ -181,6 +180,19 @@ namespace Ice.Tests
             Assert.True(Device.WaitFor(() => Screen is ScreenPlay));
             Tap("PLAY!");
             Assert.True(Device.WaitFor(() => Screen is ScreenGame, 30));
+        }
+
+        /// <summary>Through the four help pages, from the first, to their last button.</summary>
+        static void ReadTheHelpPages()
+        {
+            Assert.True(Device.WaitFor(() => Screen is ScreenHelpTouch));
+            Tap("NEXT");
+            Assert.True(Device.WaitFor(() => Screen is ScreenHelpTouch2));
+            Tap("NEXT");
+            Assert.True(Device.WaitFor(() => Screen is ScreenHelpTouch3));
+            Tap("NEXT");
+            Assert.True(Device.WaitFor(() => Screen is ScreenHelpTouch4));
+            Tap("GOT IT!");
         }
 
         /// <summary>What the device reported during this test.</summary>
@@ -221,14 +233,7 @@ namespace Ice.Tests
             var orange = Tap<ButtonSelectColor>(color => color.Color == Color.Orange);
             Assert.True(Device.WaitFor(() => orange.Container.Selected == orange));
             Tap("PLAY!");
-            Assert.True(Device.WaitFor(() => Screen is ScreenHelpTouch));
-            Tap("NEXT");
-            Assert.True(Device.WaitFor(() => Screen is ScreenHelpTouch2));
-            Tap("NEXT");
-            Assert.True(Device.WaitFor(() => Screen is ScreenHelpTouch3));
-            Tap("NEXT");
-            Assert.True(Device.WaitFor(() => Screen is ScreenHelpTouch4));
-            Tap("GOT IT!");
+            ReadTheHelpPages();
             Assert.True(Device.WaitFor(() => Screen is ScreenGame, 30));
 
             var game = IceCore.Game;
@@ -340,14 +345,7 @@ namespace Ice.Tests
         public void TheHelpPagesLeadBackToTheMenu()
         {
             Tap("HELP");
-            Assert.True(Device.WaitFor(() => Screen is ScreenHelpTouch));
-            Tap("NEXT");
-            Assert.True(Device.WaitFor(() => Screen is ScreenHelpTouch2));
-            Tap("NEXT");
-            Assert.True(Device.WaitFor(() => Screen is ScreenHelpTouch3));
-            Tap("NEXT");
-            Assert.True(Device.WaitFor(() => Screen is ScreenHelpTouch4));
-            Tap("GOT IT!");
+            ReadTheHelpPages();
 
             Assert.True(Device.WaitFor(() => Screen is ScreenMain));
         }
