@@ -127,6 +127,7 @@ namespace QuaviNoAndroid
             mi_measurement.AngleX = ma_filter.GetAverage(d_ma_angleX, i_ma_angXcurrsize);
             mi_measurement.AngleZ = ma_filter.GetAverage(d_ma_angleZ, i_ma_angZcurrsize);
             mi_measurement.RefHeight = Calibration.RefHeight;
+            mi_measurement.RefUnit = Calibration.RefUnit;
             // A focus of 0 lets the measuring screen work it out from the camera.
             mi_measurement.Focus = Calibration.FocusCalibrated ? Calibration.Focus : 0;
             // Saved undated: the measuring screen deletes it unless it is saved under a name.

@@ -161,7 +161,7 @@ namespace QuaviNoAndroid.Tests
             var mail = Device.TakeLog().Single();
             Assert.StartsWith("chooser \"Share with\": android.intent.action.SEND image/jpeg file://" + user + "attachement.jpg", mail);
             Assert.Contains("Attached the picture of fence", mail);
-            Assert.Contains("#1: " + Shown(GroundDistance(900) - GroundDistance(1100)), mail);
+            Assert.Contains("#1: " + Shown(GroundDistance(900) - GroundDistance(1100)) + "m\n", mail);
         }
 
         [Fact]
