@@ -239,6 +239,10 @@ namespace MagnuM.Tests
             Assert.True(Shows("ImageButton (picture AlarmOn)"));
         }
 
+        /// <summary>
+        /// Each log-out, by back or by the dashboard's button, from a car or the demo car, ends on the
+        /// car list with its connecting animation closed, so back there leaves the app.
+        /// </summary>
         [Fact]
         public void BackOnTheDashboardLogsOutToTheCarList()
         {
@@ -247,6 +251,19 @@ namespace MagnuM.Tests
             Assert.True(Device.WaitFor(() => Device.Current.GetType() == typeof(CarsView)));
             Assert.Equal(new[] { "Mine" }, Cars());
             Assert.Null(Cirrious.CrossCore.Mvx.Resolve<MagnuM.Core.Services.ICarManager>().Car);
+            for (var round = 0; round < 10; round++)
+            {
+                Do(round % 2 == 0 ? "item carsListView 0" : "tap DemoBtn");
+                if (round % 2 == 0)
+                    Do("tap 1", "tap 2", "tap 3", "tap 4");
+                Assert.True(Device.WaitFor(() => Device.Current.GetType() == typeof(ManipulationNavigationView)));
+                Do("tap LogOut");
+                Assert.True(Device.WaitFor(() => Device.Current.GetType() == typeof(CarsView)));
+                Assert.Contains("RelativeLayout #connectLayout (invisible)", Device.Screen());
+            }
+            Device.TakeLog();
+            Do("back");
+            Assert.Contains("app closed", Device.Log);
             Assert.Empty(Device.Crashes);
         }
     }

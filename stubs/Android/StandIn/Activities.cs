@@ -39,7 +39,10 @@ namespace StandIn
             return true;
         });
 
-        /// <summary>Starts the activity an intent names, on the UI thread, as Android does after the caller returns.</summary>
+        /// <summary>
+        /// Starts the activity an intent names, on the UI thread, as Android does once the system has
+        /// answered: after the caller returns and what the app posted meanwhile has run.
+        /// </summary>
         internal static void Launch(Intent intent, Activity from, int requestCode)
         {
             var type = intent.ActivityType;
@@ -49,7 +52,7 @@ namespace StandIn
                     Report("no app handles intent " + intent.Action + " " + intent.Data);
                 return;
             }
-            Loop.Post(() =>
+            Loop.PostFromSystem(() =>
             {
                 var below = Current;
                 var activity = (Activity)Activator.CreateInstance(type);
@@ -81,7 +84,7 @@ namespace StandIn
         /// <summary>Removes a finished activity and resumes the one below, giving it the result it asked for.</summary>
         internal static void Finished(Activity activity)
         {
-            Loop.Post(() =>
+            Loop.PostFromSystem(() =>
             {
                 bool wasTop;
                 lock (Stack)

@@ -10,7 +10,7 @@ namespace StandIn
     public static class Loop
     {
         static readonly object gate = new object();
-        static readonly List<(long due, long seq, Action action)> queue = new List<(long, long, Action)>();
+        static readonly List<(long due, long seq, Action action, bool system)> queue = new List<(long, long, Action, bool)>();
         static readonly Stopwatch clock = Stopwatch.StartNew();
         static long seq;
         static bool running;
@@ -40,10 +40,31 @@ namespace StandIn
 
         public static void PostDelayed(Action action, long delayMillis)
         {
+            Enqueue(action, delayMillis, false);
+        }
+
+        /// <summary>
+        /// How long the system takes to answer an app's request to start or finish an activity: on a
+        /// phone that goes through the system's own process and back, while the app's other threads
+        /// go on posting.
+        /// </summary>
+        const long SystemRoundTrip = 50;
+
+        /// <summary>
+        /// Posts the system's answer to a request of the app's (an activity started or finished), after
+        /// its round trip; until then the UI thread does not count as idle.
+        /// </summary>
+        internal static void PostFromSystem(Action action)
+        {
+            Enqueue(action, SystemRoundTrip, true);
+        }
+
+        static void Enqueue(Action action, long delayMillis, bool system)
+        {
             EnsureThread();
             lock (gate)
             {
-                queue.Add((clock.ElapsedMilliseconds + Math.Max(0, delayMillis), seq++, action));
+                queue.Add((clock.ElapsedMilliseconds + Math.Max(0, delayMillis), seq++, action, system));
                 queue.Sort((a, b) => a.due != b.due ? a.due.CompareTo(b.due) : a.seq.CompareTo(b.seq));
                 Monitor.PulseAll(gate);
             }
@@ -55,7 +76,7 @@ namespace StandIn
             EnsureThread();
             lock (gate)
             {
-                queue.Insert(0, (long.MinValue, seq++, action));
+                queue.Insert(0, (long.MinValue, seq++, action, false));
                 Monitor.PulseAll(gate);
             }
         }
@@ -95,14 +116,14 @@ namespace StandIn
                 throw error;
         }
 
-        /// <summary>Waits until nothing is due on the UI thread and nothing runs there.</summary>
+        /// <summary>Waits until nothing is due on the UI thread, nothing runs there and the system owes no answer.</summary>
         public static void WaitIdle()
         {
             if (IsUiThread)
                 return;
             lock (gate)
             {
-                while (running || (queue.Count > 0 && queue[0].due <= clock.ElapsedMilliseconds))
+                while (running || queue.Exists(item => item.system || item.due <= clock.ElapsedMilliseconds))
                     Monitor.Wait(gate, 10);
             }
         }
