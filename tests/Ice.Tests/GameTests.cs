@@ -195,6 +195,29 @@ namespace Ice.Tests
             Tap("GOT IT!");
         }
 
+        /// <summary>A command to the gamepad on the device; a button is let go before it returns.</summary>
+        static void Pad(string what)
+        {
+            Device.Command("pad " + what);
+        }
+
+        /// <summary>Steps the pad's selection down the screen's buttons until it is on the element that matches.</summary>
+        static void Select(Func<ScreenElement, bool> match)
+        {
+            for (var i = 0; i < 10 && !Read(() => match(Screen.SelectedElement)); i++)
+                Pad("down");
+            Assert.True(Read(() => match(Screen.SelectedElement)), "the pad's selection does not reach it on " + Screen);
+        }
+
+        /// <summary>Waits until the current screen shows the ready button, steps the pad to it and presses A.</summary>
+        static void Choose(string text)
+        {
+            Button button = null;
+            Assert.True(Device.WaitFor(() => (button = Elements().OfType<Button>().FirstOrDefault(b => b.Text == text && (bool)Field(b, "ready"))) != null), "no " + text + " on " + Screen);
+            Select(element => element == button);
+            Pad("a");
+        }
+
         /// <summary>What the device reported during this test.</summary>
         string[] Log
         {
@@ -339,6 +362,74 @@ namespace Ice.Tests
             Assert.True(Device.WaitFor(() => !IceCore.SaveManager.MuteSound));
             Key("Escape");
             Assert.True(Device.WaitFor(() => Screen is ScreenMain));
+        }
+
+        [Fact]
+        public void AGamepadIsSwitchedInTheSettingsPagesTheHelpAndPlaysAMatch()
+        {
+            Pad("connect");
+            try
+            {
+                Choose("SETTINGS");
+                Assert.True(Device.WaitFor(() => Screen is ScreenSettings));
+                Choose("CONTROLLER: ON");
+                Assert.True(Device.WaitFor(() => IceCore.SaveManager.DisableController));
+                Pad("a");
+                Assert.True(Read(() => IceCore.SaveManager.DisableController), "the pad is not heard while it is off");
+                Tap("CONTROLLER: OFF");
+                Assert.True(Device.WaitFor(() => !IceCore.SaveManager.DisableController));
+                Pad("b");
+                Assert.True(Device.WaitFor(() => Screen is ScreenMain));
+
+                Choose("HELP");
+                Assert.True(Device.WaitFor(() => Screen is ScreenHelpController));
+                Choose("NEXT");
+                Assert.True(Device.WaitFor(() => Screen is ScreenHelpController2));
+                Choose("NEXT");
+                Assert.True(Device.WaitFor(() => Screen is ScreenHelpTouch3));
+                Choose("NEXT");
+                Assert.True(Device.WaitFor(() => Screen is ScreenHelpTouch4));
+                Choose("GOT IT!");
+                Assert.True(Device.WaitFor(() => Screen is ScreenMain));
+
+                Choose("START");
+                Assert.True(Device.WaitFor(() => Screen is ScreenPlay));
+                Choose("DIFFICULTY: NORMAL");
+                Select(element => element is ButtonSelectColorContainer);
+                Pad("right");
+                Choose("PLAY!");
+                Assert.True(Device.WaitFor(() => Screen is ScreenControllerOverview, 30));
+                Choose("OK");
+                Assert.True(Device.WaitFor(() => Screen is ScreenGame, 30));
+                Assert.Equal((DifficultyMode.Easy, Color.DeepSkyBlue), (IceCore.Game.DifficultyMode, IceCore.Game.PlayerColor));
+
+                // The right stick zooms out, the left moves the view, A sends the ships to its middle
+                // (or to the station there); the mouse lies still in the window's middle.
+                Xdotool("mousemove --window WINDOW 400 240");
+                Pad("stick right 0 -1");
+                Assert.True(Device.WaitFor(() => IceCore.Game.Camera.Zoom < 0.5f));
+                Pad("stick right 0 0");
+                var from = Read(() => IceCore.Game.Camera.Position);
+                Pad("stick left 0.5 0.5");
+                Assert.True(Device.WaitFor(() => (IceCore.Game.Camera.Position - from).Length() > 100));
+                Pad("stick left 0 0");
+                var ships = Read(() => IceCore.Game.Ships.Where(s => s.Team == IceCore.Game.PlayerTeam).ToList());
+                var (middle, reach) = Read(() => (IceCore.Game.Camera.ScreenToWorldSpace(IceCore.Resolution.Size / 2), 80 / IceCore.Game.Camera.Zoom + 150));
+                Pad("a");
+                Assert.True(Device.WaitFor(() => ships.All(s => s.TargetPosition.HasValue && (s.TargetPosition.Value - middle).Length() < reach)));
+
+                Pad("back");
+                Assert.True(Device.WaitFor(() => Screen is ScreenPause));
+                Choose("EXIT");
+                Assert.True(Device.WaitFor(() => Screen is ScreenMain, 30));
+            }
+            finally
+            {
+                Pad("disconnect");
+            }
+            Tap("SETTINGS");
+            Assert.True(Device.WaitFor(() => Screen is ScreenSettings));
+            Assert.DoesNotContain(Read(Elements).OfType<Button>(), button => button.Text.StartsWith("CONTROLLER"));
         }
 
         [Fact]
