@@ -43,10 +43,11 @@ namespace SevenMinuteWorkout.Tests
             return File.ReadAllText(Path.Combine(Device.DataRoot, Package, "shared_prefs", name + ".xml"));
         }
 
+        /// <summary>A text of the current activity's screen, read behind a dialog too.</summary>
         static string Text(string id)
         {
             string text = null;
-            Device.Run(() => text = ((TextView)Device.Find(id)).Text);
+            Device.Run(() => text = Device.Current.FindViewById<TextView>(AppResources.Of(typeof(MainActivity).Assembly).IdOf("id", id)).Text);
             return text;
         }
 
@@ -171,6 +172,10 @@ namespace SevenMinuteWorkout.Tests
         {
             Launch();
             Device.Command("tap StartWorkoutButton");
+            // The "Ready?" dialog takes the taps until it is answered; back does not cancel it.
+            Assert.Throws<ArgumentException>(() => Device.Command("tap quit_button"));
+            Device.Command("back");
+            Assert.Contains("<dialog> Ready?", Device.Screen());
             Device.Command("dialog I'm ready!");
             Assert.True(Device.WaitFor(() => !string.IsNullOrEmpty(((TextView)Device.Find("countdown_timer")).Text), 3));
             Device.Command("tap quit_button");
@@ -184,10 +189,18 @@ namespace SevenMinuteWorkout.Tests
             Assert.True(Device.WaitFor(() => ((TextView)Device.Find("countdown_timer")).Text != paused, 3));
 
             Device.Command("back");
+            // The reminder's notification opens the app over the paused workout, whose dialog stays with it.
+            Device.Command("alarm");
+            Device.Command("notification");
+            Assert.IsType<MainActivity>(Device.Current);
+            Assert.DoesNotContain("<dialog>", Device.Screen());
+            Device.Command("back");
+            Assert.Contains("<dialog> Paused", Device.Screen());
             Device.TakeLog();
             Device.Command("dialog Yes, stop!");
             Assert.Contains("ad shown: interstitial YOUR_WORKOUT_INTERSTITIAL_AD_UNIT_ID", Device.Log);
             Assert.IsType<MainActivity>(Device.Current);
+            Assert.DoesNotContain("<dialog>", Device.Screen());
             Assert.Empty(BaseApplication.GetWorkouts());
         }
 
@@ -308,7 +321,10 @@ namespace SevenMinuteWorkout.Tests
             Assert.DoesNotContain("<dialog>", Device.Screen());
             RunWorkout();
 
+            // The prompt belongs to the home screen: it shows there, once the finished screen is left.
             Assert.Contains("dialog: Rate 7 Minute Workout", Device.Log);
+            Assert.DoesNotContain("<dialog>", Device.Screen());
+            Device.Command("tap next_button");
             Assert.Contains("If you enjoy using 7 Minute Workout,", Device.Screen());
             Device.Command("tap appirater_rate_button");
             Assert.Contains("opens link: market://details?id=SevenMinuteWorkout", Device.Log);

@@ -88,6 +88,9 @@ namespace TaskPlus.Tests
             Device.Command("tap TasksButton");
             Device.Command("tap " + tab);
             Device.Command("item android:list " + row);
+            // With no location the task opens under the GPS alert, which takes the taps: back closes it.
+            if (Shows("GPS is not enabled"))
+                Device.Command("back");
         }
 
         static bool Shows(string text)
@@ -205,7 +208,6 @@ namespace TaskPlus.Tests
             Assert.Equal(historiesBefore, Services.Tasks.Histories.Count);
             Assert.Equal(40, TaskRepository.GetTask(delivered._id).Status);
 
-            Device.Command("back");
             Device.Command("back");
             Device.Command("tap Assigned");
             Device.Command("item android:list 1");

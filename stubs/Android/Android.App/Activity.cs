@@ -263,6 +263,7 @@ namespace Android.App
             OnDestroy();
             if (fragmentManager != null)
                 fragmentManager.DismissAll();
+            Dialog.DismissOf(this);
         }
 
         internal void DeliverResult(int requestCode, Result resultCode, Intent data)

@@ -1,6 +1,7 @@
-// Stand-in for the Android platform: dialogs. A shown dialog lies over the screen: the device
-// describes it, `dialog <button text>` presses an alert's button, `tap` reaches its views first,
-// and `back` cancels it when it is cancelable.
+// Stand-in for the Android platform: dialogs. A shown dialog lies over its activity's screen: the
+// device describes it, `dialog <button text>` presses an alert's button, and its window takes every
+// touch and key until it is dismissed (`tap`, `type` and `item` reach its views only, `back` cancels
+// it when it is cancelable). It is hidden while its activity is covered, and goes with the activity.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,6 +21,7 @@ namespace Android.App
         static readonly bool pressing = Device.AddCommand("dialog", Press);
 
         readonly Context context;
+        readonly Activity owner;
         string title;
         internal FrameLayout Content;
         internal bool Cancelable = true;
@@ -27,6 +29,7 @@ namespace Android.App
         public Dialog(Context context)
         {
             this.context = context;
+            owner = context as Activity;
         }
 
         public bool IsShowing
@@ -94,17 +97,48 @@ namespace Android.App
             Dismiss();
         }
 
+        /// <summary>Over the screen now: its activity (or the group that shows it) is the top one.</summary>
+        bool OverScreen
+        {
+            get
+            {
+                var activity = owner;
+                while (activity != null && activity.Parent != null)
+                    activity = activity.Parent;
+                return activity == null || activity == Device.Current;
+            }
+        }
+
+        static Dialog[] OverScreenNow
+        {
+            get
+            {
+                Dialog[] dialogs;
+                lock (Shown)
+                    dialogs = Shown.ToArray();
+                return dialogs.Where(d => d.OverScreen).ToArray();
+            }
+        }
+
+        /// <summary>The dialog that takes the touches and keys, or null.</summary>
         internal static Dialog Top
         {
-            get { lock (Shown) return Shown.LastOrDefault(); }
+            get { return OverScreenNow.LastOrDefault(); }
+        }
+
+        /// <summary>A destroyed activity's dialogs go with it.</summary>
+        internal static void DismissOf(Activity activity)
+        {
+            Dialog[] dialogs;
+            lock (Shown)
+                dialogs = Shown.Where(d => d.owner == activity).ToArray();
+            foreach (var dialog in dialogs)
+                dialog.Dismiss();
         }
 
         static void Describe(StringBuilder screen)
         {
-            Dialog[] dialogs;
-            lock (Shown)
-                dialogs = Shown.ToArray();
-            foreach (var dialog in dialogs)
+            foreach (var dialog in OverScreenNow)
             {
                 screen.AppendLine("  <dialog> " + dialog.title);
                 dialog.DescribeBody(screen);

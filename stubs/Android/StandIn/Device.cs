@@ -286,18 +286,19 @@ namespace StandIn
         }
 
         /// <summary>
-        /// A view of the current screen (the top dialog's first) by its id name, or else by its
-        /// text, its picture's name or its type; the index picks among several, as in the rows of a list.
+        /// A view of the current screen (only the top dialog's while one is shown, as its window
+        /// takes the touches) by its id name, or else by its text, its picture's name or its type;
+        /// the index picks among several, as in the rows of a list.
         /// </summary>
         public static View Find(string name, int index = 0)
         {
             var top = Current;
             var dialog = Dialog.Top;
-            var root = dialog != null && dialog.Content != null ? dialog.Content : top == null ? null : top.ContentRoot;
-            if (root == null)
+            var root = dialog != null ? dialog.Content : top == null ? null : top.ContentRoot;
+            if (root == null && dialog == null)
                 throw new InvalidOperationException("no screen is shown");
             var id = AppResources.Of(top.GetType().Assembly).IdOf("id", name);
-            var shown = root.Flatten().Where(v => v.IsShown).ToList();
+            var shown = root == null ? new List<View>() : root.Flatten().Where(v => v.IsShown).ToList();
             var matches = shown.Where(v => id != 0 && v.Id == id).ToList();
             if (matches.Count == 0)
                 matches = shown.Where(v => v is TextView && ((TextView)v).Text == name).ToList();
@@ -306,7 +307,7 @@ namespace StandIn
             if (matches.Count == 0)
                 matches = shown.Where(v => v.GetType().Name == name).ToList();
             if (matches.Count <= index)
-                throw new ArgumentException("no view " + name + (index > 0 ? " " + index : "") + " on the screen");
+                throw new ArgumentException("no view " + name + (index > 0 ? " " + index : "") + (dialog != null ? " on the dialog" : " on the screen"));
             return matches[index];
         }
 
