@@ -84,18 +84,32 @@ namespace Android.Media
             IsPlaying = false;
         }
 
-        /// <summary>A resource path as a person would read it: android.resource://pkg/id as raw/name.</summary>
-        internal static string SourceName(string path)
+        /// <summary>The raw resource id of a path android.resource://pkg/id, or 0.</summary>
+        static int RawId(string path)
         {
             const string scheme = "android.resource://";
             int id;
-            if (path != null && path.StartsWith(scheme) && int.TryParse(path.Substring(path.LastIndexOf('/') + 1), out id))
-            {
-                var name = AppResources.Of(Device.App).NameOf("raw", id);
-                if (name != null)
-                    return "raw/" + name;
-            }
-            return path;
+            return path != null && path.StartsWith(scheme) && int.TryParse(path.Substring(path.LastIndexOf('/') + 1), out id) ? id : 0;
+        }
+
+        /// <summary>A resource path as a person would read it: android.resource://pkg/id as raw/name.</summary>
+        internal static string SourceName(string path)
+        {
+            var name = AppResources.Of(Device.App).NameOf("raw", RawId(path));
+            return name != null ? "raw/" + name : path;
+        }
+
+        /// <summary>Whether a path opens: a raw resource's only when the app holds its file, as in Create.</summary>
+        internal static bool Opens(Context context, string path)
+        {
+            var id = RawId(path);
+            if (id == 0)
+                return true;
+            var name = context.AppResources.NameOf("raw", id);
+            if (name == null)
+                return false;
+            using (var file = context.AppResources.OpenResource("raw", name))
+                return file != null;
         }
 
         public interface IOnPreparedListener

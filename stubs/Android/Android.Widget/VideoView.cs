@@ -1,5 +1,7 @@
 // Stand-in for the Android platform: android.widget.VideoView. Setting a video prepares it on the
-// UI thread, calls the prepared listener, then plays it if Start was asked for.
+// UI thread, calls the prepared listener, then plays it if Start was asked for. A raw resource that
+// the app does not hold can't be opened: the view shows Android's error dialog instead.
+using Android.App;
 using Android.Content;
 using Android.Media;
 using Android.Util;
@@ -42,6 +44,12 @@ namespace Android.Widget
             {
                 if (opening != opened)
                     return;
+                if (!MediaPlayer.Opens(Context, path))
+                {
+                    Device.Report("video can't play: " + source);
+                    new AlertDialog.Builder(Context).SetMessage("Can't play this video.").SetPositiveButton("OK", null).SetCancelable(false).Show();
+                    return;
+                }
                 var mp = player = new MediaPlayer("video", source);
                 if (prepared != null)
                     prepared.OnPrepared(mp);
