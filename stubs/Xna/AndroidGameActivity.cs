@@ -52,6 +52,29 @@ namespace Microsoft.Xna.Framework
             base.OnDestroy();
         }
 
+        // As MonoGame's activity does, pausing makes the game inactive and resuming active again,
+        // which raises the game's Deactivated and Activated (its OnDeactivated and OnActivated).
+        // DesktopGL's window focus sets the same flag, and has no public setter for it: reflection.
+        protected override void OnResume()
+        {
+            base.OnResume();
+            SetActive(true);
+        }
+
+        protected override void OnPause()
+        {
+            base.OnPause();
+            SetActive(false);
+        }
+
+        void SetActive(bool active)
+        {
+            if (game == null || exited)
+                return;
+            var platform = typeof(Game).GetField("Platform", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game);
+            platform.GetType().GetProperty("IsActive").SetValue(platform, active);
+        }
+
         /// <summary>The game's window, as the device shows it on the screen.</summary>
         class GameView : View
         {
