@@ -1,5 +1,5 @@
 // Stand-in for Google Play Services' mobile ads: a banner view. Loading it succeeds on the UI
-// thread; the device reports the banner and shows it on the screen.
+// thread, unless the ad network has no ads; the device reports the banner and shows it on the screen.
 using Android.Content;
 using Android.Util;
 using StandIn;
@@ -48,6 +48,8 @@ namespace Android.Gms.Ads
         {
             Loop.Post(() =>
             {
+                if (AdNetwork.Empty)
+                    return;
                 loaded = true;
                 Device.Report("ad loaded: " + AdSize + " " + AdUnitId + request);
             });

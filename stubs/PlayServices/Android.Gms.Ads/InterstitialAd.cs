@@ -1,6 +1,7 @@
 // Stand-in for Google Play Services' mobile ads: a full-page ad. Loading succeeds (on the UI
-// thread, as the real SDK calls back); showing covers the app, which pauses, and the ad is closed
-// at once, which resumes it. The device reports each step.
+// thread, as the real SDK calls back), or fails with no fill while the ad network has no ads (the
+// device reported that once, as it was emptied); showing covers the app, which pauses, and the ad
+// is closed at once, which resumes it. The device reports each step.
 using Android.Content;
 using StandIn;
 
@@ -22,6 +23,12 @@ namespace Android.Gms.Ads
         {
             Loop.Post(() =>
             {
+                if (AdNetwork.Empty)
+                {
+                    if (AdListener != null)
+                        AdListener.OnAdFailedToLoad(AdNetwork.ErrorCodeNoFill);
+                    return;
+                }
                 IsLoaded = true;
                 Device.Report("ad loaded: interstitial " + AdUnitId);
                 if (AdListener != null)
