@@ -302,6 +302,28 @@ namespace Ice.Tests
         }
 
         [Fact]
+        public void LeavingTheAppPausesTheMatchAndSavesItForTheNextStart()
+        {
+            Play();
+            // The ad before the match paused it too: the match is saved anew from nothing.
+            Device.Run(() => IceCore.SaveManager.RemoveRecentGame());
+            var stations = Read(() => IceCore.Game.Stations.Select(s => s.ID).OrderBy(id => id).ToList());
+            Device.Run(Device.Cover);
+            try
+            {
+                Assert.True(Device.WaitFor(() => Screen is ScreenPause));
+                var recent = Read(() => SaveManager.Load().LoadRecentGame());
+                Assert.Equal(stations, recent.Stations.Select(s => s.ID).OrderBy(id => id).ToList());
+            }
+            finally
+            {
+                Device.Run(Device.Uncover);
+            }
+            Tap("RESUME");
+            Assert.True(Device.WaitFor(() => Screen is ScreenGame));
+        }
+
+        [Fact]
         public void HoldingEveryStationWinsAndTheRatePromptOpensTheStore()
         {
             Play();
@@ -378,18 +400,24 @@ namespace Ice.Tests
         }
 
         [Fact]
-        public void AdsShowFromAdMobAndFromAmazonThroughTheBinding()
+        public void WithNoAdMobAdTheAdBetweenGamesIsAmazonsThroughTheBinding()
         {
-            var shown = 0;
-            Device.Run(() => IceCore.ScreenManager.ChangeScreen(new ScreenAd(() => shown++)));
-            Assert.True(Device.WaitFor(() => shown == 1));
-            Assert.Contains("ad closed: interstitial ca-app-pub-0000000000000000/0000000000", Log);
-
-            Assert.True(Device.WaitFor(() => IceCore.AdManagerAmazon.IsAdAvailable()));
-            Device.Run(() => IceCore.AdManagerAmazon.ShowInterstitialAd(() => shown++));
-            Assert.True(Device.WaitFor(() => shown == 2));
+            Device.Command("ads nofill");
+            try
+            {
+                // The AdMob ad loaded before may still show as the match starts.
+                Play();
+                Key("Escape");
+                Tap("EXIT");
+                Assert.True(Device.WaitFor(() => Screen is ScreenMain, 30));
+            }
+            finally
+            {
+                Device.Command("ads fill");
+            }
+            Assert.Equal("ad shown: Amazon interstitial YOUR_AMAZON_APP_KEY", Log.Last(line => line.StartsWith("ad shown: ")));
             Assert.Contains("ad dismissed: Amazon interstitial YOUR_AMAZON_APP_KEY", Log);
-            Assert.True(Device.WaitFor(() => Logged("ad loaded: Amazon interstitial YOUR_AMAZON_APP_KEY")), "a new ad loads");
+            Assert.True(Device.WaitFor(() => IceCore.AdManagerAmazon.IsAdAvailable()), "a new ad loads");
         }
 
         [Fact]
