@@ -148,6 +148,7 @@ namespace BarChart
 			//generate layouts
 			SetContentView(Resource.Layout.Main);
 			Thread thread = new Thread(delegate () {
+				try {
 				//retrieve info from buildbot
 				WebRequest req = WebRequest.Create(@"http://settings.example/applications/buildbot/settings.txt");
 				var html = "";
@@ -225,12 +226,14 @@ namespace BarChart
 						FindViewById<LinearLayout>(Resource.Id.linearLayoutAds).Visibility = ViewStates.Gone;
 					}
 				});
+				} catch (Exception) { }
 			});
 			thread.Start();
 		}
 		public void LoadFull()
 		{
 			Thread thread = new Thread(delegate () {
+				try {
 				string url = @"http://buildbot.example/ppsspp/index.php?m=fulllist";
 				WebRequest request = WebRequest.Create(url);
 				WebResponse response = request.GetResponse();
@@ -277,6 +280,7 @@ namespace BarChart
 					//notify that changes occured
 					listView.DeferNotifyDataSetChanged();
 				});
+				} catch (Exception) { }
 			});
 			thread.Start();
 		}
