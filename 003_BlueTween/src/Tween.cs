@@ -23,7 +23,7 @@ namespace BlueTween
 		
 		/// <summary>
 		/// Removal is deferred so that commands can remove themselves without changing the list
-		/// during the foreach.
+		/// during the loop.
 		/// </summary>
 		internal void RemoveCommand(ITweenCommand command)
 		{
@@ -38,8 +38,9 @@ namespace BlueTween
         {
 			var blocked = false;
 			var firstCommand = true;
-			foreach (var command in tweenCommands)
+			for (int i = 0; i < tweenCommands.Count; i++)
 			{
+				var command = tweenCommands[i];
 				if (command.BlocksQueue())
 				{
 					blocked = true;
