@@ -79,6 +79,8 @@ namespace CandleHDAndroid
         protected override void OnResume()
         {
             base.OnResume();
+            videoView.SetOnPreparedListener(this);
+            brenner = true;
             // Huh let's fetch it.
             var uri = Android.Net.Uri.Parse(pathBrenne);
             videoView.SetVideoURI(uri);
