@@ -219,15 +219,15 @@ namespace Ice
                 var offsetPercent = (quadMeasure.Y * scale) / 100f;
 
                 // Left
-                IceCore.ScreenManager.SpriteBatch.DrawString(quadfont, ">", (Position - new Vector2(Size * 0.8f, 0)) * IceCore.Resolution.Scale, Color,
+                IceCore.ScreenManager.SpriteBatch.DrawString(quadfont, ">", Position - new Vector2(Size * 0.8f, 0) * IceCore.Resolution.Scale, Color,
                     0, quadfont.MeasureString(">") / 2, IceCore.Resolution.Scale * scale, SpriteEffects.None, 0);
-                IceCore.ScreenManager.SpriteBatch.DrawString(quadfont, ">", (Position - new Vector2(Size * 0.8f, 0) + new Vector2(0, 6) * offsetPercent) * IceCore.Resolution.Scale, Color * 0.4f,
+                IceCore.ScreenManager.SpriteBatch.DrawString(quadfont, ">", Position + (-new Vector2(Size * 0.8f, 0) + new Vector2(0, 6) * offsetPercent) * IceCore.Resolution.Scale, Color * 0.4f,
                     0, quadfont.MeasureString(">") / 2, IceCore.Resolution.Scale * scale, SpriteEffects.None, 0);
 
                 // Right
-                IceCore.ScreenManager.SpriteBatch.DrawString(quadfont, "<", (Position + new Vector2(Size * 0.8f, 0)) * IceCore.Resolution.Scale, Color,
+                IceCore.ScreenManager.SpriteBatch.DrawString(quadfont, "<", Position + new Vector2(Size * 0.8f, 0) * IceCore.Resolution.Scale, Color,
                     0, quadfont.MeasureString("<") / 2, IceCore.Resolution.Scale * scale, SpriteEffects.None, 0);
-                IceCore.ScreenManager.SpriteBatch.DrawString(quadfont, "<", (Position + new Vector2(Size * 0.8f, 0) + new Vector2(0, 6) * offsetPercent) * IceCore.Resolution.Scale, Color * 0.4f,
+                IceCore.ScreenManager.SpriteBatch.DrawString(quadfont, "<", Position + (new Vector2(Size * 0.8f, 0) + new Vector2(0, 6) * offsetPercent) * IceCore.Resolution.Scale, Color * 0.4f,
                     0, quadfont.MeasureString("<") / 2, IceCore.Resolution.Scale * scale, SpriteEffects.None, 0);
 
             }
