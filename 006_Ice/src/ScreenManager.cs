@@ -44,6 +44,10 @@ namespace Ice
             // overlays.
             foreach (var s in screenStack)
             {
+                if (s == null)
+                {
+                    continue;
+                }
                 s.Stop();
                 s.Exit();
             }
