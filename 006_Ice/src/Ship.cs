@@ -63,10 +63,12 @@ namespace Ice
 			ID = save.ID;
 			Dead = save.Dead;
 			Health = save.Health;
-			// A save without a target leaves TargetPosition untouched, so a reused ship keeps any
+			// A save without a target clears TargetPosition, so a reused ship does not keep any
 			// value it already had.
 			if (save.HasTargetPosition)
 				TargetPosition = save.TargetPosition;
+			else
+				TargetPosition = null;
 			Position = save.Position;
 			Remove = save.Remove;
 			Rotation = save.Rotation;
@@ -174,7 +176,7 @@ namespace Ice
 		{
 			if (!Dead)
 			{
-				// mul is computed here but is never applied to the damage.
+				// mul scales the damage dealt.
 				float mul = 1f;
 				if (ship.Team.Neutral)
 				{
@@ -187,7 +189,7 @@ namespace Ice
 					mul = 1.5f;
 				}
 
-				Health -= damage;
+				Health -= damage * mul;
 				// Health at exactly zero does not kill; the ship dies only once Health drops below
 				// zero. The result is true only on the hit that kills it.
 				if (Health < 0)
