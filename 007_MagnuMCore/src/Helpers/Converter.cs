@@ -14,7 +14,7 @@ namespace MagnuM.Core.Helpers
 			bool ret_val = false;
 			if (!string.IsNullOrEmpty(value))
 			{
-				string[] nums = value.Split(new char[]{'.', ','}, StringSplitOptions.RemoveEmptyEntries);
+				string[] nums = value.Split(new char[]{'.', ','}, StringSplitOptions.None);
 				if (nums.Length > 0)
 				{
 					int number = 0;
