@@ -201,8 +201,8 @@ namespace MagnuM.Core
             {
                 if (TryParseLine(str[i], out appName, out appDesc))
                 {
-                    // Dictionary.Add throws on a key that repeats in the file.
-                    stringsResouce.Add(appName, appDesc);
+                    // A key that repeats in the file keeps its last value.
+                    stringsResouce[appName] = appDesc;
                 }
             }            
 
