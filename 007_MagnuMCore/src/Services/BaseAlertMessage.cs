@@ -57,18 +57,19 @@ namespace MagnuM.Core.Services
 			if (m_cancelationTokenSource != null) {
 				m_cancelationTokenSource.Cancel ();
 			}
-			m_cancelationTokenSource = new CancellationTokenSource ();
+			var cancelationTokenSource = new CancellationTokenSource ();
+			m_cancelationTokenSource = cancelationTokenSource;
 			try 
 			{
 				// TotalMilliseconds is cast to int, so a 2.5-second TimeSpan waits 2500 ms.
-				await Task.Delay ((int)m_timeToHide.TotalMilliseconds, m_cancelationTokenSource.Token);
+				await Task.Delay ((int)m_timeToHide.TotalMilliseconds, cancelationTokenSource.Token);
 			}
 			catch 
 			{   
 			}
 			// The cancellation exception is swallowed above, and this check keeps a cancelled
 			// timer from hiding the alert.
-			if (!m_cancelationTokenSource.IsCancellationRequested) {
+			if (!cancelationTokenSource.IsCancellationRequested) {
 				Hide (animated: true);
 			}            
 		}
