@@ -16,6 +16,7 @@ namespace MagnuM.Core.Services
 		#region -----  Fields  -----
 		
 		IBridgeToCar m_bridgeToCar;
+		Car m_subscribedCar;
 
 		#endregion
 
@@ -160,15 +161,17 @@ namespace MagnuM.Core.Services
 			
 			car.ConnectionStateChanged += OnCarConnectionStateChanged;
 			car.CarStateChanged += OnCarStateChanged;
+			m_subscribedCar = car;
 		}
 
 		private void UnsubscribeFromCar()
 		{
-			if (Car == null)
+			if (m_subscribedCar == null)
 				return;
 			
-			Car.ConnectionStateChanged -= OnCarConnectionStateChanged;
-			Car.CarStateChanged -= OnCarStateChanged;
+			m_subscribedCar.ConnectionStateChanged -= OnCarConnectionStateChanged;
+			m_subscribedCar.CarStateChanged -= OnCarStateChanged;
+			m_subscribedCar = null;
 		}
 
 		private void OnCarConnectionStateChanged(Car car)
