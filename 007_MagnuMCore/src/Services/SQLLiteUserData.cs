@@ -36,12 +36,13 @@ namespace MagnuM.Core.Services
             }
 
 			// When the old loader returns cars, they replace the database contents and the old
-			// data is deleted. App settings start from defaults, and nothing is written until
-			// Save.
+			// data is deleted. App settings start from defaults, and the migrated data is saved
+			// before the old data is deleted.
 			_cars = oldUserDataLoader.LoadCars ();
 			if (_cars != null && _cars.Count > 0) {				
-				oldUserDataLoader.DeleteOldData ();
 				_appSettings = new AppSettings ();
+				Save ();
+				oldUserDataLoader.DeleteOldData ();
 			} else {
 				Load ();
 			}
