@@ -110,7 +110,7 @@ namespace MagnuM.UI.Droid
             {
                 // One slot for the header type plus every sub-adapter's types, matching the
                 // offsets used in GetItemViewType.
-                return (!m_ShowSection ? 0 : 1) + this.sections.Values.Sum(adapter => adapter.ViewTypeCount);
+                return 1 + this.sections.Values.Sum(adapter => adapter.ViewTypeCount);
             }
         }
 
