@@ -53,7 +53,7 @@ namespace MagnuM.UI.Droid
 	        }
 	        else if (hint is CloseWaitingAnimationPresentationHint)
 			{
-				var activity = (Activity as CarsView);
+				var activity = (Activity as CarsView) ?? _carsView;
 				if (activity != null)
 				{
 					activity.StopConnectionAnimation();
