@@ -82,9 +82,7 @@ namespace MagnuM.UI.Droid
 		private void Initialize ()
 		{
 			// The map may not be ready yet; then nothing is centred until the next start.
-			if (this._mapFragment.Map == null) {
-				return;
-			}
+			if (this._mapFragment.Map != null) {
 
 			LatLng latLng = null;
 			if (this.IsCarCoordinatesValid) {
@@ -107,6 +105,7 @@ namespace MagnuM.UI.Droid
 			}
 
 			this._mapFragment.Map.MyLocationEnabled = true;
+			}
 
 			this.UpdateCarMarker ();
 
