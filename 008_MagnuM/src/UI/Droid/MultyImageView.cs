@@ -54,10 +54,9 @@ namespace MagnuM.UI.Droid
 				m_timer.AutoReset = true;
 			}
 				
-			// AnimationDuration is in seconds, so 1.5 gives 1500 ms. A zero duration multiplies
-			// the previous interval by ten instead, so the first start goes from the default 100
-			// ms to 1000 ms, and each later start grows it again.
-			m_timer.Interval = AnimationDuration != 0 ? AnimationDuration * 1000 : m_timer.Interval * 10;
+			// AnimationDuration is in seconds, so 1.5 gives 1500 ms. A zero duration gives
+			// 1000 ms on every start.
+			m_timer.Interval = AnimationDuration != 0 ? AnimationDuration * 1000 : 1000;
 
 			// Shows the first frame at once rather than after one interval.
 			OnTimerElapsed (m_timer, null);
