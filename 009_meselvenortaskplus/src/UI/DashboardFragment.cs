@@ -12,7 +12,7 @@ namespace me.selvenor.taskplus.UI
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {           
             // Inflate our layout using the provided LayoutInflater
-            var view = inflater.Inflate(Resource.Layout.fragment_dashboard, container);
+            var view = inflater.Inflate(Resource.Layout.fragment_dashboard, container, false);
 
             var taskBtn = view.FindViewById<Button>(Resource.Id.TaskMapButton);
             // Each button opens one screen with a fresh intent and no extras.
