@@ -13,8 +13,8 @@ namespace me.selvenor.taskplus.UI.fragments
         {
             mInflater = inflater;
 
-            // attachToRoot defaults to true here, so the returned view is the container.
-            _mRootView =  (ViewGroup)inflater.Inflate(Resource.Layout.whatson, container);
+            // attachToRoot is false here, so the returned view is the inflated layout root.
+            _mRootView =  (ViewGroup)inflater.Inflate(Resource.Layout.whatson, container, false);
 
             return _mRootView;
         }
