@@ -104,6 +104,9 @@ namespace me.selvenor.taskplus.UI.phone
         protected override void OnActivityResult(int requestCode, Android.App.Result resultCode, Android.Content.Intent data)
         {
             base.OnActivityResult(requestCode, resultCode, data);
+            if (resultCode != Android.App.Result.Ok || _file == null) {
+                return;
+            }
 
             // Make it available in the gallery
             Intent mediaScanIntent = new Intent(Intent.ActionMediaScannerScanFile);
