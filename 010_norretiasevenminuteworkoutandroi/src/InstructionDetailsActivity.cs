@@ -49,7 +49,7 @@ namespace norretia.sevenminuteworkout.android
             webView.Settings.SetPluginState(WebSettings.PluginState.On);
             // If the "clip" extra is missing, Format inserts an empty string and the embed URL has
             // no id.
-            webView.LoadData(string.Format(youtubeUrl, clip), "text/html", "utf-8");
+            webView.LoadDataWithBaseURL(null, string.Format(youtubeUrl, clip), "text/html", "utf-8", null);
         }
 
         protected override void OnStart ()

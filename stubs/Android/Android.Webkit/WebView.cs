@@ -87,6 +87,13 @@ namespace Android.Webkit
             notAvailable = false;
         }
 
+        /// <summary>A page given as text under a base address (about:blank when none): shown as that address.</summary>
+        public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl)
+        {
+            Url = baseUrl ?? "about:blank";
+            notAvailable = false;
+        }
+
         protected internal override string DescribeState()
         {
             var height = LayoutParameters != null && LayoutParameters.Height >= 0 ? ", height " + LayoutParameters.Height + "px" : "";
