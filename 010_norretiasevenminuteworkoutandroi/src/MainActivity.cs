@@ -69,6 +69,8 @@ namespace norretia.sevenminuteworkout.android
 			//Schedule local notifications
 			Intent myIntent = new Intent (this, typeof(AlarmReceiver));
 			myIntent.PutExtra ("isNagScreen", true);
+			// A distinct action keeps this pending intent apart from other reminders sent to the same receiver.
+			myIntent.SetAction ("norretia.sevenminuteworkout.android.NAG_REMINDER");
 			// Request code 0 with UpdateCurrent reuses one pending intent, so each launch replaces
 			// the reminder instead of stacking new ones.
 			PendingIntent pendingintent = PendingIntent.GetBroadcast (this, 0, myIntent, PendingIntentFlags.UpdateCurrent);

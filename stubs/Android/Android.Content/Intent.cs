@@ -40,6 +40,12 @@ namespace Android.Content
 
         public string Action { get; set; }
 
+        public Intent SetAction(string action)
+        {
+            Action = action;
+            return this;
+        }
+
         public Android.Net.Uri Data { get; set; }
 
         public Bundle Extras
