@@ -235,8 +235,9 @@ namespace QuaviNo.Core
         }
 
         /// <summary>
-        /// The defaults set here are overwritten by ReadCalibration, whose own defaults are false
-        /// and 0. The checks that follow repair those values on the first run.
+        /// The defaults set here are overwritten by ReadCalibration, whose own defaults are mostly
+        /// false and 0, while the first-measurement flags default to true. The checks that follow
+        /// repair those values on the first run.
         /// </summary>
         static Calibration()
         {
@@ -311,9 +312,9 @@ namespace QuaviNo.Core
             Zoom = prefs.GetInt("Zoom", 0);
             RefObjType = prefs.GetInt("RefObjType", 0);
 
-            FirstWallMeas = prefs.GetBoolean("FirstWallMeas", false);
-            FirstPlaneMeas = prefs.GetBoolean("FirstPlaneMeas", false);
-            FirstGroundMeas = prefs.GetBoolean("FirstGroundMeas", false);
+            FirstWallMeas = prefs.GetBoolean("FirstWallMeas", true);
+            FirstPlaneMeas = prefs.GetBoolean("FirstPlaneMeas", true);
+            FirstGroundMeas = prefs.GetBoolean("FirstGroundMeas", true);
         }
 
         /// <summary>
