@@ -21,7 +21,7 @@ namespace QuaviNo.Core {
         private double d_angleZ;
         private double d_focus;
         private double d_refheight;
-        private static string _sUnit;
+        private string _sUnit;
         private string s_imagename;
         private string s_notes;
         private Point p_plane1;
