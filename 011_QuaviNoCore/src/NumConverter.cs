@@ -10,7 +10,7 @@ namespace QuaviNo.Core
 			// gives 12.35.
 			var size = Math.Truncate(value).ToString().Length;
 			if (size > digits) value = Math.Round(value, digits);
-			var dec = digits - size;
+			var dec = Math.Max(0, digits - size);
 			return Math.Round(value, dec);
 		}
 	}
