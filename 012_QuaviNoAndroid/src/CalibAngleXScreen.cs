@@ -95,6 +95,7 @@ namespace QuaviNoAndroid
 			VolumeControlStream = Android.Media.Stream.Music;
 			audioMan = GetSystemService(Context.AudioService) as AudioManager;
 			i_musicvol = audioMan.GetStreamVolume(Android.Media.Stream.Music);
+			if (bundle != null) i_musicvol = bundle.GetInt ("musicvol", i_musicvol);
 			if(Calibration.Mute)
 				audioMan.SetStreamVolume(Android.Media.Stream.Music, 0, default(VolumeNotificationFlags));
 
@@ -152,6 +153,7 @@ namespace QuaviNoAndroid
 			UnregisterSensors ();
 
 			outState.PutString ("running", "yes");
+			outState.PutInt ("musicvol", i_musicvol);
 			base.OnSaveInstanceState (outState);
 		}
 
@@ -212,6 +214,12 @@ namespace QuaviNoAndroid
 		protected override void OnResume ()
 		{
 			base.OnResume ();
+			if (_camera == null) {
+				OpenCamera ();
+			}
+			if (_sensorManager == null) {
+				initListeners ();
+			}
 		}
 
 		protected override void OnPause ()
