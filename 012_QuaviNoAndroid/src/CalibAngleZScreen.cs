@@ -65,9 +65,7 @@ namespace QuaviNoAndroid
 		{
 			RequestWindowFeature (WindowFeatures.NoTitle);
 			base.OnCreate (bundle);
-			if (bundle == null) {
-				so_deviceorientation = this.SetToDeviceDefaultOrientation ();
-			}
+			so_deviceorientation = this.SetToDeviceDefaultOrientation ();
 			_textureView = new TextureView (this);
 			_textureView.SurfaceTextureListener = this;
 			LayoutInflater inflater = LayoutInflater.From (this);
@@ -75,7 +73,7 @@ namespace QuaviNoAndroid
 			View overlay = inflater.Inflate (Resource.Layout.MeasureLayout, null);
 			SetContentView (_textureView);
 			// Taken before the view is laid out, so both values are normally 0 here;
-			// CenterSurfaceTexture then works from these numbers unless they are set again.
+			// OnSurfaceTextureAvailable sets them again before CenterSurfaceTexture runs.
 			i_layoutwidth = _textureView.Width;
 			i_layoutheight = _textureView.Height;
 			AddContentView (overlay, new ViewGroup.LayoutParams (ViewGroup.LayoutParams.FillParent, ViewGroup.LayoutParams.FillParent));
@@ -177,7 +175,7 @@ namespace QuaviNoAndroid
 			// mPreviewSize.
 			if (_camera == null) {
 				OpenCamera ();
-				CameraPreview (st_surfacetexture);
+				if (st_surfacetexture != null) CameraPreview (st_surfacetexture);
 			}
 
 			if (_sensorManager == null) {
@@ -352,6 +350,8 @@ namespace QuaviNoAndroid
 
 				//selects a supported size that matches our own preferred aspect ratio and size
 				mPreviewSize = GetOptimalCameraSize(mSupportedPreviewSizes, w);
+				i_layoutwidth = w;
+				i_layoutheight = h;
 				CenterSurfaceTexture(_textureView);
 				st_surfacetexture = surface;
 				CameraPreview (st_surfacetexture);
@@ -365,6 +365,7 @@ namespace QuaviNoAndroid
 		//When the SurfaceTexture is destroyed, stop the preview and release the camera.
 		public bool OnSurfaceTextureDestroyed (SurfaceTexture surface)
 		{
+			st_surfacetexture = null;
 			if (_camera != null) {
 				_camera.StopPreview ();
 				_camera.Release ();
