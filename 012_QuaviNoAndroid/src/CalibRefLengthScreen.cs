@@ -139,9 +139,16 @@ namespace QuaviNoAndroid
                     Number num;
 				    // Parse reads the longest valid prefix and throws on text with no leading
 				    // number.
-				    num = n.Parse(text);
+				    try
+				    {
+				        num = n.Parse(text);
 
-					Calibration.RefDistance = num.DoubleValue();
+					    Calibration.RefDistance = num.DoubleValue();
+				    }
+				    catch (ParseException)
+				    {
+				        Calibration.RefDistance = 0;
+				    }
                       
 				}
                     
