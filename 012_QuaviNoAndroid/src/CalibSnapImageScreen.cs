@@ -74,17 +74,14 @@ namespace QuaviNoAndroid
             RequestWindowFeature (WindowFeatures.NoTitle);
 		    base.OnCreate (bundle);
 
-		    // The orientation is fixed only on a first start. On a recreated activity the field
-		    // keeps its default value.
-		    if (bundle == null)
-		    {
-			    so_deviceorientation = SetToDeviceDefaultOrientation();
-		    }
+		    // The orientation is fixed on every start, so a recreated activity gets the same value.
+		    so_deviceorientation = SetToDeviceDefaultOrientation();
 
 			// Get music volume
             VolumeControlStream = Android.Media.Stream.Music;		
 			audioMan = (AudioManager)GetSystemService(Context.AudioService);
 			i_musicvol = audioMan.GetStreamVolume(Android.Media.Stream.Music);
+			if (bundle != null) i_musicvol = bundle.GetInt("musicvol", i_musicvol);
 
 			// Mute music
             if (Calibration.Mute == true)	audioMan.SetStreamVolume(Android.Media.Stream.Music, 0, 0);
@@ -153,6 +150,7 @@ namespace QuaviNoAndroid
             CloseCamera();
 			UnregisterSensors();
 			outState.PutString ("running", "yes");
+			outState.PutInt ("musicvol", i_musicvol);
 			base.OnSaveInstanceState (outState);
 		}
 
@@ -193,11 +191,11 @@ namespace QuaviNoAndroid
 		protected override void OnResume()
 		{
 		    // After OnSaveInstanceState closed the camera, resume reopens it and restarts the
-		    // preview on the stored surface.
+		    // preview on the stored surface while that surface still exists.
 		    if (_camera == null)
 		    {
 			    OpenCamera();
-			    CameraPreview(st_surfacetexture);
+			    if (st_surfacetexture != null) CameraPreview(st_surfacetexture);
 		    }
             
 		    if (_sensorManager == null)
@@ -437,6 +435,8 @@ namespace QuaviNoAndroid
 
                 // Select correct Preview size
 			    mPreviewSize = GetOptimalCameraSize(mSupportedPreviewSizes, w);
+			    i_layoutwidth = w;
+			    i_layoutheight = h;
                 
 				CenterSurfaceTexture(_textureView);
 				st_surfacetexture = surface;
@@ -470,6 +470,11 @@ namespace QuaviNoAndroid
                         cp.FlashMode = "off";
                     }
                 }
+
+                // Apply the settings and rebuild the preview on top of them
+                _camera.StopPreview();
+                _camera.SetParameters(cp);
+                CameraPreview(st_surfacetexture);
 			}
 			catch (Java.IO.IOException ex)
 			{
@@ -480,6 +485,7 @@ namespace QuaviNoAndroid
         // When texture view dissappears
 		public bool OnSurfaceTextureDestroyed(SurfaceTexture surface)
 		{
+			st_surfacetexture = null;
 			if(_camera != null)
 			{
 				_camera.StopPreview();
