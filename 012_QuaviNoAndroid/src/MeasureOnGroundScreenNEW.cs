@@ -606,12 +606,10 @@ namespace QuaviNoAndroid
                       m_current = new Measurement();
                       m_current.Geometry = mg_currgeom;
                       i_pointcnt = 0;
-                      // The measurement receives the same d_normal array and p_refpoint object the
-                      // screen keeps. Code below that assigns their elements in place changes the
-                      // plane of measurements already taken; the wall branch swaps d_normal for a
-                      // new array and leaves earlier ones alone.
-                      m_current.Normal = d_normal;
-                      m_current.Plane = p_refpoint;
+                      // The measurement receives its own copies of d_normal and p_refpoint, so
+                      // later changes to the screen's plane leave measurements already taken alone.
+                      m_current.Normal = (double[])d_normal.Clone();
+                      m_current.Plane = new QuaviNo.Core.Point { X = p_refpoint.X, Y = p_refpoint.Y, Z = p_refpoint.Z };
                       mi_measurement.Measurements.Add(m_current);
                       UIPolyLine pl_measurement = new UIPolyLine(this,myView,mi_measurement,mi_measurement.Measurements[mi_measurement.Measurements.Count-1],d_xoff,d_yoff,Resources.DisplayMetrics);
                       pl_measurement.m_GestureDetector.DoubleTap += delegate(object sender, GestureDetector.DoubleTapEventArgs dtev){MeasurementDetails(pl_measurement.Measurement);};
