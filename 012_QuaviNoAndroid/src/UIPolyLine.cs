@@ -228,6 +228,7 @@ private readonly ScaleGestureDetector _scaleDetector;
             } else {   //we must be deleted!
                 ((ViewGroup)v_parent).RemoveView(this);
                 this.Dispose();
+                return;
             }
 			//must use software rendering to get rotated text on path
 			SetLayerType (LayerTypes.Software, null);
