@@ -118,6 +118,8 @@ namespace TheBlueNilePuzzleAndroid
 			// resume the ad.
 			if (adView != null) { adView.Resume(); }
 
+			if (swordPlayer != null) { swordPlayer.Release (); }
+			if (winnerPlayer != null) { winnerPlayer.Release (); }
 			swordPlayer = MediaPlayer.Create (this, Resource.Raw.sword);
 			winnerPlayer = MediaPlayer.Create (this, Resource.Raw.winner);
 
