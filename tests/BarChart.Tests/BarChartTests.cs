@@ -64,6 +64,18 @@ namespace BarChart.Tests
         }
 
         [Fact]
+        public void WithNoServerTheListStaysLoadingAndTheAppRuns()
+        {
+            server = new BuildListServer(data, 0);
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", server.Port);
+            server.Dispose();
+            Device.DataRoot = Path.Combine(Path.GetTempPath(), "barchart-tests");
+            Device.Start(typeof(Activity1));
+            System.Threading.Thread.Sleep(1000);
+            Assert.Contains("TextView #loadingText \"Loading...\"", Device.Screen());
+        }
+
+        [Fact]
         public void ANoadsSettingHidesTheAdArea()
         {
             Launch("news\nnoads");
