@@ -42,5 +42,17 @@ namespace CandleHDAndroid.Tests
             Device.Command("tap ClickMeButton");
             Assert.Equal(new[] { "video plays: raw/Loop (looping)" }, Device.TakeLog());
         }
+
+        [Fact]
+        public void BackInTheAppTheCandleBurnsAndTheButtonBlowsItOut()
+        {
+            Device.Command("tap ClickMeButton");
+            Device.Run(Device.Cover);
+            Device.TakeLog();
+            Device.Run(Device.Uncover);
+            Assert.Equal(new[] { "video plays: raw/Loop (looping)" }, Device.TakeLog());
+            Device.Command("tap ClickMeButton");
+            Assert.Equal(new[] { "video plays: raw/CandleSlukker (once)" }, Device.TakeLog());
+        }
     }
 }
