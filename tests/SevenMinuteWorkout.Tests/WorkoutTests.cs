@@ -229,6 +229,18 @@ namespace SevenMinuteWorkout.Tests
         }
 
         [Fact]
+        public void TomorrowsReminderStaysWhenTheAppIsOpenedAgain()
+        {
+            Launch();
+            RunWorkout();
+            Device.Command("tap next_button");
+            Launch();
+            Device.TakeLog();
+            Device.Command("alarm");
+            Assert.Contains("notification: The 7 Minute Workout: It's time for your workout! (sound content://settings/system/notification_sound)", Device.TakeLog());
+        }
+
+        [Fact]
         public void S5_TheWeeklyReminderNotifiesAndItsTapOpensTheApp()
         {
             Launch();
