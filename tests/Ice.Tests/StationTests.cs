@@ -50,5 +50,23 @@ namespace Ice.Tests
             Assert.Equal(Station.MaxHealth - 30 + 3f, target.Health);
             Assert.Equal(defender, target.Team);
         }
+
+        [Fact]
+        public void ANeutralShipHitsTheShipsOfATeamWithMoreStationsHarder()
+        {
+            var game = World.New();
+            var neutral = World.Team(game, new TeamControllerNeutral());
+            neutral.Neutral = true;
+            var defender = World.Team(game, new TeamControllerAI());
+            var home = World.Station(game, defender, 0, 0);
+            World.Station(game, defender, 500, 0);
+            var attacker = World.Ship(game, neutral, null, 100, 0);
+            var target = World.Ship(game, defender, home, 50, 0);
+            World.PreUpdate(game);
+
+            var health = target.Health;
+            Assert.False(target.DoDamage(attacker, 1));
+            Assert.Equal(health - 2.5f, target.Health);
+        }
     }
 }
