@@ -69,5 +69,14 @@ namespace MagnuM.Core.Tests
 
             Assert.Equal("Old", Open().Cars[0].CarName);
         }
+
+        [Fact]
+        public void ImportedCarsAreKeptWithoutASave()
+        {
+            Core.OldCars.Cars.Add(new CarInfo { CarName = "Old", IMEI = "7", SecretKey = "C" });
+            Open();
+
+            Assert.Equal(new[] { "Old" }, Open().Cars.ConvertAll(c => c.CarName));
+        }
     }
 }
