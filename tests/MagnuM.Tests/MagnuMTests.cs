@@ -161,6 +161,21 @@ namespace MagnuM.Tests
         }
 
         [Fact]
+        public void AConnectionErrorClosesTheConnectingAnimation()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Constants.MagnuM8_Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            Device.Start(typeof(CarsView));
+            AddCar("Mine", "1001");
+            Device.TakeLog();
+            Do("item carsListView 0", "tap 1", "tap 2", "tap 3", "tap 4");
+            Assert.True(Device.WaitFor(() => Device.Log.Contains("toast: No connection to the server") && Device.Current.GetType() == typeof(CarsView)));
+            Assert.True(Shows("RelativeLayout #connectLayout (invisible)"));
+        }
+
+        [Fact]
         public void TheDemoCarConnectsWithoutTheNetwork()
         {
             Device.Start(typeof(CarsView));
