@@ -83,12 +83,8 @@ namespace QuaviNoAndroid
         {
             RequestWindowFeature(WindowFeatures.NoTitle);
             base.OnCreate (bundle);
-		    // Orientation is fixed only on a fresh start; after a restore so_deviceorientation
-		    // keeps its default, and CameraPreview then matches none of its rotation cases.
-		    if (bundle == null)
-		    {
-				so_deviceorientation = SetToDeviceDefaultOrientation ();
-		    } 
+		    // The orientation is fixed on every start, so a recreated activity gets the same value.
+			so_deviceorientation = SetToDeviceDefaultOrientation ();
             // A missing extra gives 0, which still passes the check below, so _measurement is then
             // looked up with ID 0.
             int id = this.Intent.GetIntExtra("MeasurementID", 0);
@@ -99,6 +95,7 @@ namespace QuaviNoAndroid
             _player = MediaPlayer.Create (this, Resource.Raw.photoclick);
             audioMan = (AudioManager) GetSystemService (Context.AudioService);
 			i_musicvol = audioMan.GetStreamVolume(Stream.Music);
+			if (bundle != null) i_musicvol = bundle.GetInt("musicvol", i_musicvol);
 			// The music stream is muted so the click sound stays silent; CleanUp restores the
 			// volume read just above.
 			if (Calibration.Mute)
@@ -112,7 +109,7 @@ namespace QuaviNoAndroid
             // so the buttons draw on top of the preview.
             SetContentView (_textureView);
             // These reads run before the first layout pass, so they may still be 0;
-            // CenterSurfaceTexture uses them as the target area.
+            // OnSurfaceTextureAvailable sets them again before CenterSurfaceTexture runs.
             i_layoutwidth = _textureView.Width;
             i_layoutheight = _textureView.Height;
 		    AddContentView (vi, new ViewGroup.LayoutParams(ViewGroup.LayoutParams.FillParent, ViewGroup.LayoutParams.FillParent));            
@@ -152,6 +149,7 @@ namespace QuaviNoAndroid
 			this.CloseCamera ();			
 			UnregisterSensors ();
 			outState.PutString ("running", "yes");
+			outState.PutInt ("musicvol", i_musicvol);
 			base.OnSaveInstanceState (outState);			
 		}	
 
@@ -209,7 +207,7 @@ namespace QuaviNoAndroid
 				OpenCamera ();
 				// On a first start st_surfacetexture and mPreviewSize are still null here; they
 				// are only set once the surface becomes available.
-				CameraPreview (st_surfacetexture);
+				if (st_surfacetexture != null) CameraPreview (st_surfacetexture);
 			}				
 			// Setting it to null makes the next check always true, so every resume registers the
 			// listeners again, including the first resume right after OnCreate already registered
@@ -357,6 +355,8 @@ namespace QuaviNoAndroid
                 mSupportedPreviewSizes = parameters.SupportedPreviewSizes;
 			    // The view width serves as the target height for the preview size.
 			    mPreviewSize = GetOptimalCameraSize(mSupportedPreviewSizes, w);			    
+			    i_layoutwidth = w;
+			    i_layoutheight = h;
 			    CenterSurfaceTexture(_textureView);			
 				st_surfacetexture = surface;
                 CameraPreview(st_surfacetexture);
@@ -406,6 +406,7 @@ namespace QuaviNoAndroid
         /// </summary>
         public bool OnSurfaceTextureDestroyed(SurfaceTexture surface)
         {
+		    st_surfacetexture = null;
 		    if (_camera != null) {
 			    _camera.StopPreview ();
 			    _camera.Release ();
