@@ -322,6 +322,21 @@ namespace QuaviNoAndroid.Tests
         }
 
         [Fact]
+        public void AMeasurementKeepsItsPlaneWhenGroundIsPickedAgain()
+        {
+            var screen = Snap();
+            Do("menu menuitemPlane");
+            Point(360, 1000);
+            Point(360, 900);
+            Do("menu menuitemLength");
+            Point(360, 900);
+            Point(360, 700);
+            var plane = screen.mi_measurement.Measurements.Single().Plane.Y;
+            Do("tap mdf_btnOk", "menu menuitemWallImage");
+            Assert.Equal(plane, screen.mi_measurement.Measurements.Single().Plane.Y);
+        }
+
+        [Fact]
         public void TheCalibrationPhotoWaitsForTheLevelAndSteadyPhone()
         {
             Device.Start(typeof(CalibSnapImageScreen));
@@ -342,7 +357,7 @@ namespace QuaviNoAndroid.Tests
             Assert.DoesNotContain(Device.Log, l => l.StartsWith("camera takes a picture"));
             Hold(Math.PI / 2);
             Assert.True(Device.WaitFor(() => Device.Current is CalibFScreen));
-            Assert.Contains("camera takes a picture 2592x1944", Device.Log);
+            Assert.Contains("camera takes a picture 1280x960", Device.Log);
         }
 
         [Fact]
@@ -355,6 +370,14 @@ namespace QuaviNoAndroid.Tests
             Assert.Contains("toast: Enter the length of the reference object first.", Device.Log);
             Do("type txtLH 0,35");
             Assert.Equal(0.35, Calibration.RefDistance, 6);
+        }
+
+        [Fact]
+        public void ATypedLengthWithNoNumberIsNoLength()
+        {
+            Device.Start(typeof(CalibRefLengthScreen));
+            Do("item spRefObject 2", "type txtLH .");
+            Assert.Equal(0, Calibration.RefDistance);
         }
     }
 }
