@@ -120,6 +120,14 @@ namespace QuaviNoCore.Tests
         }
 
         [Fact]
+        public void EachPhotoKeepsItsOwnUnit()
+        {
+            var metres = new MeasurementImage { RefUnit = "m" };
+            new MeasurementImage { RefUnit = "ft" };
+            Assert.Equal("m", metres.RefUnit);
+        }
+
+        [Fact]
         public void MeasurementsAreSavedToTheXmlStoreAndReadBack()
         {
             var line = OnGround((500, 500), (500, 600));
