@@ -68,8 +68,8 @@ namespace BarChart
 				var view = convertView;
 				if (view == null)
 					view = Context.LayoutInflater.Inflate(Resource.Layout.list, null);
-				var chowmain = view.FindViewById<TextView>(Resource.Id.revision_number);
-				chowmain.Text = Lst[position].Revision;
+				var revisionNumber = view.FindViewById<TextView>(Resource.Id.revision_number);
+				revisionNumber.Text = Lst[position].Revision;
 				var date = view.FindViewById<TextView>(Resource.Id.date);
 				date.Text = Lst[position].Time;
 				var author = view.FindViewById<TextView>(Resource.Id.author);
@@ -80,7 +80,7 @@ namespace BarChart
 				var spinner = view.FindViewById<ProgressBar>(Resource.Id.progressBar1);
 				var buttonMore = view.FindViewById<Button>(Resource.Id.buttonMore);
 				var layoutInfo = view.FindViewById<LinearLayout>(Resource.Id.layoutInfo);
-				chowmain.Visibility = ViewStates.Visible;
+				revisionNumber.Visibility = ViewStates.Visible;
 				date.Visibility = ViewStates.Visible;
 				author.Visibility = ViewStates.Visible;
 				buttonInfo.Visibility = ViewStates.Visible;
@@ -90,7 +90,7 @@ namespace BarChart
 				if(Lst[position].Revision == "")
 				{
 					layoutInfo.Visibility = ViewStates.Gone;
-					chowmain.Visibility = ViewStates.Gone;
+					revisionNumber.Visibility = ViewStates.Gone;
 					date.Visibility = ViewStates.Gone;
 					author.Visibility = ViewStates.Gone;
 					buttonInfo.Visibility = ViewStates.Gone;
