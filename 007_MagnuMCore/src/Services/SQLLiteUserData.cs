@@ -96,8 +96,7 @@ namespace MagnuM.Core.Services
 		/// </summary>
 		public void Load ()
 		{
-			List<CarInfo> xx = _connection.Table<CarInfo> ().ToList ();
-			_cars = xx;
+			_cars = _connection.Table<CarInfo> ().ToList ();
 
 			CarInfo.Sort (_cars);
 

@@ -107,8 +107,7 @@ namespace MagnuM.UI.Droid
         public override void OnBackPressed()
         {
             // Back is treated as logout instead of finishing the activity.
-            var commandObser = ViewModel.LogOutCommand as Cirrious.MvvmCross.ViewModels.IMvxCommand;
-            commandObser.Execute();            
+            ViewModel.LogOutCommand.Execute();
         }
 
         protected override void OnCreate(Bundle bundle)
