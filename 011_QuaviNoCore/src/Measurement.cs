@@ -280,15 +280,15 @@ namespace QuaviNo.Core
             // formula below works with corrected tilt angles in radians.
             d_anglex = mi_measurement.AngleX - Calibration.AngleXOffset;
             d_anglez = mi_measurement.AngleZ - Calibration.AngleZOffset;
-            d_cosx = Math.Cos((double)d_anglex);
-            d_cosz = Math.Cos((double)d_anglez);
-            d_sinx = Math.Sin((double)d_anglex);
-            d_sinz = Math.Sin((double)d_anglez);
+            d_cosx = Math.Cos(d_anglex);
+            d_cosz = Math.Cos(d_anglez);
+            d_sinx = Math.Sin(d_anglex);
+            d_sinz = Math.Sin(d_anglez);
             d_focus = mi_measurement.Focus;
 
             // the point in screen coordinates (relative to the center)
-            d_x = ((double)Points[i_pointid].GroundU - (StyleSheet.ImgWidth / (double)2 + StyleSheet.XPxOffset));
-            d_y = -1 * ((double)Points[i_pointid].GroundV - (StyleSheet.ImgHeight / (double)2 + StyleSheet.YPxOffset));
+            d_x = (Points[i_pointid].GroundU - (StyleSheet.ImgWidth / 2 + StyleSheet.XPxOffset));
+            d_y = -1 * (Points[i_pointid].GroundV - (StyleSheet.ImgHeight / 2 + StyleSheet.YPxOffset));
 
 			// Calculating the point we need
             Points[i_pointid].X = d_d4 * (d_x * d_cosz + d_y * d_sinz) / (d_focus * d_c * d_cosx - d_a * d_x * d_cosz + d_focus * d_b * d_sinx - d_a * d_y * d_sinz + d_b * d_x * d_cosx * d_sinz + d_c * d_y * d_cosz * d_sinx - d_c * d_x * d_sinx * d_sinz - d_b * d_y * d_cosx * d_cosz);
@@ -349,14 +349,14 @@ namespace QuaviNo.Core
             d_focus = mi_measurement.Focus;
             d_anglex = mi_measurement.AngleX - Calibration.AngleXOffset;
             d_anglez = mi_measurement.AngleZ - Calibration.AngleZOffset;
-            d_cosx = Math.Cos((double)d_anglex);
-            d_cosz = Math.Cos((double)d_anglez);
-            d_sinx = Math.Sin((double)d_anglex);
-            d_sinz = Math.Sin((double)d_anglez);
+            d_cosx = Math.Cos(d_anglex);
+            d_cosz = Math.Cos(d_anglez);
+            d_sinx = Math.Sin(d_anglex);
+            d_sinz = Math.Sin(d_anglez);
 
 			// Imagecenter variables:
-            d_x = ((double)Points[i_pointid].GroundU - (StyleSheet.ImgWidth / (double)2 + StyleSheet.XPxOffset));
-            d_y = -1 * ((double)Points[i_pointid].GroundV - (StyleSheet.ImgHeight / (double)2 + StyleSheet.YPxOffset));
+            d_x = (Points[i_pointid].GroundU - (StyleSheet.ImgWidth / 2 + StyleSheet.XPxOffset));
+            d_y = -1 * (Points[i_pointid].GroundV - (StyleSheet.ImgHeight / 2 + StyleSheet.YPxOffset));
 
             // Anchor coordinates default to the origin when there is no previous point.
             double x0 = 0, y0 = 0, z0 = 0;
@@ -419,10 +419,10 @@ namespace QuaviNo.Core
 			// screen angle at the moment of capture
 				d_anglex-=Calibration.AngleXOffset;
 				d_anglez-=Calibration.AngleZOffset;
-				double d_cosx = Math.Cos((double)d_anglex);
-				double d_cosz = Math.Cos((double)d_anglez);
-				double d_sinx = Math.Sin((double)d_anglex);
-				double d_sinz = Math.Sin((double)d_anglez);
+				double d_cosx = Math.Cos(d_anglex);
+				double d_cosz = Math.Cos(d_anglez);
+				double d_sinx = Math.Sin(d_anglex);
+				double d_sinz = Math.Sin(d_anglez);
 			
 				// loop through calculation for all points
 				for(int i_pointid = i_startpointid;i_pointid<i_measuredpoints;i_pointid++)
@@ -471,10 +471,10 @@ namespace QuaviNo.Core
 			// screen angle at the moment of capture
 				double d_anglex = mi_measurement.AngleX - Calibration.AngleXOffset;
 				double d_anglez = mi_measurement.AngleZ - Calibration.AngleZOffset;
-				double d_cosx = Math.Cos((double)d_anglex);
-				double d_cosz = Math.Cos((double)d_anglez);
-				double d_sinx = Math.Sin((double)d_anglex);
-				double d_sinz = Math.Sin((double)d_anglez);
+				double d_cosx = Math.Cos(d_anglex);
+				double d_cosz = Math.Cos(d_anglez);
+				double d_sinx = Math.Sin(d_anglex);
+				double d_sinz = Math.Sin(d_anglez);
 				double d_focus = mi_measurement.Focus;
 			
 			// loop through calculation for all points
@@ -526,10 +526,10 @@ namespace QuaviNo.Core
 			// screen angle at the moment of capture
 				d_anglex-=Calibration.AngleXOffset;
 				d_anglez-=Calibration.AngleZOffset;
-				double d_cosx = Math.Cos((double)d_anglex);
-				double d_cosz = Math.Cos((double)d_anglez);
-				double d_sinx = Math.Sin((double)d_anglex);
-				double d_sinz = Math.Sin((double)d_anglez);
+				double d_cosx = Math.Cos(d_anglex);
+				double d_cosz = Math.Cos(d_anglez);
+				double d_sinx = Math.Sin(d_anglex);
+				double d_sinz = Math.Sin(d_anglez);
 			
 			// loop through calculation for just measured points
 				for(int i_pointid = i_startpointid;i_pointid<i_measuredpoints;i_pointid++)
@@ -604,10 +604,10 @@ namespace QuaviNo.Core
 			// screen angle at the moment of capture
 				double d_anglex = mi_measurement.AngleX - Calibration.AngleXOffset;
 				double d_anglez = mi_measurement.AngleZ - Calibration.AngleZOffset;
-				double d_cosx = Math.Cos((double)d_anglex);
-				double d_cosz = Math.Cos((double)d_anglez);
-				double d_sinx = Math.Sin((double)d_anglex);
-				double d_sinz = Math.Sin((double)d_anglez);
+				double d_cosx = Math.Cos(d_anglex);
+				double d_cosz = Math.Cos(d_anglez);
+				double d_sinx = Math.Sin(d_anglex);
+				double d_sinz = Math.Sin(d_anglez);
 				double d_focus = mi_measurement.Focus;
 			
 			// loop through calculation for all points

@@ -67,7 +67,7 @@ namespace QuaviNo.Core
 
             for (int i = 0; i < i_totsize; i++)
             {
-                d_sum = d_sum + Math.Pow(((double)d_values[i] - d_mean), 2);
+                d_sum = d_sum + Math.Pow((d_values[i] - d_mean), 2);
             }
             double d_results = Math.Sqrt(d_sum / ((double)(i_totsize - 1)));
             return d_results;

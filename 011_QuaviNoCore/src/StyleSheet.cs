@@ -49,7 +49,7 @@ namespace QuaviNo.Core
 
             float widthdpi = metrics.WidthPixels / (metrics.Density * 160f);
             float heightdpi = metrics.HeightPixels / (metrics.Density * 160f);
-            float touchinch = (float)(widthdpi + heightdpi) / (float)2f;
+            float touchinch = (widthdpi + heightdpi) / 2f;
 
 
 

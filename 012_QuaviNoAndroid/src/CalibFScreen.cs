@@ -127,7 +127,7 @@ namespace QuaviNoAndroid {
 					}
 				iv_measimage.ScaleX=1.0f;
 				iv_measimage.ScaleY=1.0f;
-				for ( int i=(int)i_drawstartnr; i < ((ViewGroup)myView).ChildCount; i++ ) {
+				for ( int i=i_drawstartnr; i < ((ViewGroup)myView).ChildCount; i++ ) {
 					((ViewGroup)myView).GetChildAt(i).ScaleX=1.0f;
 					((ViewGroup)myView).GetChildAt(i).ScaleY=1.0f;
 					}
@@ -238,7 +238,7 @@ namespace QuaviNoAndroid {
 						iv_measimage.ScaleY = 10.0f;
 						// Markers are scaled around the same pivot so they stay over the image
 						// features they mark.
-						for ( int i=(int)i_drawstartnr; i < ((ViewGroup)myView).ChildCount; i++ ) {
+						for ( int i=i_drawstartnr; i < ((ViewGroup)myView).ChildCount; i++ ) {
 							((ViewGroup)myView).GetChildAt(i).PivotX = e.GetX();
 							((ViewGroup)myView).GetChildAt(i).PivotY = e.GetY();
 							((ViewGroup)myView).GetChildAt(i).ScaleX = 10.0f;
@@ -260,8 +260,8 @@ namespace QuaviNoAndroid {
 
 						// Marker position is shifted by the image view's offset inside the parent
 						// layout.
-						UICircle drawable = new UICircle (this, measpoints [0]+(double)d_xoff,measpoints [1]+(double)d_yoff, this.Resources.DisplayMetrics);
-						((ViewGroup)myView).AddView (drawable, (int)(((ViewGroup)myView).ChildCount));
+						UICircle drawable = new UICircle (this, measpoints [0]+d_xoff,measpoints [1]+d_yoff, this.Resources.DisplayMetrics);
+						((ViewGroup)myView).AddView (drawable, ((ViewGroup)myView).ChildCount);
 						drawable.SetPaint (255, 0, 255, 0, 2);
 						drawable.Invalidate ();
 
@@ -285,7 +285,7 @@ namespace QuaviNoAndroid {
 						i_calibpoint++;
 						iv_measimage.ScaleX=1.0f;
 						iv_measimage.ScaleY=1.0f;
-						for ( int i=(int)i_drawstartnr; i < ((ViewGroup)myView).ChildCount; i++ ) {
+						for ( int i=i_drawstartnr; i < ((ViewGroup)myView).ChildCount; i++ ) {
 							((ViewGroup)myView).GetChildAt(i).ScaleX=1.0f;
 							((ViewGroup)myView).GetChildAt(i).ScaleY=1.0f;
 						}

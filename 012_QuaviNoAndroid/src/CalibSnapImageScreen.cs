@@ -98,7 +98,7 @@ namespace QuaviNoAndroid
             _textureView.SurfaceTextureListener = this;
 
             // Custom view
-            LayoutInflater inflater = LayoutInflater.From(this) as LayoutInflater;
+            LayoutInflater inflater = LayoutInflater.From(this);
 			View view = inflater.Inflate(Resource.Layout.CalibRefCameraInfoLayout, null);
 
             // Display textureview

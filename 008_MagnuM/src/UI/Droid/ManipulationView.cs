@@ -675,7 +675,7 @@ namespace MagnuM.UI.Droid
 
             Color mainTextColor = visualStyle.MainTextColor.ToColor();
 
-            RelativeLayout.LayoutParams balanceFrameLayoutParams = new RelativeLayout.LayoutParams((int)(m_rootWidth), (int) (15 * m_scale));
+            RelativeLayout.LayoutParams balanceFrameLayoutParams = new RelativeLayout.LayoutParams(m_rootWidth, (int) (15 * m_scale));
             balanceFrameLayoutParams.LeftMargin = 0;
             // The balance and model texts share this row under the top indicators. Balance is
             // centred and model is right-aligned, both spanning the full width.
@@ -687,7 +687,7 @@ namespace MagnuM.UI.Droid
             m_balanceView.Gravity = GravityFlags.CenterHorizontal;
 
 
-            RelativeLayout.LayoutParams modelFrameLayoutParams = new RelativeLayout.LayoutParams((int)(m_rootWidth), (int)(15 * m_scale));
+            RelativeLayout.LayoutParams modelFrameLayoutParams = new RelativeLayout.LayoutParams(m_rootWidth, (int)(15 * m_scale));
             modelFrameLayoutParams.LeftMargin = 0;
             modelFrameLayoutParams.RightMargin = (int)(10*m_scale);
             modelFrameLayoutParams.TopMargin = (int)(height+ m_topIndicatorsStartY + 10 * m_scale);
@@ -781,7 +781,7 @@ namespace MagnuM.UI.Droid
 
             RelativeLayout.LayoutParams driverDoor2IsOpendFrameLayoutParams = new RelativeLayout.LayoutParams((int)(69 * m_scale), (int)(25 * m_scale));            
             driverDoor2IsOpendFrameLayoutParams.LeftMargin = (int)(m_carStartX + 73 * m_scale);
-            driverDoor2IsOpendFrameLayoutParams.TopMargin = (int)(m_carStartY);
+            driverDoor2IsOpendFrameLayoutParams.TopMargin = m_carStartY;
             m_driverDoor2OpenedView.LayoutParameters = driverDoor2IsOpendFrameLayoutParams;
         }
 

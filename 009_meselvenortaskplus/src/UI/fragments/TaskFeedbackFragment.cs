@@ -116,7 +116,7 @@ namespace me.selvenor.taskplus.UI.fragments
                 {
                     // Snaps user drags to a multiple of 100; setting Progress calls this method
                     // again with fromUser false.
-                    seekBar.Progress = ((int)checkedPosition) * 100;
+                    seekBar.Progress = checkedPosition * 100;
                 }
 
                 // While the finger is down, every label stays unselected.
