@@ -28,15 +28,22 @@ namespace MagnuM.Tests
 
         static MagnuMTests()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            Port = FreePort();
             Console.SetOut(RelayOut);
             var args = new[] { Port.ToString(), "1001:S3cret:1234", "1002:S3cret:1234", "1003:S3cret:1234",
                 "MODEL=M8", "BALANCE=120.5", "GPS=48.5136325,34.5959727", "PANIC=0F01020381828384858604050102030405" };
             new Thread(() => Relay.Run(args)) { IsBackground = true }.Start();
             Thread.Sleep(500);
+        }
+
+        /// <summary>A port that nothing listens on now.</summary>
+        private static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
         }
 
         public MagnuMTests()
@@ -163,10 +170,7 @@ namespace MagnuM.Tests
         [Fact]
         public void AConnectionErrorClosesTheConnectingAnimation()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            Constants.MagnuM8_Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            Constants.MagnuM8_Port = FreePort();
             Device.Start(typeof(CarsView));
             AddCar("Mine", "1001");
             Device.TakeLog();

@@ -306,23 +306,8 @@ namespace QuaviNoAndroid.Tests
             Assert.Equal("Length: " + Shown(HeightOver(800, 500)) + " m", Text("mdf_tvLength"));
         }
 
-        [Fact]
-        public void ARaisedPlaneMeasuresAtItsHeight()
-        {
-            Snap();
-            Do("menu menuitemPlane");
-            Point(360, 1000);
-            Point(360, 900);
-            Do("menu menuitemLength");
-            Point(360, 900);
-            Point(360, 700);
-            // The plane lies that much nearer the camera, so its rays meet it that much sooner.
-            var scale = (Height - HeightOver(1000, 900)) / Height;
-            Assert.Equal("Length: " + Shown(scale * (GroundDistance(700) - GroundDistance(900))) + " m", Text("mdf_tvLength"));
-        }
-
-        [Fact]
-        public void AMeasurementKeepsItsPlaneWhenGroundIsPickedAgain()
+        /// <summary>Snaps, raises the plane to the height between image rows 1000 and 900, and measures from row 900 to 700 on it.</summary>
+        static MeasureOnGroundScreenNEW MeasureOnARaisedPlane()
         {
             var screen = Snap();
             Do("menu menuitemPlane");
@@ -331,6 +316,22 @@ namespace QuaviNoAndroid.Tests
             Do("menu menuitemLength");
             Point(360, 900);
             Point(360, 700);
+            return screen;
+        }
+
+        [Fact]
+        public void ARaisedPlaneMeasuresAtItsHeight()
+        {
+            MeasureOnARaisedPlane();
+            // The plane lies that much nearer the camera, so its rays meet it that much sooner.
+            var scale = (Height - HeightOver(1000, 900)) / Height;
+            Assert.Equal("Length: " + Shown(scale * (GroundDistance(700) - GroundDistance(900))) + " m", Text("mdf_tvLength"));
+        }
+
+        [Fact]
+        public void AMeasurementKeepsItsPlaneWhenGroundIsPickedAgain()
+        {
+            var screen = MeasureOnARaisedPlane();
             var plane = screen.mi_measurement.Measurements.Single().Plane.Y;
             Do("tap mdf_btnOk", "menu menuitemWallImage");
             Assert.Equal(plane, screen.mi_measurement.Measurements.Single().Plane.Y);
