@@ -50,6 +50,7 @@ namespace CandleHDAndroid.Tests
             Device.Run(Device.Cover);
             Device.TakeLog();
             Device.Run(Device.Uncover);
+            Device.WaitIdle();
             Assert.Equal(new[] { "video plays: raw/Loop (looping)" }, Device.TakeLog());
             Device.Command("tap ClickMeButton");
             Assert.Equal(new[] { "video plays: raw/CandleSlukker (once)" }, Device.TakeLog());
