@@ -360,6 +360,7 @@ namespace QuaviNoAndroid
 			    CenterSurfaceTexture(_textureView);			
 				st_surfacetexture = surface;
                 CameraPreview(st_surfacetexture);
+                parameters = _camera.GetParameters();
                 parameters.PictureFormat = ImageFormatType.Jpeg;
 			    mSupportedPictureSizes = parameters.SupportedPictureSizes;
 				// A picture about 480 pixels high at 4:3 is asked for.
@@ -380,7 +381,7 @@ namespace QuaviNoAndroid
                 }
                 else
                 {
-                    if (parameters.SupportedFlashModes.Contains("auto"))
+                    if (parameters.SupportedFlashModes != null && parameters.SupportedFlashModes.Contains("auto"))
                     {
                         parameters.FlashMode = "auto";
                     }

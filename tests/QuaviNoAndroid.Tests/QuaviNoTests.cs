@@ -235,9 +235,27 @@ namespace QuaviNoAndroid.Tests
         {
             Do("tap ibtnSettings", "tap btnLensDistortion", "item sp_flash 0");
             Assert.Equal(0, Calibration.FlashType);
+            // The preview keeps the size chosen for the screen once the picture settings are set.
+            Assert.Contains("TextureView (camera preview 960x720)", Device.Screen());
             Device.TakeLog();
             Do("tap finishBtn");
             Assert.Contains("camera takes a picture 640x480 with flash", Device.TakeLog());
+        }
+
+        [Fact]
+        public void OnAPhoneWithNoFlashTheStoredAutoFlashTurnsOff()
+        {
+            Calibration.FlashType = 2;
+            Device.CameraHasFlash = false;
+            try
+            {
+                Do("tap ibtnSettings", "tap btnLensDistortion");
+                Assert.Contains("TextView \"Off\"", Device.Screen());
+            }
+            finally
+            {
+                Device.CameraHasFlash = true;
+            }
         }
 
         [Fact]

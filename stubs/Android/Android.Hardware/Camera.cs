@@ -163,7 +163,7 @@ namespace Android.Hardware
             public IList<Size> SupportedPreviewSizes { get; } = new List<Size> { new Size(1280, 720), new Size(960, 720), new Size(640, 480), new Size(320, 240) };
             public IList<Size> SupportedPictureSizes { get; } = new List<Size> { new Size(2592, 1944), new Size(1280, 960), new Size(640, 480) };
             public IList<string> SupportedFocusModes { get; } = new List<string> { "auto", "fixed", "infinity" };
-            public IList<string> SupportedFlashModes { get; } = new List<string> { "off", "auto", "on", "torch" };
+            public IList<string> SupportedFlashModes { get; } = Device.CameraHasFlash ? new List<string> { "off", "auto", "on", "torch" } : null;
             public string FocusMode { get; set; } = "auto";
             public string FlashMode { get; set; } = FlashModeOff;
             public ImageFormatType PictureFormat { get; set; } = ImageFormatType.Jpeg;
@@ -191,5 +191,14 @@ namespace Android.Hardware
                 return (Parameters)MemberwiseClone();
             }
         }
+    }
+}
+
+namespace StandIn
+{
+    public static partial class Device
+    {
+        /// <summary>Whether the back camera has a flash; without one it reports no flash modes, as a phone does.</summary>
+        public static bool CameraHasFlash = true;
     }
 }
