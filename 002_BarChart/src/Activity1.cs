@@ -192,7 +192,7 @@ namespace BarChart
 							string time = d[2];
 							string commit = d[6];
 							commit = commit.Replace("&quot;", "'");
-							string link = "http://buildbot.example/ppsspp/index.php?m=get&rev=" + revision + "&platform=android";
+							string link = "https://buildbot.example/ppsspp/index.php?m=get&rev=" + revision + "&platform=android";
 							lst.Add(new Item(revision, name, time, link, commit));
 						}
 						i++;
@@ -259,7 +259,7 @@ namespace BarChart
 							string time = d[2];
 							string commit = d[6];
 							commit = commit.Replace("&quot;", "'");
-							string link = "http://buildbot.example/ppsspp/index.php?m=get&rev=" + revision + "&platform=android";
+							string link = "https://buildbot.example/ppsspp/index.php?m=get&rev=" + revision + "&platform=android";
 							fulllst.Add(new Item(revision, name, time, link, commit));
 						}
 						i++;

@@ -109,7 +109,7 @@ namespace BarChart.Tests
             OpenInfo();
             Device.TakeLog();
             Device.Command("tap infoLinkButton");
-            Assert.Equal(new[] { "opens link: http://buildbot.example/ppsspp/index.php?m=get&rev=207&platform=android" }, Device.TakeLog());
+            Assert.Equal(new[] { "opens link: https://buildbot.example/ppsspp/index.php?m=get&rev=207&platform=android" }, Device.TakeLog());
         }
     }
 }
